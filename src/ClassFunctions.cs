@@ -77,6 +77,17 @@ namespace _norvoNo
             public bool steamVR { get; set; }
 
             public bool manual { get; set; }
+
+            public SourceIncludes(bool com, bool udp, bool txtfile, bool gc1, bool gc2, bool steamVR, bool manual)
+            {
+                this.com = com;
+                this.udp = udp;
+                this.txtfile = txtfile;
+                this.gc1 = gc1;
+                this.gc2 = gc2;
+                this.steamVR = steamVR;
+                this.manual = manual;
+            }
         }
 
         public StartStopSignal signalInputs { get; set; }
@@ -86,6 +97,11 @@ namespace _norvoNo
         public class MicrosoftFlightSim
         {
             public bool replay { get; set; }
+
+            public MicrosoftFlightSim(bool replay)
+            {
+                this.replay = replay;
+            }
         }
 
         public MicrosoftFlightSim msfs { get; set; }
@@ -102,6 +118,14 @@ namespace _norvoNo
             public float intervalPeriod { get; set; }
             public bool autoRestart { get; set; }
             public bool loadWithGCEnable { get; set; }
+
+            public TxtSettings(string txtPath, float intervalPeriod, bool autoRestart, bool loadWithGCEnable)
+            {
+                this.txtPath = txtPath;
+                this.intervalPeriod = intervalPeriod;
+                this.autoRestart = autoRestart;
+                this.loadWithGCEnable = loadWithGCEnable;
+            }
         }
 
         public TxtSettings txt { get; set; }
@@ -116,6 +140,16 @@ namespace _norvoNo
             public bool startstopSend { get; set; }
             public string startMessage { get; set; }
             public string stopMessage { get; set; }
+
+            public UdpSocket(int listenPort, IPAddress address, bool startstopSend, string startMessage = null, string stopMessage = null)
+            {
+                this.listenPort = listenPort;
+                this.address = address;
+                this.startstopSend = startstopSend;
+                // The messages are not stored with the profile, so a read leaves them to the default
+                this.startMessage = startMessage ?? Defaults.defaultInput.udp.startMessage;
+                this.stopMessage = stopMessage ?? Defaults.defaultInput.udp.stopMessage;
+            }
         }
 
         public UdpSocket udp { get; set; }
@@ -158,6 +192,12 @@ namespace _norvoNo
         {
             public int start { get; set; }
             public DataType type { get; set; }
+
+            public BytePos(int start, DataType type)
+            {
+                this.start = start;
+                this.type = type;
+            }
         }
 
         public enum FrameAddition { None, WithTimecode, Solo }
@@ -331,9 +371,8 @@ namespace _norvoNo
         }
 
         /// <summary>
-        /// Unlike DataPlane, this class has no constructor that fills in defaults. A new
-        /// DataHeadset starts with null incl and null BytePos fields, false flags and the first
-        /// member of each enum.
+        /// Unlike DataPlane, this class has no constructor that fills in defaults. Every value is
+        /// passed in as given.
         /// </summary>
         public class DataHeadset
         {
@@ -365,6 +404,32 @@ namespace _norvoNo
             public RotationOrder rotationOrder { get; set; }
 
             public bool littleEndian { get; set; }
+
+            public DataHeadset(bool autoConnect, SourceIncludes incl, DataFormat dataFormat, Delimiter lineDelim, Delimiter valDelim,
+                PeldeTorProgram.Unit unit, bool axisOrientYawRightPos, bool axisOrientPitchUpPos, bool axisOrientRollRightPos,
+                Order axisOrderYaw, BytePos yawPos, Order axisOrderPitch, BytePos pitchPos, Order axisOrderRoll, BytePos rollPos,
+                ThreeAxisBool valueLimitPos, ThreeAxisBool valueHalf, RotationOrder rotationOrder, bool littleEndian)
+            {
+                this.autoConnect = autoConnect;
+                this.incl = incl;
+                this.dataFormat = dataFormat;
+                this.lineDelim = lineDelim;
+                this.valDelim = valDelim;
+                this.unit = unit;
+                this.axisOrientYawRightPos = axisOrientYawRightPos;
+                this.axisOrientPitchUpPos = axisOrientPitchUpPos;
+                this.axisOrientRollRightPos = axisOrientRollRightPos;
+                this.axisOrderYaw = axisOrderYaw;
+                this.yawPos = yawPos;
+                this.axisOrderPitch = axisOrderPitch;
+                this.pitchPos = pitchPos;
+                this.axisOrderRoll = axisOrderRoll;
+                this.rollPos = rollPos;
+                this.valueLimitPos = valueLimitPos;
+                this.valueHalf = valueHalf;
+                this.rotationOrder = rotationOrder;
+                this.littleEndian = littleEndian;
+            }
         }
 
         public DataPlane dataPlane { get; set; }
@@ -381,6 +446,31 @@ namespace _norvoNo
             public string startMessage { get; set; }
             public string stopMessage { get; set; }
             public BytePos bytePos { get; set; }
+
+            public StartStopSignal(int type, int source, string startMessage, string stopMessage, BytePos bytePos)
+            {
+                this.type = type;
+                this.source = source;
+                this.startMessage = startMessage;
+                this.stopMessage = stopMessage;
+                this.bytePos = bytePos;
+            }
+        }
+
+        // A null msfs takes the one of Defaults.defaultInput
+        public Input(string name, int primarySource, StartStopSignal signalInputs, StartStopSignal signalStim, MicrosoftFlightSim msfs,
+            ComPortSettings com, TxtSettings txt, UdpSocket udp, DataPlane dataPlane, DataHeadset dataHMD)
+        {
+            this.name = name;
+            this.primarySource = primarySource;
+            this.signalInputs = signalInputs;
+            this.signalStim = signalStim;
+            this.msfs = msfs ?? Defaults.defaultInput.msfs;
+            this.com = com;
+            this.txt = txt;
+            this.udp = udp;
+            this.dataPlane = dataPlane;
+            this.dataHMD = dataHMD;
         }
     }
 

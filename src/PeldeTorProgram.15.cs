@@ -1287,12 +1287,11 @@ namespace _norvoNo
 			case "Channel Weight Yaw":
 			{
 				int weightYaw;
-				// The weight is parsed as an int and then widened to float, so a saved fraction
-				// such as "0.5" fails to parse and the weight is left unchanged, even though the
-				// field can hold fractions.
+				// The weight is a whole trackbar step, so a saved fraction such as "0.5" fails to
+				// parse and the weight is left unchanged.
 				if (int.TryParse(value, out weightYaw))
 				{
-					hardwareMode.chnlWeightYaw = (float)weightYaw;
+					hardwareMode.chnlWeightYaw = weightYaw;
 					return;
 				}
 				break;
@@ -1302,7 +1301,7 @@ namespace _norvoNo
 				int weightPitch;
 				if (int.TryParse(value, out weightPitch))
 				{
-					hardwareMode.chnlWeightPitch = (float)weightPitch;
+					hardwareMode.chnlWeightPitch = weightPitch;
 					return;
 				}
 				break;
@@ -1312,7 +1311,7 @@ namespace _norvoNo
 				int weightRoll;
 				if (int.TryParse(value, out weightRoll))
 				{
-					hardwareMode.chnlWeightRoll = (float)weightRoll;
+					hardwareMode.chnlWeightRoll = weightRoll;
 					return;
 				}
 				break;

@@ -136,6 +136,15 @@ namespace _norvoNo
             public Num rollRight;
             public Num residual;
 
+            // Sets the include flags of the four electrodes
+            public ElectrodeGroup(int e1, int e2, int e3, int e4) : this()
+            {
+                this.e1.incl = e1;
+                this.e2.incl = e2;
+                this.e3.incl = e3;
+                this.e4.incl = e4;
+            }
+
             public struct Num
             {
                 /// <summary>

@@ -197,6 +197,16 @@ namespace _norvoNo
             public ThreeAxis average;
             public ThreeAxis total;
             public int counter;
+            /// <summary>
+            /// size is the number of samples expected per average. The totals start again on every
+            /// read, so no buffer of that length is kept.
+            /// </summary>
+            public movingAverage(int size)
+            {
+                average = new ThreeAxis(0f);
+                total = new ThreeAxis(0f);
+                counter = 0;
+            }
             public void UpdateTotals(ThreeAxis newVals)
             {
                 this.total.yaw += newVals.yaw;
@@ -221,6 +231,12 @@ namespace _norvoNo
             public float average;
             public float total;
             public int counter;
+            public movingAverageSingle(int size)
+            {
+                average = 0;
+                total = 0;
+                counter = 0;
+            }
             public void UpdateTotal(float newVal)
             {
                 total += newVal;

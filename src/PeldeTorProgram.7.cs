@@ -267,14 +267,14 @@ namespace _norvoNo
 		{
 			// Find returns null when the typed text matches no saved mode, and UpdateHardwareMode
 			// then does nothing.
-			this.UpdateHardwareMode(this.hardwareModesList.Find((PeldeTorProgram.HardwareMode u) => u.name == this.cmboxHardwareModeSelection.Text));
+			this.UpdateHardwareMode(this.hardwareModesList.Find((HardwareMode u) => u.name == this.cmboxHardwareModeSelection.Text));
 		}
 
 		/// <summary>
 		/// Loads every control from the mode while updatedManually is false, so the change handlers
 		/// do not treat these writes as user edits. A null mode returns before the flag is touched.
 		/// </summary>
-		private void UpdateHardwareMode(PeldeTorProgram.HardwareMode mode)
+		private void UpdateHardwareMode(HardwareMode mode)
 		{
 			if (mode == null)
 			{
@@ -314,15 +314,15 @@ namespace _norvoNo
 		{
 			// existingHardwareMode is null when the name in the box is new. SaveProfile receives
 			// the name on its own for that case.
-			PeldeTorProgram.HardwareMode existingHardwareMode = this.hardwareModesList.Find((PeldeTorProgram.HardwareMode u) => u.name == this.cmboxHardwareModeSelection.Text);
+			HardwareMode existingHardwareMode = this.hardwareModesList.Find((HardwareMode u) => u.name == this.cmboxHardwareModeSelection.Text);
 			string name = this.cmboxHardwareModeSelection.Text;
-			this._publicFunctions.SaveProfile<PeldeTorProgram.HardwareMode>(existingHardwareMode, this.hardwareModesList, name);
+			this._publicFunctions.SaveProfile<HardwareMode>(existingHardwareMode, this.hardwareModesList, name);
 		}
 
 		private void pcboxHardwareDeleteMode_Click(object sender, EventArgs e)
 		{
 			string profileName = this.cmboxHardwareModeSelection.Text;
-			this._publicFunctions.DeleteProfile<PeldeTorProgram.HardwareMode>(this.hardwareModesList, profileName, this.cmboxHardwareModeSelection);
+			this._publicFunctions.DeleteProfile<HardwareMode>(this.hardwareModesList, profileName, this.cmboxHardwareModeSelection);
 		}
 
 		private void ckboxHardwareMultiStim_CheckedChanged(object sender, EventArgs e)
