@@ -1,5 +1,3 @@
-using _norvoNo.Controls;
-using _norvoNo.GameDevices;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

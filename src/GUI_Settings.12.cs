@@ -3,15 +3,13 @@ using System.Windows.Forms;
 
 namespace _norvoNo
 {
-    public class GUI_Settings : Form
+    public partial class GUI_Settings : Form
     {
         public struct MonitorQueueItem
         {
             public string Message { get; set; }
             public bool ClearFirst { get; set; }
         }
-
-        private readonly PublicFunctions _publicFunctions;
 
         public delegate void ThreeFloatHandler(float a, float b, float c);
 

@@ -6,7 +6,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using OpenTK;
-using Wavy_Jr;
 
 namespace _norvoNo
 {

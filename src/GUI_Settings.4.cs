@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using static _norvoNo.Input;
 using Microsoft.Win32;
-using Windows.Gaming.Preview.GamesEnumeration;
 
 namespace _norvoNo
 {

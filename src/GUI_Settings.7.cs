@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using PeldeTorProgram;
+using static _norvoNo.PeldeTorProgram;
 
 namespace _norvoNo
 {

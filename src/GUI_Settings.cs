@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using OpenTK;
-using Windows.UI.ViewManagement;
 using Windows.Gaming.Input;
 using System.Collections.Concurrent;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Timers;
 using System.Windows.Forms;
-using static LSL.liblsl;
 
 namespace _norvoNo
 {

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using OpenTK;
 using Valve.VR;
 using System.Net.Sockets;
-using Windows.UI.Popups;
 
 namespace _norvoNo
 {

@@ -2,13 +2,9 @@ using System;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using MicrosoftFlightSimulator;
-using OpenDeviceManagmentMQP;
 using OpenTK;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ProgressBar;
-using sistema;
-using sistemaDeSteam;
 using Button = System.Windows.Forms.Button;
 using Color = System.Drawing.Color;
 

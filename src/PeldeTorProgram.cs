@@ -1,6 +1,4 @@
 using _norvoNo.Properties;
-using _3WavesCommon;
-using _3WavesModelViewer;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -16,10 +14,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using OpenTK;
-using static _norvoNo.GT_Exceptions;
-using static _norvoNo.UnitConversions;
 using static _norvoNo.PublicFunctions;
-using static _norvoNo.VrConversions;
 using Valve.VR;
 
 

@@ -10,29 +10,6 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
-        public bool updatedManually { get; set; }
-        private readonly PublicFunctions _publicFunctions;
-        private int glowStep;
-        private ToolTip tltpHardwareSettings;
-
-        private Label lblStimPeakPitchVal;
-        private Label lblStimPeakRollVal;
-        private Label lblStimPeakYawVal;
-        private TrackBar trkbarStimPeakPitch;
-        private TrackBar trkbarStimPeakRoll;
-        private TrackBar trkbarStimPeakYaw;
-        private readonly ManualResetEventSlim formClosingEvent;
-        private readonly UIUpdateData updateData;
-
-        public Color backColor = SystemColors.Control;
-        private readonly Color colorBlack = Color.Black;
-        private readonly Color colorGreen = Color.Green;
-        private readonly Color colorBlue = Color.Blue;
-        private readonly Color colorGray = Color.Gray;
-        private readonly Color colorOrange = Color.Orange;
-        private readonly Color colorRed = Color.Red;
-        private bool glowIncreasing = true;
-
         #region Process UI Updates (UI Thread)
         private void ProcessTextboxUpdates(TextboxUpdate[]? updates)
         {
