@@ -839,6 +839,8 @@ namespace _norvoNo
             serialPortHardware.DataReceived += serialPortHardware_DataReceived;
             serialPortIn.ErrorReceived += serialPortIn_ErrorReceived;
             serialPortHardware.ErrorReceived += serialPortHardware_ErrorReceived;
+            SerialPortEvents.Watch(serialPortIn);
+            SerialPortEvents.Watch(serialPortHardware);
         }
         private void OnDeviceAdded(string portName)
         {
