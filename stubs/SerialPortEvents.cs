@@ -3,7 +3,6 @@
 // starts a background thread that raises the event, as the Windows framework does, whenever bytes wait in the open
 // port that were not there after the last event. On the .NET Framework it does nothing: there the port raises it.
 using System;
-using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
 
