@@ -66,7 +66,7 @@ namespace _norvoNo
         /// A null refresh is stored as false. One pending status per radio button; later calls
         /// overwrite it.
         /// </summary>
-        public void RequestStatusUpdate(RadioButton radioButton, string message, bool buttonChecked, StatusColor color, bool? refresh = null, bool? updatedManually = null)
+        public void RequestStatusUpdate(RadioButton radioButton, string message, bool? buttonChecked = null, StatusColor? color = null, bool? refresh = null, bool? updatedManually = null)
         {
             lock (updateData)
             {
@@ -74,8 +74,8 @@ namespace _norvoNo
                 {
                     RadioButton = radioButton,
                     Message = message,
-                    ButtonChecked = buttonChecked,
-                    Color = color,
+                    ButtonChecked = buttonChecked ?? false,
+                    Color = color ?? StatusColor.Black,
                     ShouldRefresh = refresh ?? false,
                     UpdatedManually = updatedManually
                 };

@@ -289,7 +289,7 @@ namespace _norvoNo
                 return 1f;
             try
             {
-                if (currentInputProfile.dataPlane.timeType == Input.TimeType.Ignore)
+                if (currentInputProfile.dataPlane.timeType == Input.TimeType.Running)
                 {
                     // Use actual elapsed time between messages
                     if (e.Time == null || e.Time < 0.0001) //not specified
@@ -359,7 +359,7 @@ namespace _norvoNo
                 displayParts.Add($"HMD yaw:{headOuts.yaw:F2}, pitch:{headOuts.pitch:F2}, roll:{headOuts.roll:F2}");
             }
 
-            if (currentInputProfile.dataPlane.frameAddition != Input.FrameSetup.None)
+            if (currentInputProfile.dataPlane.frameAddition != Input.FrameAddition.None)
             {
                 // The frame is null for packets that have no frame field, and then it prints
                 // empty.
@@ -524,7 +524,7 @@ namespace _norvoNo
             RequestAngAccelTrackbarsUpdate(new ThreeAxis(0));
             if (!currentInputProfile.txt.autoRestart)
             {
-                CallStimulationAction(StimulationAction.RunInputs,newState: true);
+                CallStimulationAction(StimulationAction.RunInputs,isTextfileInput: true);
             }
             if (serialPortHardware.IsOpen)
             {
@@ -569,9 +569,9 @@ namespace _norvoNo
             if (currentDataLog.logData && currentDataLog.askForName && stimState == StimState.Off)
             {
                 string newName = _publicFunctions.CustomMessageBox(
-                    allowInput: true,
-                    title: "New Test Name",
-                    message: "Enter a name for the test",
+                    errorMessage: false, userInput: true,
+                    headerText: "New Test Name",
+                    bodyText: "Enter a name for the test",
                     buttons: [
                         new Button { Text = "OK" },
                         new Button { Text = "Cancel" }

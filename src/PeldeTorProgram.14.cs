@@ -21,7 +21,7 @@ namespace _norvoNo
             // Both conditions are checked on every call, so starting stimulation pauses the log
             // without closing or resetting the current file. Rows resume in the same file once
             // stimulation stops.
-            if (currentDataLog.logData && stimState == StimulationState.stimOff)
+            if (currentDataLog.logData && stimState == StimState.Off)
             {
                 // While newFile is set, this call builds the file and writes no data row. Rows are
                 // only written on the calls after the header has been written successfully.

@@ -113,11 +113,11 @@ namespace _norvoNo
                 // ValidateBothDlls loads the managed assembly and sets the native search directory
                 // it depends on.
                 simConnectHandler = new SimConnectDynamic(
-                    form: this,
+                    programInstance: this,
                     managedDllPath: managedDllPath,
                     nativeDllPath: nativeDllPath,
                     msfsReadyEvent: msfsReadyEvent,
-                    replayId: currentInputProfile.msfs.replay
+                    replay: currentInputProfile.msfs.replay
                 );
 
                 var result = simConnectHandler.InitializationResult;
@@ -856,7 +856,7 @@ namespace _norvoNo
                     Thread.Sleep(500);
                     if (CheckForHardwareConnection(portName, newConnection))
                     {
-                        RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, isConnected: true);
+                        RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, isOpen: true);
                         return;
                     }
                 }
@@ -865,7 +865,7 @@ namespace _norvoNo
                 // the hardware.
                 if (ScanForHardwareConnection())
                 {
-                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, isConnected: true);
+                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, isOpen: true);
                 }
             }
         }

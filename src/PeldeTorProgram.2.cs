@@ -34,7 +34,7 @@ namespace _norvoNo
                     // The generic header is read first because only dbch_devicetype says which
                     // larger structure LParam really points to.
                     DEV_BROADCAST_HDR DevHdr = (DEV_BROADCAST_HDR)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_HDR));
-                    if (DevHdr.dbch_devicetype == DBT_DEVICETYPE.DBT_DEVTYP_PORT) // Check if the event was triggered by a device on a serial port 
+                    if (DevHdr.dbch_devicetype == DBT_DEVTYP_PORT) // Check if the event was triggered by a device on a serial port 
                     {
                         // Reading LParam as DEV_BROADCAST_PORT is valid only after the port device
                         // type check above has passed.
@@ -361,7 +361,7 @@ namespace _norvoNo
             var show = _publicFunctions.ReadFromRegistry<bool>("Monitor_Show_Full");
             var send = _publicFunctions.ReadFromRegistry<int>("Monitor_Send_Receive_Index");
 
-            settingsGUI.DataDisplay = show ? DataDisplayMode.Full : DataDisplayMode.Truncated;
+            settingsGUI.DataDisplay = show ? DataDisplayMode.Full : DataDisplayMode.Stripped;
             // Stored index 1 means Receive and 2 means Send; 3, 0 and any other value all fall
             // back to Both.
             settingsGUI.MonitorDirection = (send == 1) ? MonitorDirection.Receive : (send == 2) ? MonitorDirection.Send : (send == 3) ? MonitorDirection.Both : MonitorDirection.Both;
@@ -420,7 +420,7 @@ namespace _norvoNo
 
             if (currentDataLog.logData && currentDataLog.askForName)
             {
-                string testName = _publicFunctions.CustomMessageBox(false, "New Test Name", "Enter a name for the test", textBox: true, new Button() { Text = "OK" }, new Button() { Text = "Cancel" });
+                string testName = _publicFunctions.CustomMessageBox(false, "New Test Name", "Enter a name for the test", userInput: true, new Button() { Text = "OK" }, new Button() { Text = "Cancel" });
                 // A cancelled dialog returns the text "Cancel", so a test typed in as "Cancel" is
                 // treated the same way and the current name is kept.
                 if (testName != "Cancel")

@@ -563,12 +563,12 @@ namespace _norvoNo
                                     // In rate mode SimulationDeltaTime has no registered field, so
                                     // dT carries whatever that struct field holds.
                                     var staticMotionData = new DataReceivedEventArgs(
-                                        angularVelocity: new ThreeAxis(0, 0, 0), // All zeros
-                                        angularAcceleration: null,
-                                        dT: (float)rotationData.SimulationDeltaTime, // Simulation delta time
-                                        axisScale: null,
-                                        provider: "Sim Connect",
-                                        rawData: "Static data - zeros sent",
+                                        body: new ThreeAxis(0, 0, 0), // All zeros
+                                        head: null,
+                                        time: (float)rotationData.SimulationDeltaTime, // Simulation delta time
+                                        frame: null,
+                                        source: "Sim Connect",
+                                        data: "Static data - zeros sent",
                                         timestamp
                                     );
 
@@ -617,13 +617,13 @@ namespace _norvoNo
                                 // The axes go in yaw, pitch, roll order. In replay mode these
                                 // fields hold attitude angles, not rates.
                                 var motionData = new DataReceivedEventArgs(
-                                    angularVelocity: new ThreeAxis((float)rotationData.YawRate, (float)rotationData.PitchRate, (float)rotationData.RollRate),
-                                    angularAcceleration: null, // Not available from rotation velocity
-                                    dT: (float)rotationData.SimulationDeltaTime, // Simulation delta time
+                                    body: new ThreeAxis((float)rotationData.YawRate, (float)rotationData.PitchRate, (float)rotationData.RollRate),
+                                    head: null, // Not available from rotation velocity
+                                    time: (float)rotationData.SimulationDeltaTime, // Simulation delta time
 
-                                    axisScale: null,
-                                    provider: "Sim Connect",
-                                    rawData: rotationData.ToString(),
+                                    frame: null,
+                                    source: "Sim Connect",
+                                    data: rotationData.ToString(),
                                     timestamp
                                 );
 

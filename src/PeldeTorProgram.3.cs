@@ -508,8 +508,8 @@ namespace _norvoNo
                 serialPortReadyEvent.Set();
 
                 // Update button states via queue
-                RequestPortUpdate(PortType.Input, PortAction.ButtonState, isOpen: true, 
-                                buttonCooldown: 100);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: true, 
+                                progressBarValue: 100);
             }
             catch (System.Exception ex)
             {
@@ -519,8 +519,8 @@ namespace _norvoNo
                 });
 
                 // Update button states via queue
-                RequestPortUpdate(PortType.Input, PortAction.ButtonState, isOpen: false, 
-                                buttonCooldown: 0);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, 
+                                progressBarValue: 0);
             }
         }
 
@@ -556,8 +556,8 @@ namespace _norvoNo
             if (!formClosingEvent.IsSet)
             {
                 // Update button states via queue
-                RequestPortUpdate(PortType.Input, PortAction.ButtonState, isOpen: false, 
-                                buttonCooldown: 0);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, 
+                                progressBarValue: 0);
             }
         }
 
@@ -581,7 +581,7 @@ namespace _norvoNo
             serialDataBytesIn = 0;
 
             // Update display via queue
-            RequestPortUpdate(PortType.Input, PortAction.DisplayUpdate, displayValue: 0);
+            RequestPortUpdate(PortType.ComPort, PortAction.UpdateDataBytes, dataBytesIn: 0);
         }
 
         private void UpdateComDataBytesIn(int num)
@@ -678,8 +678,8 @@ namespace _norvoNo
                 await StartUdpListener();
                 
                 // Update button states via queue
-                RequestPortUpdate(PortType.Udp, PortAction.ButtonState, isOpen: true, 
-                                buttonCooldown: 100);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, isOpen: true, 
+                                progressBarValue: 100);
             }
             catch (System.Exception ex)
             {
@@ -687,8 +687,8 @@ namespace _norvoNo
                     new[] { new System.Windows.Forms.Button { Text = "OK" } });
 
                 // Update button states via queue
-                RequestPortUpdate(PortType.Udp, PortAction.ButtonState, isOpen: false, 
-                                buttonCooldown: 0);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, isOpen: false, 
+                                progressBarValue: 0);
             }
         }
 
@@ -702,8 +702,8 @@ namespace _norvoNo
             if (!formClosingEvent.IsSet)
             {
                 // Update button states via queue
-                RequestPortUpdate(PortType.Udp, PortAction.ButtonState, isOpen: false, 
-                                buttonCooldown: 0);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, isOpen: false, 
+                                progressBarValue: 0);
             }
         }
 

@@ -165,7 +165,7 @@ namespace _norvoNo
         private void scrlbrTxtfile_Scroll(object sender, ScrollEventArgs e)
         {
             // The scrollbar position is clamped to 0–100 and read as a percentage of the file.
-            int value = _CppDLL.CheckRangeInt(scrlbrTxtfile.Value, 0, 100, checknum: false);
+            int value = _CppDLL.CheckRangeInt(scrlbrTxtfile.Value, 0, 100, absoluteVals: false);
             // The multiplication comes first so integer division does not round small percentages
             // down to row 0. For example, 40 * 2500 / 100 gives row 1000.
             txtfileRowCount = value * txtfileRowTotal / 100;

@@ -260,19 +260,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimYawPlus();
                             else
                                 StimYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimPitchPlus();
                             else
                                 StimPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimRollPlus();
                             else
                                 StimRollMinus();
@@ -285,19 +285,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensYawPlus();
                             else
                                 ChnlSensYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensPitchPlus();
                             else
                                 ChnlSensPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensRollPlus();
                             else
                                 ChnlSensRollMinus();
@@ -310,19 +310,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothYawPlus();
                             else
                                 ChnlSmoothYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothPitchPlus();
                             else
                                 ChnlSmoothPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothRollPlus();
                             else
                                 ChnlSmoothRollMinus();

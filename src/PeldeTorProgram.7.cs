@@ -586,13 +586,13 @@ namespace _norvoNo
 		{
 			// The double-click acts as a toggle. An admin in Inactive enters passive test mode,
 			// and any active test mode stops the port.
-			if (this.adminUnlock > 1 && this.hardwareTestMode == PeldeTorProgram.HardwareTestMode.Inactive)
+			if (this.adminUnlock > 1 && this.hardwareTestMode == PeldeTorProgram.HardwareTestMode.Null)
 			{
 				this.hardwareTestMode = PeldeTorProgram.HardwareTestMode.ActivePassive;
 				this.RequestPortUpdate(PeldeTorProgram.PortType.HardwarePort, PeldeTorProgram.PortAction.UpdateStatus, null, null, null, null, null, null, null, null);
 				return;
 			}
-			if (this.hardwareTestMode != PeldeTorProgram.HardwareTestMode.Inactive)
+			if (this.hardwareTestMode != PeldeTorProgram.HardwareTestMode.Null)
 			{
 				this.StopSerialHardware();
 				return;

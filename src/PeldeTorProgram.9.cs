@@ -139,7 +139,7 @@ namespace _norvoNo
                     outgoingMessages.Enqueue(data);
                     hardwareDataBytesOut += System.Text.Encoding.ASCII.GetBytes(data).Length;
 
-                    RequestPortUpdate(PortType.Out, PortAction.Increment, bytesOut: hardwareDataBytesOut);
+                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, dataBytesOut: hardwareDataBytesOut);
                     if (IsMonitorReady(GUIMode.Hardware, MonitorDirection.Send))
                     {
                         string cleanData = "Sent: \"" + data.Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
@@ -195,7 +195,7 @@ namespace _norvoNo
             // The byte counter adds the five raw bytes, not the length of the base64 text that was
             // queued.
             hardwareDataBytesOut += bytesToSend.Length;
-            RequestPortUpdate(PortType.Out, PortAction.Increment, bytesOut: hardwareDataBytesOut);
+            RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, dataBytesOut: hardwareDataBytesOut);
         }
         private void UpdateHardwareSettings(int settings)
         {
@@ -534,7 +534,7 @@ namespace _norvoNo
                     {
                         // The phase number from the device is used directly as the combo box
                         // index.
-                        RequestComboboxUpdate(cmboxHardwarePhases, index: (phaseNum), forceDropdown: false);
+                        RequestComboboxUpdate(cmboxHardwarePhases, selectedIndex: (phaseNum));
                     }
                 }
             }

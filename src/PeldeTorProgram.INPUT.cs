@@ -219,7 +219,7 @@ namespace _norvoNo
 
                     // true loads the selected file; false stops and resets it.
                     _guiSettingsForm.PassTxtfileLoad                += (condition) =>                   
-                    { tbcntrInput.SelectedTab = tbpageInputTxtFile; RunTxtfileCommand(condition ? TxtfileCommands.LoadTxtfile : TxtfileCommands.StopAndResetTxtfile); _guiSettingsForm.BringToFront(); };
+                    { tbcntrInput.SelectedTab = tbpageInputTxtFile; RunTxtfileCommand(condition ? TxtfileCommands.Load : TxtfileCommands.Stop); _guiSettingsForm.BringToFront(); };
 
                     //              VISIBILITY TAB EVENTS
                     //______________________________________________
@@ -269,8 +269,8 @@ namespace _norvoNo
                     // **** Hardware Events ****
                     _guiSettingsForm.PassSerialSend                 += (serialSend) =>                { SendHardwareMessage(serialSend, serialPortHardware.PortName); };
                     _guiSettingsForm.PassRunInputs                  += () =>                          { RequestStimulationAction(StimulationAction.RunInputs); _guiSettingsForm.BringToFront(); };
-                    // The stop request is only sent when stimState is already Stopped.
-                    _guiSettingsForm.PassPauseStim                  += () =>                          { if (stimState == StimulationState.Stopped) { RequestStimulationAction(StimulationAction.Stop); } _guiSettingsForm.BringToFront(); };
+                    // The stop request is only sent while stimulation is on.
+                    _guiSettingsForm.PassPauseStim                  += () =>                          { if (stimState == StimState.On) { RequestStimulationAction(StimulationAction.Stop); } _guiSettingsForm.BringToFront(); };
 
 
 

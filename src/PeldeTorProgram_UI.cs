@@ -358,7 +358,7 @@ namespace _norvoNo
             if ((flags & (long)UIUpdateFlags.ButtonStates) != 0) updateData.ButtonStateUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.LabelStates) != 0) updateData.LabelUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.PanelStates) != 0) updateData.PanelUpdates?.Clear();
-            if ((flags & (long)UIUpdateFlags.StatusUpdates) != 0) updateData.StatusUpdates?.Clear();
+            if ((flags & (long)UIUpdateFlags.StatusUpdate) != 0) updateData.StatusUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.CheckboxStates) != 0) updateData.CheckboxUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.TextboxStates) != 0) updateData.TextboxUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.ComboboxStates) != 0) updateData.ComboboxUpdates?.Clear();

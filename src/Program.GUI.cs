@@ -569,7 +569,7 @@ namespace _norvoNo
                             // present. If any one is missing, the update is ignored.
                             if (update.SingleAxis != null && update.Trackbar != null && update.Label != null)
                             {
-                                UpdateStimTrackbar((SingleAxis)update.SingleAxis, update.Trackbar, update.Label);
+                                UpdateStimTrackbar((Axis)update.SingleAxis, update.Trackbar, update.Label);
                             }
                             break;
                         case TrackbarType.ChannelSensitivity:
@@ -577,7 +577,7 @@ namespace _norvoNo
                             // used only when the single-axis fields are incomplete.
                             if (update.SingleAxis != null && update.Trackbar != null && update.Label != null)
                             {
-                                UpdateSensTrackbar((SingleAxis)update.SingleAxis, update.Trackbar, update.Label);
+                                UpdateSensTrackbar((Axis)update.SingleAxis, update.Trackbar, update.Label);
                             }
                             else if (update.Values != null)
                             {
@@ -587,7 +587,7 @@ namespace _norvoNo
                         case TrackbarType.ChannelSmoothing:
                             if (update.SingleAxis != null && update.Trackbar != null && update.Label != null)
                             {
-                                UpdateSensTrackbar((SingleAxis)update.SingleAxis, update.Trackbar, update.Label);
+                                UpdateSensTrackbar((Axis)update.SingleAxis, update.Trackbar, update.Label);
                             }
                             else if (update.Values != null)
                             {

@@ -1793,7 +1793,7 @@ namespace _norvoNo
 
         // This function attempts to apply shorthand labels for units. Auxiliary function for Velocity, Acceleration,
         // Frequency, etc
-        public string ApplyPrefixes(float val, int type)
+        public string ApplyPrefixes(float val, int type = 0)
         {
             (string, float)[] prefixes = new[]
             {

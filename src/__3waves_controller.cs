@@ -320,7 +320,7 @@ namespace _norvoNo
         {
             // Replay mode reads positions, while live mode reads velocities.
             currentInputProfile.dataPlane.kinematicState = (currentInputProfile.msfs.replay) ?
-                                                            Input.KinematicState.position : Input.KinematicState.velocity;
+                                                            Input.KinematicState.Position : Input.KinematicState.Velocity;
 
             if (settingsGUI.IsOpen)
             {
@@ -366,7 +366,7 @@ namespace _norvoNo
             }
 
             // Enable buttons
-            RequestButtonStateUpdate(btnresetHMD, isEnabled: true, lockState: true);
+            RequestButtonStateUpdate(btnresetHMD, enabled: true);
 
             // Reset HMD
             HMDResetPos();
@@ -390,7 +390,7 @@ namespace _norvoNo
             // and only OpenVR is shut down.
             if (!formClosingEvent.IsSet)
             {
-                RequestButtonStateUpdate(btnresetHMD, isEnabled: false, lockState: false);
+                RequestButtonStateUpdate(btnresetHMD, enabled: false);
                 RequestStatusUpdate(rdbtnHMDStatus, "Status: SteamVR stopped.");
             }
         }
