@@ -208,6 +208,7 @@ namespace _norvoNo
 
         public unsafe PeldeTorProgram()
         {
+            InitializeUIQueues();
             InitializeComponent();
 
             // Initialize the controller class, passing references to forms so it can run public functions if nessecary

@@ -783,8 +783,9 @@ namespace _norvoNo
 
             public void ChangeInterval(int dueTime, int interval)
             {
-                // This has no effect before Start has created the timer. The stored _interval is
-                // not updated, so GetInterval keeps returning the value from Initialize.
+                // Stored so that the next Start uses the new period as well
+                _dueTime = dueTime;
+                _interval = interval;
                 _timer?.Change(dueTime, interval);
             }
 

@@ -768,14 +768,14 @@ public partial class PeldeTorProgram : Form
         return (float)trackbar.Value / trackbar.Maximum;
     }
     /// <summary>
-    /// Head position uses its own stored state, lastTrackbarStateHead. Changing it still marks
-    /// manualAngAccelChange.
+    /// Head position uses its own stored state, lastTrackbarStateHead, and marks
+    /// manualHeadPosChange.
     /// </summary>
     private void trkbarPsi_ValueChanged(object sender, EventArgs e)
     {
         if (updatedManually)
         {
-            manualAngAccelChange = true;
+            manualHeadPosChange = true;
             lastTrackbarStateHead.yaw = TrkbarToPercent(trkbarPsi);
             UpdateHeadPosVals(lastTrackbarStateHead);
         }
@@ -785,7 +785,7 @@ public partial class PeldeTorProgram : Form
     {
         if (updatedManually)
         {
-            manualAngAccelChange = true;
+            manualHeadPosChange = true;
             lastTrackbarStateHead.pitch = TrkbarToPercent(trkbarTheta);
             UpdateHeadPosVals(lastTrackbarStateHead);
         }

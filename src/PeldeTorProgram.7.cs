@@ -29,7 +29,7 @@ namespace _norvoNo
 			{
 				return;
 			}
-			this.manualAngAccelChange = true;
+			this.manualHeadPosChange = true;
 			this.lastTrackbarStateHead.roll = this.TrkbarToPercent(this.trkbarPhi);
 			this.UpdateHeadPosVals(this.lastTrackbarStateHead);
 		}

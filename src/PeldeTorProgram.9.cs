@@ -390,6 +390,7 @@ namespace _norvoNo
         {
             message.Trim();
             message.ToLower();
+            if (message.StartsWith("pong")) twoChnlDC = message == "pong dc";
             // The replies compared here are lower case, apart from the "pong" fields further down.
             // Their prefixes such as "PNO:" are checked case-sensitively, except Multistim and
             // American Produced.
