@@ -171,6 +171,22 @@ namespace _norvoNo
             ChangeTimecodeColor(inclTimecodes);
             StartMonitorTimer();
         }
+
+        /// <summary>
+        /// Level 1 shows the items tied to main's admin options (disorientation, flight sim replay,
+        /// current and electrode logging); level 2 adds stim command logging and the output port.
+        /// </summary>
+        public void AdminUnlockSettings(int level)
+        {
+            _adminUnlock = level;
+            menuGCDisorient.Visible = level > 0;
+            menuGCMsfsReplay.Visible = level > 0;
+            menuDataLogIncludeStimCurrents.Visible = level > 0;
+            menuDataLogIncludeElectrodes.Visible = level > 0;
+            menuDataLogIncludeStimCommands.Visible = level > 1;
+            menuSerialSwitchToOutput.Visible = level > 1;
+            tlstrpSwitchToOutput.Visible = level > 1;
+        }
         private void UpdateMenu()
         {
             // manualUpdateText is cleared while the menu is rebuilt from the profile, so the check
@@ -339,6 +355,32 @@ namespace _norvoNo
             {
                 PassInputProfile?.Invoke(_currentInputProfile);
             }
+        }
+
+        /// <summary>
+        /// Takes item as the profile this form edits and refills its combobox from the owner's
+        /// list, so a combobox index is a list index. An item no longer in the list keeps the slot
+        /// selected, so a delete lands on the profile now in that slot.
+        /// </summary>
+        public void UpdateProfile<T>(List<T> list, T item) where T : class, IRegistryItem
+        {
+            ToolStripComboBox comboBox = typeof(T) == typeof(Input) ? menucmboxInputProfile : typeof(T) == typeof(DataLog) ? menucmboxDataLogProfile : menucmboxSettingsProfile;
+            if (item is Input input)
+                _currentInputProfile = input;
+            else if (item is DataLog dataLog)
+                _currentDataLog = dataLog;
+            else if (item is Settings settings)
+                _currentSettings = settings;
+            int index = list.Contains(item) ? list.IndexOf(item) : comboBox.SelectedIndex;
+            manualUpdateText = false;
+            comboBox.Items.Clear();
+            foreach (T profile in list)
+            {
+                comboBox.Items.Add(profile?.name ?? "");
+            }
+            _publicFunctions.MenuComboBoxSelectionInt(comboBox, index);
+            // UpdateMenu shows the new objects and sets manualUpdateText back to true.
+            UpdateMenu();
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace _norvoNo
             menuInputHeadOrientLimitRollHalf.Checked = _currentInputProfile.dataHMD.valueHalf.roll;
 
             // A unit not matched below leaves the range labels as they were.
-            if (_currentInputProfile.dataHMD.unit == Unit.Rads)
+            if (_currentInputProfile.dataHMD.unit == Unit.Radians)
             {
                 menuInputHeadOrientLimitYawPos.Text = _currentInputProfile.dataHMD.valueHalf.yaw ? "0 : 1π" : "0 : 2π";
                 menuInputHeadOrientLimitPitchPos.Text = _currentInputProfile.dataHMD.valueHalf.pitch ? "0 : 1π" : "0 : 2π";
@@ -845,6 +845,40 @@ namespace _norvoNo
         private void EnableSendButton()
         {
             _publicFunctions.EnableButton(btnHardwareSend, menuSerialRW.Checked);
+        }
+
+        /// <summary>
+        /// The sent text goes to the front of serialHistory, which Up and Down step through.
+        /// </summary>
+        private void btnSerialSend_Click(object sender, EventArgs e)
+        {
+            string message = txtboxSerialHardware.Text;
+            serialHistory.Insert(0, message);
+            historyIndex = -1;
+            txtboxSerialHardware.Clear();
+            PassSerialSend?.Invoke(message);
+        }
+
+        private void txtboxSerialHardware_KeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.Return:
+                    if (btnHardwareSend.Enabled)
+                        btnSerialSend_Click(sender, e);
+                    e.SuppressKeyPress = true;
+                    break;
+                case Keys.Up:
+                    if (historyIndex < serialHistory.Count - 1)
+                        txtboxSerialHardware.Text = serialHistory[++historyIndex];
+                    e.Handled = true;
+                    break;
+                case Keys.Down:
+                    historyIndex = Math.Max(historyIndex - 1, -1);
+                    txtboxSerialHardware.Text = historyIndex < 0 ? "" : serialHistory[historyIndex];
+                    e.Handled = true;
+                    break;
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using static _norvoNo.PeldeTorProgram;
@@ -679,5 +680,92 @@ namespace _norvoNo
             _monitorFlushTimer.Tick += MonitorFlushTimer_Tick;
             _monitorFlushTimer.Start();
         }
+
+        /// <summary>
+        /// May be called from any thread. Which messages come is decided by the owner
+        /// (IsMonitorReady) from the same SettingsGUI this form sets; the line takes the timestamp
+        /// and input name only while their toggles are on.
+        /// </summary>
+        public void EnqueueMonitorMessage(string timestamp, string source, string content, GUIMode requiredMode, MonitorDirection monitorDirection, bool clearFirst)
+        {
+            string message = (inclTimecodes ? timestamp + "  " : "") + (inputData ? source + ": " : "") + content;
+            _monitorMessageQueue.Enqueue(new MonitorQueueItem { Message = message, ClearFirst = clearFirst });
+        }
+
+        /// <summary>
+        /// An item with ClearFirst empties the monitor before its line is added. Only the last
+        /// maxQueueSize lines are kept.
+        /// </summary>
+        void MonitorFlushTimer_Tick(object sender, EventArgs e)
+        {
+            if (_monitorMessageQueue.IsEmpty)
+                return;
+            isProgrammaticScroll = true;
+            while (_monitorMessageQueue.TryDequeue(out MonitorQueueItem item))
+            {
+                if (item.ClearFirst)
+                    txtboxMonitor.Clear();
+                txtboxMonitor.AppendText(item.Message + Environment.NewLine);
+            }
+            int extraLines = txtboxMonitor.Lines.Length - maxQueueSize;
+            if (extraLines > 0)
+            {
+                txtboxMonitor.Select(0, txtboxMonitor.GetFirstCharIndexFromLine(extraLines));
+                txtboxMonitor.SelectedText = "";
+            }
+            if (autoScroll)
+            {
+                txtboxMonitor.SelectionStart = txtboxMonitor.TextLength;
+                txtboxMonitor.ScrollToCaret();
+            }
+            isProgrammaticScroll = false;
+        }
+
+        /// <summary>
+        /// Scrolling the monitor by hand turns autoscroll off; its toggle turns it on again.
+        /// </summary>
+        void txtboxMonitor_VScroll(object sender, EventArgs e)
+        {
+            if (!isProgrammaticScroll && autoScroll)
+            {
+                autoScroll = false;
+                ChangeAutoScrollColor(autoScroll);
+            }
+        }
+
+        void btnClear_Click(object sender, EventArgs e)
+        {
+            txtboxMonitor.Clear();
+        }
+
+        void pcboxTimecodes_Click(object sender, EventArgs e)
+        {
+            inclTimecodes = !inclTimecodes;
+            ChangeTimecodeColor(inclTimecodes);
+        }
+
+        void pcboxInputName_Click(object sender, EventArgs e)
+        {
+            inputData = !inputData;
+            ChangeInputDataColor(inputData);
+        }
+
+        void pcboxAutoscroll_Click(object sender, EventArgs e)
+        {
+            autoScroll = !autoScroll;
+            ChangeAutoScrollColor(autoScroll);
+        }
+
+        // A toggle that is on shows the monitor's colour behind its icon.
+        void ChangeTimecodeColor(bool enabled) { pcboxTimecodes.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
+        void ChangeInputDataColor(bool enabled) { pcboxInputName.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
+        void ChangeAutoScrollColor(bool enabled) { pcboxAutoscroll.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
+
+        void pcboxTimecodes_MouseHover(object sender, EventArgs e) { _publicFunctions.EngagePcbox(sender); }
+        void pcboxTimecodes_MouseLeave(object sender, EventArgs e) { _publicFunctions.DisengagePcbox(sender); }
+        void pcboxInputName_MouseHover(object sender, EventArgs e) { _publicFunctions.EngagePcbox(sender); }
+        void pcboxInputName_MouseLeave(object sender, EventArgs e) { _publicFunctions.DisengagePcbox(sender); }
+        void pcboxAutoscroll_MouseHover(object sender, EventArgs e) { _publicFunctions.EngagePcbox(sender); }
+        void pcboxAutoscroll_MouseLeave(object sender, EventArgs e) { _publicFunctions.DisengagePcbox(sender); }
     }
 }

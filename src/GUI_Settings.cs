@@ -107,7 +107,7 @@ namespace _norvoNo
         private System.Drawing.Image image_roll_right;
 
         // ++++ Dictionary for pairing menu items with Game Controller functions ++++
-        private readonly Dictionary<ToolStripMenuItem, GameController.GcVal> _gcInclMap = new Dictionary<ToolStripMenuItem, GameController.GcVal>();
+        private Dictionary<ToolStripMenuItem, GameController.GcVal> _gcInclMap = new Dictionary<ToolStripMenuItem, GameController.GcVal>();
 
         // ++++ Form Original Rect ++++
         private Rectangle origRectForm;

@@ -137,6 +137,14 @@ namespace _norvoNo
             }
         }
 
+        public void CloseMenuPanel()
+        {
+            foreach (ToolStripMenuItem menuItem in menuMainStrip.Items)
+            {
+                menuItem.HideDropDown();
+            }
+        }
+
         private void menuTextboxChange(object sender)
         {
             // Runs only for edits made by the user; while manualUpdateText is false, text set from
