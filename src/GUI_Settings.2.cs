@@ -373,13 +373,14 @@ namespace _norvoNo
                 _currentSettings = settings;
             int index = list.Contains(item) ? list.IndexOf(item) : comboBox.SelectedIndex;
             manualUpdateText = false;
+            openMenuSpot = false;
             comboBox.Items.Clear();
             foreach (T profile in list)
             {
                 comboBox.Items.Add(profile?.name ?? "");
             }
             _publicFunctions.MenuComboBoxSelectionInt(comboBox, index);
-            // UpdateMenu shows the new objects and sets manualUpdateText back to true.
+            // UpdateMenu shows the new objects and sets both flags back to true.
             UpdateMenu();
         }
 

@@ -868,6 +868,7 @@ namespace _norvoNo
         {
             PassSubMenuOpen?.Invoke(menuGCYaw, false);
             PassCloseSettings?.Invoke();
+            _monitorFlushTimer?.Stop();
             _publicFunctions.WriteToRegistry<bool>(autoScroll, "GUI_Settings_Autoscroll_Enabled");
             _publicFunctions.WriteToRegistry<bool>(inclTimecodes, "GUI_Settings_Show_Timecodes");
             _publicFunctions.WriteToRegistry<bool>(inputData, "GUI_Settings_Show_Data_Specifics");
