@@ -137,6 +137,14 @@ namespace _norvoNo
             }
         }
 
+        public void CloseMenuPanel()
+        {
+            foreach (ToolStripMenuItem menuItem in menuMainStrip.Items)
+            {
+                menuItem.HideDropDown();
+            }
+        }
+
         private void menuTextboxChange(object sender)
         {
             // Runs only for edits made by the user; while manualUpdateText is false, text set from
@@ -860,6 +868,7 @@ namespace _norvoNo
         {
             PassSubMenuOpen?.Invoke(menuGCYaw, false);
             PassCloseSettings?.Invoke();
+            _monitorFlushTimer?.Stop();
             _publicFunctions.WriteToRegistry<bool>(autoScroll, "GUI_Settings_Autoscroll_Enabled");
             _publicFunctions.WriteToRegistry<bool>(inclTimecodes, "GUI_Settings_Show_Timecodes");
             _publicFunctions.WriteToRegistry<bool>(inputData, "GUI_Settings_Show_Data_Specifics");
