@@ -656,6 +656,9 @@ namespace _norvoNo
                         // Each subkey name is a profile name. Keys that fail to read yield null
                         // and are skipped rather than added.
                         T item = ReadFromRegistry<T>(itemName);
+                        // Mono's registry gives key names in lower case; the stored "Name" keeps the spelling
+                        using (RegistryKey key = Registry.CurrentUser.OpenSubKey($"{_mainProgram.registryLocation}\\{profileType}\\{itemName}"))
+                            if (item is IHasName named && key?.GetValue("Name") is string name) named.name = name;
                         if (item != null)
                         {
                             itemsList.Add(item);
@@ -1232,9 +1235,8 @@ namespace _norvoNo
 
                                     // Add the font to the private font collection
                                     _mainProgram.privateFontCollection.AddMemoryFont(fontPtr, fontData.Length);
-                                    // The buffer is freed right after it is added to the
-                                    // collection.
-                                    Marshal.FreeCoTaskMem(fontPtr);
+                                    // The buffer is not freed: the collection reads the font
+                                    // from it for as long as the collection is in use.
                                 }
                             }
                         }
@@ -1276,12 +1278,12 @@ namespace _norvoNo
                         // falls back to the default family.
                         int FamilyIndex = GetFontFamilyIndexByTag(fontTag);
                         if (FamilyIndex >= 0)
-                            innerControl.Font = new Font(_mainProgram.privateFontCollection.Families[FamilyIndex], innerControl.Font.Size);
+                            innerControl.Font = new Font(GetFontFamily(FamilyIndex), innerControl.Font.Size);
                     }
                     else //If no valid tag, set to the default font family
                     {
                         // Index 3 of Families is the default family for untagged controls.
-                        innerControl.Font = new Font(_mainProgram.privateFontCollection.Families[3], innerControl.Font.Size);
+                        innerControl.Font = new Font(GetFontFamily(3), innerControl.Font.Size);
                     }
                 }
 
@@ -1290,6 +1292,13 @@ namespace _norvoNo
                     ApplyFontToControls(childControl);
                 }
             }
+        }
+
+        // Mono's libgdiplus cannot draw with a private font family; there the installed family of the same name is used
+        private FontFamily GetFontFamily(int index)
+        {
+            FontFamily family = _mainProgram.privateFontCollection.Families[index];
+            return Type.GetType("Mono.Runtime") == null ? family : new FontFamily(family.Name);
         }
 
         private int GetFontFamilyIndexByTag(string tag)
