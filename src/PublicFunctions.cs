@@ -1358,10 +1358,10 @@ namespace _norvoNo
             // Order distinct ports by their numerical value
             distinctPorts.Sort((x, y) =>
             {
-                // Every name must be "COM" followed by digits. Any other name makes int.Parse
-                // throw inside the sort. COM3 sorts before COM10 numerically.
-                int portNumberX = int.Parse(x.Replace("COM", ""));
-                int portNumberY = int.Parse(y.Replace("COM", ""));
+                // Sorted by the digits of the name ("COM3", or "/dev/ttyUSB3" under Mono), so COM3
+                // sorts before COM10 numerically.
+                int portNumberX = int.Parse(new string(x.Where(char.IsDigit).ToArray()));
+                int portNumberY = int.Parse(new string(y.Where(char.IsDigit).ToArray()));
                 return portNumberX.CompareTo(portNumberY);
             });
             return distinctPorts;
