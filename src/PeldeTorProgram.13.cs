@@ -302,7 +302,7 @@ namespace _norvoNo
                 }
                 else
                 {
-                    // With any time type other than Ignore, the packet's own time value is used as
+                    // With Elapsed time, the packet's own time value is used as
                     // is, or 1 if it is absent.
                     return (float)(e.Time ?? 1);
                 }
