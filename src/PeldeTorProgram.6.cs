@@ -260,19 +260,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimYawPlus();
                             else
                                 StimYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimPitchPlus();
                             else
                                 StimPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 StimRollPlus();
                             else
                                 StimRollMinus();
@@ -285,19 +285,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensYawPlus();
                             else
                                 ChnlSensYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensPitchPlus();
                             else
                                 ChnlSensPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSensRollPlus();
                             else
                                 ChnlSensRollMinus();
@@ -310,19 +310,19 @@ public partial class PeldeTorProgram : Form
                     switch (adjustment.Axis)
                     {
                         case Axis.Yaw:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothYawPlus();
                             else
                                 ChnlSmoothYawMinus();
                             break;
                         case Axis.Pitch:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothPitchPlus();
                             else
                                 ChnlSmoothPitchMinus();
                             break;
                         case Axis.Roll:
-                            if (adjustment.Direction == Direction.Increase)
+                            if (adjustment.Direction == Direction.Plus)
                                 ChnlSmoothRollPlus();
                             else
                                 ChnlSmoothRollMinus();
@@ -768,14 +768,14 @@ public partial class PeldeTorProgram : Form
         return (float)trackbar.Value / trackbar.Maximum;
     }
     /// <summary>
-    /// Head position uses its own stored state, lastTrackbarStateHead. Changing it still marks
-    /// manualAngAccelChange.
+    /// Head position uses its own stored state, lastTrackbarStateHead, and marks
+    /// manualHeadPosChange.
     /// </summary>
     private void trkbarPsi_ValueChanged(object sender, EventArgs e)
     {
         if (updatedManually)
         {
-            manualAngAccelChange = true;
+            manualHeadPosChange = true;
             lastTrackbarStateHead.yaw = TrkbarToPercent(trkbarPsi);
             UpdateHeadPosVals(lastTrackbarStateHead);
         }
@@ -785,7 +785,7 @@ public partial class PeldeTorProgram : Form
     {
         if (updatedManually)
         {
-            manualAngAccelChange = true;
+            manualHeadPosChange = true;
             lastTrackbarStateHead.pitch = TrkbarToPercent(trkbarTheta);
             UpdateHeadPosVals(lastTrackbarStateHead);
         }
