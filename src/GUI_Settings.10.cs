@@ -905,8 +905,8 @@ this.menutxtboxInputAxisOrientRollStartByte});
             this.menuInputHeadOrientTypeLnDelimPipe,
             this.menuInputHeadOrientTypeLnDelimStar,
             this.menuInputHeadOrientTypeLnDelimEquals,
-            this.menuInputHeadOrientTypeLnDelimMoney,
-            this.menuInputHeadOrientTypeLnDelimPercent});
+            this.menuInputHeadOrientTypeLnDelimPercent,
+            this.menuInputHeadOrientTypeLnDelimMoney});
             this.menuInputHeadOrientTypeLnDelim.Name = "menuInputHeadOrientTypeLnDelim";
             this.menuInputHeadOrientTypeLnDelim.Size = new System.Drawing.Size(163, 22);
             this.menuInputHeadOrientTypeLnDelim.Text = "line delimiters";
@@ -1036,10 +1036,10 @@ this.menutxtboxInputAxisOrientRollStartByte});
             this.menuInputHeadOrientTypeValDelimColon,
             this.menuInputHeadOrientTypeValDelimSemicolon,
             this.menuInputHeadOrientTypeValDelimDash,
-            this.menuInputHeadOrientTypeValDelimStar,
             this.menuInputHeadOrientTypeValDelimPipe,
-            this.menuInputHeadOrientTypeValDelimPercent,
+            this.menuInputHeadOrientTypeValDelimStar,
             this.menuInputHeadOrientTypeValDelimEquals,
+            this.menuInputHeadOrientTypeValDelimPercent,
             this.menuInputHeadOrientTypeValDelimMoney});
             this.menuInputHeadOrientTypeValDelim.Name = "menuInputHeadOrientTypeValDelim";
             this.menuInputHeadOrientTypeValDelim.Size = new System.Drawing.Size(163, 22);
@@ -1167,6 +1167,7 @@ this.menutxtboxInputAxisOrientRollStartByte});
             // 
             // menuInputHeadBigEndian
             // 
+            this.menuInputHeadBigEndian.CheckOnClick = true;
             this.menuInputHeadBigEndian.Name = "menuInputHeadBigEndian";
             this.menuInputHeadBigEndian.Size = new System.Drawing.Size(163, 22);
             this.menuInputHeadBigEndian.Text = "big endian";

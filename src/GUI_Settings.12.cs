@@ -17,14 +17,13 @@ namespace _norvoNo
 
         /// <summary>
         /// Stores a typed limit once it is not above its axis maximum (or below its minimum). The
-        /// combined Min and Max boxes set all three axes. A write from code clears
-        /// manualUpdateText for that one write only.
+        /// combined Min and Max boxes set all three axes. Writes from code clear manualUpdateText
+        /// around them and are ignored here.
         /// </summary>
         private void MenuTextboxValChange(object sender)
         {
             if (!manualUpdateText)
             {
-                manualUpdateText = true;
                 return;
             }
             PassPauseStim?.Invoke();
@@ -44,7 +43,11 @@ namespace _norvoNo
                 else if (axisBox != menutxtbox)
                     continue;
                 MenuItemHolder holder = new MenuItemHolder { menuItem = axisBox };
-                if (TryGetMinMaxValue(minBoxes[axis], maxBoxes[axis], maximum, out float value, ref holder))
+                // The texts TryGetMinMaxValue tidies are no new edits; a value it asks for is.
+                manualUpdateText = false;
+                bool valid = TryGetMinMaxValue(minBoxes[axis], maxBoxes[axis], maximum, out float value, ref holder);
+                manualUpdateText = true;
+                if (valid)
                 {
                     // Limits are stored in degrees; UpdateDataPlaneVals shows them in radians.
                     if (_currentInputProfile.dataPlane.unit == PeldeTorProgram.Unit.Radians)
@@ -82,13 +85,16 @@ namespace _norvoNo
                 // false.
                 string test = _publicFunctions.CustomMessageBox(false, "ERROR", $"Min value {minValue} is greater than max value {maxValue}. Please enter a new min value: ", true, new[] { new Button { Text = "Update" } });
                 // Closing the prompt leaves the holder text unchanged.
-                if (test == "Closed")
+                if (test == "")
                 {
                     value = 0;
                     return false;
                 }
                 else
+                {
+                    manualUpdateText = true;
                     holder.menuItem.Text = test;
+                }
             }
 
             if (isValid)

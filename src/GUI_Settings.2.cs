@@ -236,6 +236,10 @@ namespace _norvoNo
             UpdateUdpListenPort(_currentInputProfile.udp.listenPort, false);
             UpdateUdpAddress(_currentInputProfile.udp.address, false);
             UpdateUdpSendReceive(_currentInputProfile?.udp.startstopSend ?? _defaultInput.udp.startstopSend);
+            menutxtboxUdpStartMessage.Text = _currentInputProfile.udp.startMessage;
+            menutxtboxUdpStopMessage.Text = _currentInputProfile.udp.stopMessage;
+            menutxtboxSerialStartMessage.Text = _currentInputProfile.com.startMessage;
+            menutxtboxSerialStopMessage.Text = _currentInputProfile.com.stopMessage;
             UpdateTxtfileInterval(_currentInputProfile.txt.intervalPeriod, false);
             UpdateDataLogSelections();
             UpdateAppliedKinIndex();
@@ -268,9 +272,10 @@ namespace _norvoNo
             {
                 comSettings = _currentHardwareMode.com;
                 defaultCom = _defaultHardwareMode.com;
-                // Opening the serial menu in hardware mode turns hardware auto-connect off, and
-                // the auto-connect item below shows this cleared value.
+                // Opening the serial menu in hardware mode turns hardware auto-connect off, here
+                // and in the owner, and the auto-connect item below shows this cleared value.
                 _autoConnectHardware = false;
+                PassAutoConnect?.Invoke(false);
             }
             CloseMenuPanel();
             // All port items are cleared first. A port is checked again only when the settings

@@ -528,7 +528,7 @@ namespace _norvoNo
 				_publicFunctions.DisableToolStripItem(menuInputResponseTimestamp);
 				if (menuInputResponseTimestamp.Checked == true)
 				{
-					_currentInputProfile.dataPlane.responseType = Input.ResponseType.Timestamp;
+					_currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
 					UpdateResponseMenu();
 				}
 			}
@@ -542,7 +542,7 @@ namespace _norvoNo
 				_publicFunctions.DisableToolStripItem(menuInputResponseFrames);
 				if (menuInputResponseFrames.Checked == true)
 				{
-					_currentInputProfile.dataPlane.responseType = Input.ResponseType.FrameNumber;
+					_currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
 					UpdateResponseMenu();
 				}
 			}
@@ -734,6 +734,11 @@ namespace _norvoNo
         }
 
         void menuInputTimecodesDelimTimeSemiColon_Click(object sender, EventArgs e)
+        {
+            CheckChanged(sender, true);
+        }
+
+        void menuInputTimecodesDelimTimeDash_Click(object sender, EventArgs e)
         {
             CheckChanged(sender, true);
         }

@@ -18,6 +18,7 @@ namespace _norvoNo
         public void UpdateUdpListenPort(int port, bool manualUpdate)
         {
             menutxtboxUdpListenPort.TextChanged -= menutxtboxUdpListenPort_TextChanged;
+            bool tempBool = manualUpdateText;
             // A manual update came from the user typing, so the value is only passed on; an
             // external update only rewrites the text.
             if (manualUpdate)
@@ -29,8 +30,9 @@ namespace _norvoNo
                 manualUpdateText = false;
                 menutxtboxUdpListenPort.Text = port.ToString();
             }
-            // Reset to true on both paths, so the next user keystroke is treated as manual again.
-            manualUpdateText = true;
+            // Restored on both paths, so the next user keystroke is treated as manual again, while
+            // a menu rebuild (UpdateMenu) stays silent.
+            manualUpdateText = tempBool;
             menutxtboxUdpListenPort.TextChanged += menutxtboxUdpListenPort_TextChanged;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxUdpListenPort);
@@ -56,6 +58,7 @@ namespace _norvoNo
         {
             // Unlike the port box, TextChanged stays attached here; the manualUpdateText flag
             // alone stops the text write from looping back.
+            bool tempBool = manualUpdateText;
             if (manualUpdate)
             {
                 PassUdpAddress?.Invoke(address);
@@ -65,7 +68,7 @@ namespace _norvoNo
                 manualUpdateText = false;
                 menutxtboxUdpAddress.Text = address.ToString();
             }
-            manualUpdateText = true;
+            manualUpdateText = tempBool;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxUdpAddress);
         }
@@ -182,12 +185,11 @@ namespace _norvoNo
             OpenMenuSpot(menuTxtfileDelete);
         }
         /// <summary>
-        /// The handler detaches itself so the nested update cannot re-enter it. On return,
-        /// UpdateTxtfileInterval has already re-attached it, and the trailing += attaches it again.
+        /// The handler detaches itself while it runs, so neither the rewritten text nor the nested
+        /// update (which the owner answers with UpdateTxtfileInterval) re-enters it.
         /// </summary>
         private void menutxtboxTxtfileInterval_TextChanged(object sender, EventArgs e)
         {
-            // Each extra attach means one more handler call for every later text change.
             menutxtboxTxtfileInterval.TextChanged -= menutxtboxTxtfileInterval_TextChanged;
             if (manualUpdateText)
             {
@@ -197,12 +199,12 @@ namespace _norvoNo
             menutxtboxTxtfileInterval.TextChanged += menutxtboxTxtfileInterval_TextChanged;
         }
         /// <summary>
-        /// The handler is detached before manualUpdateText is cleared, so the text write below
-        /// cannot pass the interval back.
+        /// manualUpdateText is cleared around the text write below, so it cannot pass the interval
+        /// back.
         /// </summary>
         public void UpdateTxtfileInterval(float interval, bool manualUpdate)
         {
-            menutxtboxTxtfileInterval.TextChanged -= menutxtboxTxtfileInterval_TextChanged;
+            bool tempBool = manualUpdateText;
             if (manualUpdate)
             {
                 PassTxtfileInterval?.Invoke(interval);
@@ -212,8 +214,7 @@ namespace _norvoNo
                 manualUpdateText = false;
                 menutxtboxTxtfileInterval.Text = interval.ToString();
             }
-            manualUpdateText = true;
-            menutxtboxTxtfileInterval.TextChanged += menutxtboxTxtfileInterval_TextChanged;
+            manualUpdateText = tempBool;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxTxtfileInterval);
         }

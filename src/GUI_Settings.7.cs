@@ -113,24 +113,23 @@ namespace _norvoNo
             menuMonitorDataShowFull.Checked = _guiForm.ShowFullData;
             // Both items are checked for Both, so this method keeps the menu in step with
             // CalculateSendReceiveValue. It also tells listeners through PassGUIStateChange.
-            menuMonitorDataSent.Checked = (_guiForm.MonitorDirection == MonitorDirection.Receive) || (_guiForm.MonitorDirection == MonitorDirection.Both);
-            menuMonitorDataReceive.Checked = (_guiForm.MonitorDirection == MonitorDirection.Send) || (_guiForm.MonitorDirection == MonitorDirection.Both);
+            menuMonitorDataSent.Checked = (_guiForm.MonitorDirection == MonitorDirection.Send) || (_guiForm.MonitorDirection == MonitorDirection.Both);
+            menuMonitorDataReceive.Checked = (_guiForm.MonitorDirection == MonitorDirection.Receive) || (_guiForm.MonitorDirection == MonitorDirection.Both);
             PassGUIStateChange?.Invoke(_guiForm);
         }
 
         /// <summary>
-        /// The Sent item maps to MonitorDirection.Receive and the Receive item to
-        /// MonitorDirection.Send. UpdateMonitorMenu reads the direction back with the same pairing,
-        /// so change the two methods together or the checks will swap after a round trip.
+        /// The Sent item maps to MonitorDirection.Send and the Receive item to
+        /// MonitorDirection.Receive, as SettingsGUI.ShowSend and ShowReceive read them.
         /// </summary>
         void CalculateSendReceiveValue()
         {
             if (menuMonitorDataSent.Checked && menuMonitorDataReceive.Checked)
                 _guiForm.MonitorDirection = MonitorDirection.Both;
             else if (menuMonitorDataSent.Checked)
-                _guiForm.MonitorDirection = MonitorDirection.Receive;
-            else if (menuMonitorDataReceive.Checked)
                 _guiForm.MonitorDirection = MonitorDirection.Send;
+            else if (menuMonitorDataReceive.Checked)
+                _guiForm.MonitorDirection = MonitorDirection.Receive;
             else
                 _guiForm.MonitorDirection = MonitorDirection.Both;
         }
@@ -445,6 +444,7 @@ namespace _norvoNo
             menuDataLogIncludeElectrodesE2.Checked = _currentDataLog.includeElectrodeTwo;
             menuDataLogIncludeElectrodesE3.Checked = _currentDataLog.includeElectrodeThree;
             menuDataLogIncludeElectrodesE4.Checked = _currentDataLog.includeElectrodeFour;
+            menuDataLogIncludeStimCommands.Checked = _currentDataLog.includeStimCommands;
 
             // The per-axis and per-electrode items are set above before ThreeAxisCheck runs, so it
             // works on the values just loaded. The electrode group passes four items, not three.
@@ -476,7 +476,7 @@ namespace _norvoNo
                 // A null or empty stored path falls back to a folder under the current user's
                 // Documents.
                 if (string.IsNullOrEmpty(initialDirectory))
-                    initialDirectory = @"C:\\Users\\" + Environment.UserName + @"\\Documents";
+                    initialDirectory = @"C:\Users\" + Environment.UserName + @"\Documents";
                 folderBrowserDialog.SelectedPath = initialDirectory;
                 // On Cancel, filePath keeps its old value.
                 if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
@@ -564,22 +564,22 @@ namespace _norvoNo
 
         void menuDataLogIncludeAngAccelPer_Click(object sender, EventArgs e)
         {
-            OpenMenuSpot(menuDataLogIncludeAngAccelPer);
+            ClickBool(sender);
         }
 
         void menuDataLogIncludeAngAccelPerYaw_Click(object sender, EventArgs e)
         {
-            OpenMenuSpot(menuDataLogIncludeAngAccelPerYaw);
+            ClickBool(sender);
         }
 
         void menuDataLogIncludeAngAccelPerPitch_Click(object sender, EventArgs e)
         {
-            OpenMenuSpot(menuDataLogIncludeAngAccelPerPitch);
+            ClickBool(sender);
         }
 
         void menuDataLogIncludeAngAccelPerRoll_Click(object sender, EventArgs e)
         {
-            OpenMenuSpot(menuDataLogIncludeAngAccelPerRoll);
+            ClickBool(sender);
         }
 
         void menuDataLogIncludeHeadPosDeg_Click(object sender, EventArgs e)

@@ -213,8 +213,8 @@ namespace _norvoNo
                 this.menuLnDelimPipe,
                 this.menuLnDelimStar,
                 this.menuLnDelimEquals,
-                this.menuLnDelimMoney,
-                this.menuLnDelimPercent
+                this.menuLnDelimPercent,
+                this.menuLnDelimMoney
             });
             this.menuInputTypeDelimLine.Name = "menuInputTypeDelimLine";
             this.menuInputTypeDelimLine.Size = new Size(163, 22);
@@ -918,20 +918,20 @@ namespace _norvoNo
             // menuInputTimecodesTimeDelim
             // 
             this.menuInputTimecodesTimeDelim.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuInputTimecodesDelimTimeMoney,
-                this.menuInputTimecodesDelimTimePercent,
-                this.menuInputTimecodesDelimTimeEquals,
-                this.menuInputTimecodesDelimTimeStar,
-                this.menuInputTimecodesDelimTimePipe,
-                this.menuInputTimecodesDelimTimeDash,
-                this.menuInputTimecodesDelimTimeSemiColon,
-                this.menuInputTimecodesDelimTimeColon,
-                this.menuInputTimecodesDelimTimePeriod,
-                this.menuInputTimecodesDelimTimeComma,
-                this.menuInputTimecodesDelimTimeUnderscore,
-                this.menuInputTimecodesDelimTimeTab,
+                this.menuInputTimecodesDelimTimeSpace,
                 this.menuInputTimecodesDelimTimeNewLine,
-                this.menuInputTimecodesDelimTimeSpace
+                this.menuInputTimecodesDelimTimeTab,
+                this.menuInputTimecodesDelimTimeUnderscore,
+                this.menuInputTimecodesDelimTimeComma,
+                this.menuInputTimecodesDelimTimePeriod,
+                this.menuInputTimecodesDelimTimeColon,
+                this.menuInputTimecodesDelimTimeSemiColon,
+                this.menuInputTimecodesDelimTimeDash,
+                this.menuInputTimecodesDelimTimePipe,
+                this.menuInputTimecodesDelimTimeStar,
+                this.menuInputTimecodesDelimTimeEquals,
+                this.menuInputTimecodesDelimTimePercent,
+                this.menuInputTimecodesDelimTimeMoney
             });
             this.menuInputTimecodesTimeDelim.Name = "menuInputTimecodesTimeDelim";
             this.menuInputTimecodesTimeDelim.Size = new Size(195, 22);
@@ -984,6 +984,7 @@ namespace _norvoNo
             this.menuInputTimecodesDelimTimeDash.Name = "menuInputTimecodesDelimTimeDash";
             this.menuInputTimecodesDelimTimeDash.Size = new Size(163, 22);
             this.menuInputTimecodesDelimTimeDash.Text = "[ - ] dash";
+            this.menuInputTimecodesDelimTimeDash.Click += new System.EventHandler(this.menuInputTimecodesDelimTimeDash_Click);
             // 
             // menuInputTimecodesDelimTimeSemiColon
             // 

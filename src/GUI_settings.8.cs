@@ -156,8 +156,7 @@ namespace _norvoNo
 
                 ToolStripTextBox menutxtbox = sender as ToolStripTextBox;
                 // Routing depends on control names: any name containing "Byte" is read as an
-                // integer position. "Byte" is tested before "Message", so a name containing both
-                // is handled as a byte box.
+                // integer position; every other box (messages, SOM, EOM) holds text.
                 if (menutxtbox.Name.Contains("Byte"))
                 {
                     int val = _publicFunctions.CheckMenuTextBoxforNumInt(menutxtbox);
@@ -203,7 +202,7 @@ namespace _norvoNo
                         _currentInputProfile.dataHMD.rollPos.start = val;
                     }
                 }
-                else if (menutxtbox.Name.Contains("Message"))
+                else
                 {
                     string message = menutxtbox.Text;
 
@@ -817,7 +816,7 @@ namespace _norvoNo
         }
 
         /// <summary>
-        /// Maps a baud index from 0 to 9 onto its menu item. The CheckChanged call with updateEvent
+        /// Maps a baud index from 0 to 13 onto its menu item. The CheckChanged call with updateEvent
         /// false clears the siblings without raising PassBaudRate back to whoever set the index.
         /// </summary>
         public void UpdateBaudIndex(int index)
@@ -855,6 +854,18 @@ namespace _norvoNo
                 case 9:
                     menuItem = menuBaudRate9;
                     break;
+                case 10:
+                    menuItem = menuBaudRate10;
+                    break;
+                case 11:
+                    menuItem = menuBaudRate11;
+                    break;
+                case 12:
+                    menuItem = menuBaudRate12;
+                    break;
+                case 13:
+                    menuItem = menuBaudRate13;
+                    break;
             }
             menuItem.Checked = true;
 
@@ -880,7 +891,25 @@ namespace _norvoNo
             {
                 components.Dispose();
             }
+            // Mono disposes no drop-down items with the menu strip, and the finalizer of a text or
+            // combo box once shown in a drop-down throws; they go with the window, drop-downs shut.
+            if (disposing)
+            {
+                CloseMenuPanel();
+                DisposeHostedItems(menuMainStrip.Items);
+            }
             base.Dispose(disposing);
+        }
+
+        private static void DisposeHostedItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items.Cast<ToolStripItem>().ToList())
+            {
+                if (item is ToolStripMenuItem menuItem)
+                    DisposeHostedItems(menuItem.DropDownItems);
+                else if (item is ToolStripControlHost)
+                    item.Dispose();
+            }
         }
     }
 }

@@ -331,7 +331,9 @@ namespace _norvoNo
             "57600",
             "115200",
             "128000",
-            "256000"});
+            "256000",
+            "460800",
+            "921600"});
             this.cmboxComBaudRate.Location = new System.Drawing.Point(197, 7);
             this.cmboxComBaudRate.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
             this.cmboxComBaudRate.Name = "cmboxComBaudRate";

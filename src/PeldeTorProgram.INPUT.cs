@@ -126,7 +126,9 @@ namespace _norvoNo
                         // in unavailablePorts are left out and the chosen port is matched against
                         // an up-to-date list.
                         _publicFunctions.FillComboboxWithPorts(cmboxComPorts, unavailablePorts);
-                        _publicFunctions.ComboBoxSelectionString(cmboxComPorts, comPort);}
+                        _publicFunctions.ComboBoxSelectionString(cmboxComPorts, comPort);
+                        // The selection closed the input port; the window's OPEN follows the new port.
+                        _guiSettingsForm.UpdateComPort(cmboxComPorts.Text, true, false);}
                       updatedManually = true;
                       _guiSettingsForm.BringToFront(); };
 
@@ -215,7 +217,7 @@ namespace _norvoNo
                     { tbcntrInput.SelectedTab = tbpageInputTxtFile; DeleteTxtfile(); _guiSettingsForm.BringToFront(); }; 
                     
                     _guiSettingsForm.PassTxtfileInterval            += (interval) =>                    
-                    { tbcntrInput.SelectedTab = tbpageInputTxtFile; updatedManually = false; txtboxTxtfilePeriod.Text = interval.ToString(); updatedManually = true; _guiSettingsForm.BringToFront(); };
+                    { tbcntrInput.SelectedTab = tbpageInputTxtFile; txtboxTxtfilePeriod.Text = interval.ToString(); _guiSettingsForm.BringToFront(); };
 
                     // true loads the selected file; false stops and resets it.
                     _guiSettingsForm.PassTxtfileLoad                += (condition) =>                   
@@ -267,7 +269,11 @@ namespace _norvoNo
                     //              HARDWARE TAB EVENTS
                     //______________________________________________
                     // **** Hardware Events ****
-                    _guiSettingsForm.PassSerialSend                 += (serialSend) =>                { SendHardwareMessage(serialSend, serialPortHardware.PortName); };
+                    // The text goes to the port the window's serial menu shows: the stimulator's in
+                    // hardware mode, the open input port otherwise.
+                    _guiSettingsForm.PassSerialSend                 += (serialSend) =>                
+                    { if (settingsGUI.IsHardwareMode)    { SendHardwareMessage(serialSend, serialPortHardware.PortName); }
+                      else if (serialPortIn.IsOpen)      { serialPortIn.Write(serialSend); } };
                     _guiSettingsForm.PassRunInputs                  += () =>                          { RequestStimulationAction(StimulationAction.RunInputs); _guiSettingsForm.BringToFront(); };
                     // The stop request is only sent while stimulation is on.
                     _guiSettingsForm.PassPauseStim                  += () =>                          { if (stimState == StimState.On) { RequestStimulationAction(StimulationAction.Stop); } _guiSettingsForm.BringToFront(); };
