@@ -521,12 +521,12 @@ namespace _norvoNo
             menucmboxInputFramesType.SelectedIndex = (int)_currentInputProfile.dataPlane.framePos.type;
 
 			// With no H/M/S and no frames-with-timecode there is no timestamp to respond with, so
-			// that response item is disabled. The checked case also changes responseType and
-			// rebuilds the response menu.
+			// that response item is disabled. A profile replying with it is set to no reply and
+			// the response menu is rebuilt.
 			if (allFrames == false)
 			{
 				_publicFunctions.DisableToolStripItem(menuInputResponseTimestamp);
-				if (menuInputResponseTimestamp.Checked == true)
+				if (_currentInputProfile.dataPlane.responseType == Input.ResponseType.Timestamp)
 				{
 					_currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
 					UpdateResponseMenu();
@@ -540,7 +540,7 @@ namespace _norvoNo
 			if (menuInputFramesNone.Checked == true)
 			{
 				_publicFunctions.DisableToolStripItem(menuInputResponseFrames);
-				if (menuInputResponseFrames.Checked == true)
+				if (_currentInputProfile.dataPlane.responseType == Input.ResponseType.FrameNumber)
 				{
 					_currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
 					UpdateResponseMenu();

@@ -484,10 +484,11 @@ namespace _norvoNo
             ToolStripComboBox comboBox = sender as ToolStripComboBox;
             Order order = (Order)comboBox.SelectedIndex;
             // Choosing NotIncluded can never clash with another axis, so the duplicate scan is
-            // skipped and the other combo boxes are left untouched.
-            if (order == Order.NotIncluded)
+            // skipped and the other combo boxes are left untouched; so is a menu rebuild, which
+            // shows a profile's orders one box at a time.
+            if (order == Order.NotIncluded || !manualUpdateText)
             {
-                return Order.NotIncluded;
+                return order;
             }
             // The other two combo boxes of this plane axis-order group are read before any of them
             // is reset, so each comparison sees the selection as it stood when the change arrived.
@@ -524,9 +525,9 @@ namespace _norvoNo
         {
             ToolStripComboBox comboBox = sender as ToolStripComboBox;
             Order order = (Order)comboBox.SelectedIndex;
-            if (order == Order.NotIncluded)
+            if (order == Order.NotIncluded || !manualUpdateText)
             {
-                return Order.NotIncluded;
+                return order;
             }
             Order yawOrder = (Order)menucmboxInputHeadOrientOrderYaw.SelectedIndex;
             Order pitchOrder = (Order)menucmboxInputHeadOrientOrderPitch.SelectedIndex;

@@ -41,6 +41,12 @@ namespace _norvoNo.Tests
             WithSettings((form, gui) =>
             {
                 Input profile = Main<Input>(form, "currentInputProfile");
+                // Showing a profile in the menus is no change of it
+                int changes = 0;
+                gui.PassInputProfile += changed => changes++;
+                gui.UpdateProfile(Main<System.Collections.Generic.List<Input>>(form, "inputsList"), profile);
+                Assert.Equal(0, changes);
+
                 TabControl tabs = Main<TabControl>(form, "tbcntrInput");
                 Click(gui, "menuInputSourceUDP");
                 Assert.Contains(Main<TabPage>(form, "tbpageInputUDP"), tabs.TabPages.Cast<TabPage>());
@@ -145,6 +151,7 @@ namespace _norvoNo.Tests
             finally
             {
                 peer.Kill();
+                File.Delete(port);
             }
         }
 
@@ -223,6 +230,18 @@ namespace _norvoNo.Tests
                 Assert.True(TestHost.Pump(() => e1.CheckState == CheckState.Checked));
                 e1.CheckState = CheckState.Unchecked;
                 Assert.Equal(0, Main<HardwareMode>(form, "currentHardwareMode").e1_incl);
+
+                // Access level 2 (taken from the user's name by the main window) shows the stimulator's port
+                Assert.False(Item(gui, "menuSerialSwitchToOutput").Available);
+                TestHost.Set(form, "adminUnlock", 2);
+                TestHost.Call(form, "CheckButtonConditions");
+                Assert.True(Item(gui, "menuSerialSwitchToOutput").Available);
+
+                // The panes scale with the window
+                RichTextBox monitor = TestHost.Get<RichTextBox>(gui, "txtboxMonitor");
+                int width = monitor.Width;
+                gui.Width += gui.Width / 2;
+                Assert.True(monitor.Width > width);
             });
             // The settings profile the main window keeps on closing
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\valtaLinGUI\Settings\Default"))
