@@ -394,7 +394,7 @@ namespace _norvoNo
         private void ClearAndApplyGC(bool registry)
         {
             string controller;
-            if (menucmbxGC.Visible)
+            if (menucmbxGC.Available)
             {
                 controller = menucmbxGC.Text;
                 if (controller.StartsWith("1. "))
@@ -563,8 +563,8 @@ namespace _norvoNo
             }
         }
         /// <summary>
-        /// Items sit in a fixed order: two per axis (min, max), one separator per switch, then one
-        /// per button.
+        /// Items sit in a fixed order: two per axis (min, max), one separator for the bit
+        /// CheckControllerState skips after the axes, then one per button.
         /// </summary>
         private void UpdateOrCreateSubmenuItemsButtons(ToolStripMenuItem parentMenuItem, int state, bool[] buttonArray, GameControllerSwitchPosition[] switchArray, double[] axisArray)
         {
@@ -593,11 +593,11 @@ namespace _norvoNo
                 }
                 index++;
             }
-            // Switch separators are only placed when there is at least one axis. Without axes,
+            // The separator is only placed when there is at least one axis. Without axes,
             // buttons start at index 0.
             if (axisArray.Length > 0)
             {
-                for (int i = 0; i < switchArray.Length; i++)
+                for (int i = 0; i < 1; i++)
                 {
                     // A separator is inserted only where one is not already in place, so repeated
                     // refreshes do not add more.

@@ -515,6 +515,8 @@ namespace _norvoNo
                     // Removing the second controller always leaves exactly one in use.
                     numOfGameControllers = 1;
                     gc2 = new();
+                    // The first controller carries on after the stop above
+                    StartStopGCInput(gc1.use == (int)GameController.gcUse.active, 1, true);
                 }
                 gpboxStimPeak.ForeColor = colorWhite;
             }
@@ -590,7 +592,13 @@ namespace _norvoNo
 
         private void Controller_Timer_Tick(object state)
         {
-            GameControllerTick();
+            try
+            {
+                GameControllerTick();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         #endregion

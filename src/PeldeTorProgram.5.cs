@@ -177,7 +177,7 @@ namespace _norvoNo
                 {
                     RequestAxisAdjustment(AdjustmentType.ChannelSensitivity, Direction.Minus, Axis.Roll, 1f);
                 }
-                if (gc1.syncStim.CheckSwitch(controllerReading1) || gc2.syncStim.CheckSwitch(controllerReading2))
+                if (gc1.syncSmooth.CheckSwitch(controllerReading1) || gc2.syncSmooth.CheckSwitch(controllerReading2))
                 {
                     RequestAxisAdjustment(AdjustmentType.ChannelSmoothing, Direction.Sync, Axis.Yaw, 1f);
                 }

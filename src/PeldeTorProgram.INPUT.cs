@@ -73,7 +73,7 @@ namespace _norvoNo
                                 controller.disregard.incl = disregardIncl.Value;
                             }
                         }
-                        _guiSettingsForm.InitializeInclMappings(controller);
+                        _guiSettingsForm.UpdateGameControllersMenus(controller);
                         // initGCArrays is set before the timer is checked, so the next controller
                         // tick rebuilds the arrays from the new mappings.
                         initGCArrays = true;

@@ -177,7 +177,7 @@ namespace _norvoNo
         bool udpListenerOn = false;
         int numOfGameControllers = 0;
         bool isSubMenuOpen = false;
-        bool initGCArrays = true;
+        bool initGCArrays = false;
         ToolStripMenuItem openMenuItem;
         float startInputVal;
         float stopInputVal;

@@ -2,8 +2,16 @@
 // registry here and cannot run on these machines. With nothing attached the list is empty and no event fires.
 // A test plugs a controller in with RawGameController.Add (as the system would on connection), sets what it
 // reports through Buttons / Switches / Axes, and unplugs it with RawGameController.Remove.
+// For a run by hand, GAMECONTROLLER_FEED may name a text file describing one controller: lines "name=Stick",
+// "vendor=1", "product=2", "buttons=0 0 1 0" (one 0/1 per button), "switches=1" (a count, all centred) and
+// "axes=0.5 0.5 0.5". While the file exists the controller is plugged in (looked at twice a second); each
+// GetCurrentReading reads its buttons and axes from the file again.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
 
 namespace Windows.Gaming.Input
 {
@@ -12,6 +20,9 @@ namespace Windows.Gaming.Input
     public class RawGameController
     {
         private static readonly List<RawGameController> attached = new List<RawGameController>();
+        private static readonly string feedPath = Environment.GetEnvironmentVariable("GAMECONTROLLER_FEED");
+        private static readonly Timer feedWatch = string.IsNullOrEmpty(feedPath) ? null : new Timer(_ => WatchFeed(), null, 500, 500);
+        private static RawGameController fed;
 
         public static event EventHandler<RawGameController> RawGameControllerAdded;
         public static event EventHandler<RawGameController> RawGameControllerRemoved;
@@ -51,6 +62,8 @@ namespace Windows.Gaming.Input
         {
             lock (this)
             {
+                if (this == fed)
+                    ReadFeed(this);
                 Array.Copy(Buttons, buttonArray, Math.Min(Buttons.Length, buttonArray.Length));
                 Array.Copy(Switches, switchArray, Math.Min(Switches.Length, switchArray.Length));
                 Array.Copy(Axes, axisArray, Math.Min(Axes.Length, axisArray.Length));
@@ -73,5 +86,43 @@ namespace Windows.Gaming.Input
             if (removed)
                 RawGameControllerRemoved?.Invoke(null, controller);
         }
+
+        private static void WatchFeed()
+        {
+            try
+            {
+                if (File.Exists(feedPath) && fed == null)
+                {
+                    Dictionary<string, string> feed = ReadFeed(null);
+                    fed = new RawGameController(feed["name"], ushort.Parse(feed["vendor"]), ushort.Parse(feed["product"]),
+                        Values(feed, "buttons").Length, int.Parse(feed["switches"]), Values(feed, "axes").Length);
+                    ReadFeed(fed);
+                    Add(fed);
+                }
+                else if (!File.Exists(feedPath) && fed != null)
+                {
+                    Remove(fed);
+                    fed = null;
+                }
+            }
+            catch (Exception)
+            {
+                // A file caught half written is read again on the next look
+            }
+        }
+
+        // Reads the feed file and, given its controller, sets the buttons and axes from it
+        private static Dictionary<string, string> ReadFeed(RawGameController controller)
+        {
+            Dictionary<string, string> feed = File.ReadAllLines(feedPath).Where(line => line.Contains("="))
+                .ToDictionary(line => line.Substring(0, line.IndexOf('=')).Trim(), line => line.Substring(line.IndexOf('=') + 1).Trim());
+            for (int i = 0; controller != null && i < Math.Min(Values(feed, "buttons").Length, controller.ButtonCount); i++)
+                controller.Buttons[i] = Values(feed, "buttons")[i] == "1";
+            for (int i = 0; controller != null && i < Math.Min(Values(feed, "axes").Length, controller.AxisCount); i++)
+                controller.Axes[i] = double.Parse(Values(feed, "axes")[i], CultureInfo.InvariantCulture);
+            return feed;
+        }
+
+        private static string[] Values(Dictionary<string, string> feed, string key) => feed[key].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
     }
 }
