@@ -35,6 +35,7 @@ namespace _norvoNo.Tests
                 var sync = TestHost.Find<CheckBox>(form, "ckboxChnlSensSync");
                 bool synced = sync.Checked;
                 gc.syncSmooth.incl = 1 << 8;
+                pad.Buttons[0] = false;
                 pad.Buttons[1] = true;
                 Assert.True(TestHost.Pump(() => sync.Checked != synced), "the smoothing sync button did not toggle the sync");
 
