@@ -10,7 +10,7 @@ namespace _norvoNo
 {
     /// <summary>
     /// Settings window that edits one ModelViewer in place. Sliders hold scaled integers, and each
-    /// Scroll handler converts back to the viewer's units and updates the value label.
+    /// ValueChanged handler converts back to the viewer's units and updates the value label.
     /// </summary>
     public class ModelAdjust : Form
     {
@@ -121,14 +121,18 @@ namespace _norvoNo
         }
 
         /// <summary>
-        /// Only the name is copied into _modelViewer. Setting a TrackBar's Value in code does not
-        /// raise Scroll, so the orientation, zoom and light fields keep their current values while
-        /// the sliders and labels show selectedViewer's.
+        /// The whole profile is copied into _modelViewer, so the live view shows it and a later
+        /// save writes it under its own name. The sliders are set first: their ValueChanged
+        /// handlers write the rounded slider positions, which the exact values then replace.
         /// </summary>
         private void UpdateModelViewer(ModelViewer selectedViewer)
         {
-            _modelViewer.name = selectedViewer.name;
             UpdateTrackBars(selectedViewer);
+            _modelViewer.name = selectedViewer.name;
+            _modelViewer.model = selectedViewer.model;
+            _modelViewer.SetBaseOrientation(selectedViewer.orientation);
+            _modelViewer.SetZoom(selectedViewer.zoom);
+            _modelViewer.SetLightSettings(selectedViewer.light.yaw, selectedViewer.light.pitch, selectedViewer.light.roll, selectedViewer.ambient, selectedViewer.diffuse, selectedViewer.specular);
             _modelViewer.LoadSTL();
         }
 
@@ -149,8 +153,7 @@ namespace _norvoNo
         {
             // The cast binds before the division, so this is truncating integer division: a yaw of
             // -47.9 becomes -47, then slider 9. Yaw and pitch are stored with the opposite sign to
-            // the slider, and roll is not. The result must fall within -36..36 (about ±180°), or
-            // setting Value throws.
+            // the slider, and roll is not. The result is held within -36..36 (about ±180°).
             ConfigureTrackBar(trkbarOrientYaw, lblOrientYawVal, -36, 36, (int)_modelViewer.orientation.yaw / (-5), 9, 3);
             ConfigureTrackBar(trkbarOrientPitch, lblOrientPitchVal, -36, 36, (int)_modelViewer.orientation.pitch / (-5), 9, 3);
             ConfigureTrackBar(trkbarOrientRoll, lblOrientRollVal, -36, 36, (int)_modelViewer.orientation.roll / 5, 9, 3);
@@ -166,36 +169,36 @@ namespace _norvoNo
             ConfigureTrackBar(trkbarDiffuse, lblDiffuseVal, 0, 20, (int)(_modelViewer.diffuse * 20), 5, 2);
             ConfigureTrackBar(trkbarSpecular, lblSpecularVal, 0, 20, (int)(_modelViewer.specular * 20), 5, 2);
 
-            trkbarOrientYaw.Scroll += (s, e) =>
+            trkbarOrientYaw.ValueChanged += (s, e) =>
             {
                 _modelViewer.orientation.yaw = trkbarOrientYaw.Value * -5;
                 // Only one field of orientation changes; the whole struct is then handed back to
                 // the viewer.
                 _modelViewer.SetBaseOrientation(_modelViewer.orientation);
-                lblOrientYawVal.Text = $"{trkbarOrientYaw.Value * 5}°";
+                lblOrientYawVal.Text = $"{trkbarOrientYaw.Value * -5}°";
             };
 
-            trkbarOrientPitch.Scroll += (s, e) =>
+            trkbarOrientPitch.ValueChanged += (s, e) =>
             {
                 _modelViewer.orientation.pitch = trkbarOrientPitch.Value * -5;
                 _modelViewer.SetBaseOrientation(_modelViewer.orientation);
-                lblOrientPitchVal.Text = $"{trkbarOrientPitch.Value * 5}°";
+                lblOrientPitchVal.Text = $"{trkbarOrientPitch.Value * -5}°";
             };
 
-            trkbarOrientRoll.Scroll += (s, e) =>
+            trkbarOrientRoll.ValueChanged += (s, e) =>
             {
                 _modelViewer.orientation.roll = trkbarOrientRoll.Value * 5;
                 _modelViewer.SetBaseOrientation(_modelViewer.orientation);
                 lblOrientRollVal.Text = $"{trkbarOrientRoll.Value * 5}°";
             };
 
-            trkbarOrientZoom.Scroll += (s, e) =>
+            trkbarOrientZoom.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetZoom(trkbarOrientZoom.Value * 20);
                 lblOrientZoomVal.Text = $"{trkbarOrientZoom.Value * 20}";
             };
 
-            trkbarLight_X.Scroll += (s, e) =>
+            trkbarLight_X.ValueChanged += (s, e) =>
             {
                 // The other five light values are passed back from the viewer unchanged, so each
                 // slider alters only its own component.
@@ -203,67 +206,75 @@ namespace _norvoNo
                 lblLight_XVal.Text = $"{trkbarLight_X.Value * 5}";
             };
 
-            trkbarLight_Y.Scroll += (s, e) =>
+            trkbarLight_Y.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetLightSettings(_modelViewer.light.yaw, trkbarLight_Y.Value * 5, _modelViewer.light.roll, _modelViewer.ambient, _modelViewer.diffuse, _modelViewer.specular);
                 lblLight_YVal.Text = $"{trkbarLight_Y.Value * 5}";
             };
 
-            trkbarLight_Z.Scroll += (s, e) =>
+            trkbarLight_Z.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetLightSettings(_modelViewer.light.yaw, _modelViewer.light.pitch, trkbarLight_Z.Value * 5, _modelViewer.ambient, _modelViewer.diffuse, _modelViewer.specular);
                 lblLight_ZVal.Text = $"{trkbarLight_Z.Value * 5}";
             };
 
-            trkbarAmbient.Scroll += (s, e) =>
+            trkbarAmbient.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetLightSettings(_modelViewer.light.yaw, _modelViewer.light.pitch, _modelViewer.light.roll, trkbarAmbient.Value / (float)20, _modelViewer.diffuse, _modelViewer.specular);
                 lblAmbientVal.Text = $"{trkbarAmbient.Value * 5}%";
             };
 
-            trkbarDiffuse.Scroll += (s, e) =>
+            trkbarDiffuse.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetLightSettings(_modelViewer.light.yaw, _modelViewer.light.pitch, _modelViewer.light.roll, _modelViewer.ambient, trkbarDiffuse.Value / (float)20, _modelViewer.specular);
                 lblDiffuseVal.Text = $"{trkbarDiffuse.Value * 5}%";
             };
 
-            trkbarSpecular.Scroll += (s, e) =>
+            trkbarSpecular.ValueChanged += (s, e) =>
             {
                 _modelViewer.SetLightSettings(_modelViewer.light.yaw, _modelViewer.light.pitch, _modelViewer.light.roll, _modelViewer.ambient, _modelViewer.diffuse, trkbarSpecular.Value / (float)20);
                 lblSpecularVal.Text = $"{trkbarSpecular.Value * 5}%";
             };
+
+            foreach (PictureBox icon in new[] { pcboxOrientYawMinus, pcboxOrientYawPlus, pcboxOrientPitchMinus, pcboxOrientPitchPlus,
+                pcboxOrientRollMinus, pcboxOrientRollPlus, pcboxOrientZoomMinus, pcboxOrientZoomPlus, pcboxLight_XMinus, pcboxLight_XPlus,
+                pcboxLight_YMinus, pcboxLight_YPlus, pcboxLight_ZMinus, pcboxLight_ZPlus, pcboxAmbientMinus, pcboxAmbientPlus,
+                pcboxDiffuseMinus, pcboxDiffusePlus, pcboxSpecularMinus, pcboxSpecularPlus })
+            {
+                icon.Click += pcboxStep_Click;
+            }
         }
 
         private void UpdateTrackBars(ModelViewer viewer)
         {
-            trkbarOrientYaw.Value = (int)viewer.orientation.yaw / (-5);
+            trkbarOrientYaw.Value = InRange(trkbarOrientYaw, (int)viewer.orientation.yaw / (-5));
             lblOrientYawVal.Text = $"{viewer.orientation.yaw}°";
 
-            trkbarOrientPitch.Value = (int)viewer.orientation.pitch / (-5);
+            trkbarOrientPitch.Value = InRange(trkbarOrientPitch, (int)viewer.orientation.pitch / (-5));
             lblOrientPitchVal.Text = $"{viewer.orientation.pitch}°";
 
-            trkbarOrientRoll.Value = (int)viewer.orientation.roll / 5;
+            trkbarOrientRoll.Value = InRange(trkbarOrientRoll, (int)viewer.orientation.roll / 5);
             lblOrientRollVal.Text = $"{viewer.orientation.roll}°";
 
-            trkbarOrientZoom.Value = (int)viewer.zoom / 20;
+            trkbarOrientZoom.Value = InRange(trkbarOrientZoom, (int)viewer.zoom / 20);
             lblOrientZoomVal.Text = $"{viewer.zoom}";
 
-            trkbarLight_X.Value = (int)viewer.light.yaw / 5;
+            trkbarLight_X.Value = InRange(trkbarLight_X, (int)viewer.light.yaw / 5);
             lblLight_XVal.Text = $"{viewer.light.yaw}";
 
-            trkbarLight_Y.Value = (int)viewer.light.pitch / 5;
+            trkbarLight_Y.Value = InRange(trkbarLight_Y, (int)viewer.light.pitch / 5);
             lblLight_YVal.Text = $"{viewer.light.pitch}";
 
-            trkbarLight_Z.Value = (int)viewer.light.roll / 5;
+            trkbarLight_Z.Value = InRange(trkbarLight_Z, (int)viewer.light.roll / 5);
             lblLight_ZVal.Text = $"{viewer.light.roll}";
 
-            trkbarAmbient.Value = (int)(viewer.ambient * 20);
+            trkbarAmbient.Value = InRange(trkbarAmbient, (int)(viewer.ambient * 20));
             lblAmbientVal.Text = $"{viewer.ambient * 100}%";
 
-            trkbarDiffuse.Value = (int)(viewer.diffuse * 20);
+            trkbarDiffuse.Value = InRange(trkbarDiffuse, (int)(viewer.diffuse * 20));
             lblDiffuseVal.Text = $"{viewer.diffuse * 100}%";
 
-            trkbarSpecular.Value = (int)(viewer.specular * 20);
+            trkbarSpecular.Value = InRange(trkbarSpecular, (int)(viewer.specular * 20));
             lblSpecularVal.Text = $"{viewer.specular * 100}%";
         }
 
@@ -276,18 +287,33 @@ namespace _norvoNo
         {
             trackBar.Minimum = min;
             trackBar.Maximum = max;
-            trackBar.Value = value;
+            trackBar.Value = InRange(trackBar, value);
             trackBar.LargeChange = largeChange;
             trackBar.SmallChange = smallChange;
             trackBar.TickFrequency = largeChange;
-            // Shows the raw slider position, not the scaled value; the first Scroll replaces it
+            // Shows the raw slider position, not the scaled value; the first ValueChanged replaces it
             // with scaled text.
             label.Text = $"{value}";
         }
 
+        // A stored value outside the slider's range (for example a yaw of 200°) is held at the end
+        private static int InRange(TrackBar trackBar, int value)
+        {
+            return PeldeTorProgram._CppDLL.CheckRangeInt(value, trackBar.Minimum, trackBar.Maximum, false);
+        }
+
+        // Reset brings the selected profile's saved values back into the view and the sliders
         private void pcboxModelReset_Click(object sender, EventArgs e)
         {
+            cmboxModelSelection_SelectedIndexChanged(sender, e);
+        }
 
+        // Each ± icon steps the slider named like it (pcboxLight_XPlus steps trkbarLight_X) by SmallChange
+        private void pcboxStep_Click(object sender, EventArgs e)
+        {
+            string name = ((Control)sender).Name;
+            TrackBar trackBar = (TrackBar)Controls.Find(name.Replace("pcbox", "trkbar").Replace("Plus", "").Replace("Minus", ""), true)[0];
+            trackBar.Value = InRange(trackBar, trackBar.Value + (name.EndsWith("Plus") ? trackBar.SmallChange : -trackBar.SmallChange));
         }
 
         protected override void Dispose(bool disposing)

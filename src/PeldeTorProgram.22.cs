@@ -903,6 +903,7 @@ namespace _norvoNo
             
             // Status and UI Elements
             UIUpdateFlags.StatusUpdate,
+            UIUpdateFlags.RadioButtonStates,
             UIUpdateFlags.ButtonStates,
             UIUpdateFlags.CheckboxStates,
             UIUpdateFlags.ComboboxStates,

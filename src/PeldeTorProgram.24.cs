@@ -70,6 +70,14 @@ namespace _norvoNo
         private void MinimizePage(bool minimize)
         {
             isFormMinimized = minimize;
+            // Folded, the graphics fill their own group box below the sections (the updatedRect
+            // layout is in its coordinates) and the headset box sits under the hardware box
+            foreach (Control control in new Control[] { lblPerceivedAngAccels, lblTimeGraph, lblElectrodeCurrents, pnlHeadProfileGraphic, pnlHeadTopGraphic, graphTimeChart })
+            {
+                control.Parent = minimize ? gpboxGraphics : pnlFront;
+            }
+            gpboxSteamVR.Parent = minimize ? pnlFront : gpboxHardwareSettings;
+            gpboxGraphics.Visible = minimize;
             ResizeChildrenControls();
         }
 

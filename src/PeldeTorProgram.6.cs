@@ -653,8 +653,8 @@ public partial class PeldeTorProgram : Form
         // setting Value outside Minimum..Maximum throws. For example, 0.25 with a maximum of 200
         // gives 50.
         trkbarAlpha.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.yaw * trkbarAlpha.Maximum), trkbarAlpha.Minimum, trkbarAlpha.Maximum, true);
-        trkbarBeta.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.pitch * trkbarBeta.Maximum), trkbarAlpha.Minimum, trkbarAlpha.Maximum, true);
-        trkbarGamma.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.roll * trkbarGamma.Maximum), trkbarAlpha.Minimum, trkbarAlpha.Maximum, true);
+        trkbarBeta.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.pitch * trkbarBeta.Maximum), trkbarBeta.Minimum, trkbarBeta.Maximum, true);
+        trkbarGamma.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.roll * trkbarGamma.Maximum), trkbarGamma.Minimum, trkbarGamma.Maximum, true);
         UpdateAngAccelVals(stimPercents);
     }
     /// <summary>

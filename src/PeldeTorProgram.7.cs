@@ -52,8 +52,8 @@ namespace _norvoNo
 				headPercents.roll *= 2f;
 			}
 			this.trkbarPsi.Value = PeldeTorProgram._CppDLL.CheckRangeInt((int)Math.Round((double)(headPercents.yaw * (float)this.trkbarPsi.Maximum)), this.trkbarPsi.Minimum, this.trkbarPsi.Maximum, true);
-			this.trkbarTheta.Value = PeldeTorProgram._CppDLL.CheckRangeInt((int)Math.Round((double)(headPercents.pitch * (float)this.trkbarTheta.Maximum)), this.trkbarPsi.Minimum, this.trkbarPsi.Maximum, true);
-			this.trkbarPhi.Value = PeldeTorProgram._CppDLL.CheckRangeInt((int)Math.Round((double)(headPercents.roll * (float)this.trkbarPhi.Maximum)), this.trkbarPsi.Minimum, this.trkbarPsi.Maximum, true);
+			this.trkbarTheta.Value = PeldeTorProgram._CppDLL.CheckRangeInt((int)Math.Round((double)(headPercents.pitch * (float)this.trkbarTheta.Maximum)), this.trkbarTheta.Minimum, this.trkbarTheta.Maximum, true);
+			this.trkbarPhi.Value = PeldeTorProgram._CppDLL.CheckRangeInt((int)Math.Round((double)(headPercents.roll * (float)this.trkbarPhi.Maximum)), this.trkbarPhi.Minimum, this.trkbarPhi.Maximum, true);
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace _norvoNo
 				this.lblPhiVal.Text = Math.Round((double)headPercents.roll).ToString("0.#");
 				return;
 			}
-			if (this.movementUnit == PeldeTorProgram.Unit.Percentage)
+			if (this.movementUnit == PeldeTorProgram.Unit.Radians)
 			{
 				headPercents.ConvertFromPer(0f, 180f);
 				this.lblPsiVal.Text = PeldeTorProgram._CppDLL.ConvertToRad(headPercents.yaw).ToString("0.##");

@@ -383,7 +383,7 @@ namespace _norvoNo
                     if (update.PortName != null)
                         if (update.IsOpen != null)
                         {
-                            _guiSettingsForm.UpdateComPort(update.PortName, (bool)update.IsOpen, true);
+                            _guiSettingsForm.UpdateComPort(update.PortName, true, (bool)update.IsOpen);
                         }
             }
             if (update.UpdateDataBytes == true)
@@ -561,8 +561,10 @@ namespace _norvoNo
                             break;
                         case TrackbarType.HeadPosition:
                             if (update.Values != null)
+                            {
                                 updatedManually = false;
-                            ProcessUpdateHeadPosTrackbars((ThreeAxis)update.Values);
+                                ProcessUpdateHeadPosTrackbars((ThreeAxis)update.Values);
+                            }
                             break;
                         case TrackbarType.Stimulation:
                             // A single-axis update needs the axis, the trackbar and the label all
