@@ -175,7 +175,7 @@ namespace _norvoNo
             // Priority 2: Try to construct path from the other DLL location
             if (!string.IsNullOrEmpty(otherDllPath) && File.Exists(otherDllPath))
             {
-                var constructedPath = Path.Combine(Path.GetDirectoryName(otherDllPath), relativePathFromOther);
+                var constructedPath = Path.Combine(Path.GetDirectoryName(otherDllPath), relativePathFromOther, dllName);
                 if (File.Exists(constructedPath))
                 {
                     var actualFileName = Path.GetFileName(constructedPath);
@@ -308,7 +308,7 @@ namespace _norvoNo
 
         /// <summary>
         /// Runs on the UI thread because it shows dialogs, marshalling itself there when called
-        /// from another thread. The registry keys written here differ from the ones FindDll writes.
+        /// from another thread.
         /// </summary>
         private bool PromptForDll(bool isNative)
         {
@@ -323,7 +323,7 @@ namespace _norvoNo
             var pathToCheck = isNative ? nativeDllPath : managedDllPath;
             var requiredFileName = isNative ? "SimConnect.dll" : "Microsoft.FlightSimulator.SimConnect.dll";
             var dllType = isNative ? "Native" : "Managed";
-            var registryKey = isNative ? "MSFS_NATIVE_DLL_PATH" : "MSFS_MANAGED_DLL_PATH";
+            var registryKey = isNative ? "MSFS_SDK_Native" : "MSFS_SDK_Managed";
 
             var doesPathExist = !string.IsNullOrEmpty(pathToCheck) && File.Exists(pathToCheck);
 
@@ -594,6 +594,7 @@ namespace _norvoNo
                     // next time. When the form is closing, the UI is not touched, since its
                     // controls may already be gone.
                     simThread = null;
+                    simConnectHandler?.Dispose();
                     simConnectHandler = null;
 
                     if (!formClosingEvent.IsSet)

@@ -113,8 +113,8 @@ namespace _norvoNo
                                 }
                                 else
                                 {
-                                    // Rate mode adds only three doubles, so the time fields of the
-                                    // six-double struct get no data from this definition.
+                                    // Rate mode adds the three body rates, then the same three
+                                    // time values as replay mode.
                                     AddDataDefinitionsVel();
                                 }
 
@@ -373,6 +373,19 @@ namespace _norvoNo
                                 0.0f,                                // Epsilon value
                                 uint.MaxValue                        // Datum ID
                             });
+
+                        // The time fields fill the rest of the six-double struct, as in replay mode
+                        foreach (string timeDatum in new[] { "ZULU TIME", "SIMULATION TIME", "SIMULATION DELTA TIME" })
+                        {
+                            addToDataDefinitionMethod.Invoke(simconnectInstance,
+                                new object[] {
+                                    DEFINITIONS.RotationVelocityData, timeDatum, "Seconds",
+                                    Enum.Parse(
+                                        simconnectType.Assembly.GetType("Microsoft.FlightSimulator.SimConnect.SIMCONNECT_DATATYPE"),
+                                        "FLOAT64"),
+                                    0.0f, uint.MaxValue
+                                });
+                        }
                     }
                 }
                 catch (Exception)
@@ -560,8 +573,6 @@ namespace _norvoNo
                                     // threshold, so the motion output settles at rest instead of
                                     // holding the last rate.
                                     DateTime timestamp = DateTime.Now;
-                                    // In rate mode SimulationDeltaTime has no registered field, so
-                                    // dT carries whatever that struct field holds.
                                     var staticMotionData = new DataReceivedEventArgs(
                                         body: new ThreeAxis(0, 0, 0), // All zeros
                                         head: null,
@@ -871,15 +882,15 @@ namespace _norvoNo
                 /// </summary>
                 public double YawRate;    // PLANE HEADING DEGREES TRUE
                 /// <summary>
-                /// Filled only in replay mode.
+                /// Filled from ZULU TIME in both modes.
                 /// </summary>
                 public double ZuluTime;
                 /// <summary>
-                /// Filled only in replay mode.
+                /// Filled from SIMULATION TIME in both modes.
                 /// </summary>
                 public double SimulationTime;
                 /// <summary>
-                /// Filled only in replay mode; it is still sent as dT in both modes.
+                /// Filled from SIMULATION DELTA TIME in both modes and sent as dT.
                 /// </summary>
                 public double SimulationDeltaTime;
             }

@@ -207,6 +207,15 @@ namespace _norvoNo
                 angAccelInput.GetAverage();
                 manualAngAccelChange = false;
             }
+            // The headset is sampled once per tick into the head input
+            if (steamVrHMD && GetSteamVrHMDPos(out ThreeAxis hmdPos))
+            {
+                headPosInput.UpdateTotals(hmdPos);
+            }
+            if (headPosInput.counter != 0)
+            {
+                headPosInput.GetAverage();
+            }
             ThreeAxis inputs = ApplyChannelSensitivity(manualAngAccelChange ? lastTrackbarStateMovement : angAccelInput.average);
             chnlSmoothYaw.AddValue(inputs.yaw);
             chnlSmoothPitch.AddValue(inputs.pitch);

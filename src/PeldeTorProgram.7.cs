@@ -653,12 +653,12 @@ namespace _norvoNo
 				// The cached path and the registry value are both cleared so the missing DLL path
 				// is not tried again.
 				this.nativeDllPath = "";
-				this._publicFunctions.WriteToRegistry<string>("", "MSFS_NATIVE_DLL_PATH");
+				this._publicFunctions.WriteToRegistry<string>("", "MSFS_SDK_Native");
 				this.RequestStatusUpdate(this.rdbtnInputMsfsStatus, "Error: Native SDK DLL not found at path: " + path, new bool?(false), new PeldeTorProgram.StatusColor?(PeldeTorProgram.StatusColor.Red), null, null);
 				return;
 			}
 			this.managedDllPath = "";
-			this._publicFunctions.WriteToRegistry<string>("", "MSFS_MANAGED_DLL_PATH");
+			this._publicFunctions.WriteToRegistry<string>("", "MSFS_SDK_Managed");
 			this.RequestStatusUpdate(this.rdbtnInputMsfsStatus, "Error: Managed SDK DLL not found at path: " + path, new bool?(false), new PeldeTorProgram.StatusColor?(PeldeTorProgram.StatusColor.Red), null, null);
 		}
 

@@ -178,7 +178,7 @@ namespace _norvoNo
         private void pcboxHMDSteamPath_Click(object sender, EventArgs e)
         {
             steamMonitor.GetPath();
-            _publicFunctions.WriteToRegistry("SteamVR_Path", steamMonitor.ExecutablePath);
+            _publicFunctions.WriteToRegistry(steamMonitor.ExecutablePath, "SteamVR_Path");
         }
 
         private void pcboxHMDSteamPath_MouseHover(object sender, EventArgs e)
@@ -382,7 +382,11 @@ namespace _norvoNo
 
         private void SteamVrHMDStop()
         {
-            OpenVR.Shutdown();
+            // OpenVR is shut down only when its initialization succeeded
+            if (steamVrHMD)
+            {
+                OpenVR.Shutdown();
+            }
 
             steamVrHMD = false;
 

@@ -2,6 +2,13 @@
 // here, and no SteamVR runtime or headset can run on these machines. Without a headset, Init answers as a machine
 // without the runtime does (Init_InstallationNotFound, null). A test puts a headset on by setting
 // OpenVR.HeadsetPose; Init then succeeds and the tracking call reports that pose for device 0 (the HMD).
+// A user does the same with the environment variable OPENVR_POSE naming a text file of 12 numbers (the 3x4
+// row-major pose, e.g. "1 0 0 0  0 1 0 0  0 0 1 0"), read again on each call; while it names no file, no headset.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+
 namespace Valve.VR
 {
     public enum EVRInitError { None, Init_InstallationNotFound }
@@ -30,12 +37,32 @@ namespace Valve.VR
         /// <summary>Test hook: the pose (3x4 row-major) of an attached headset; null when none is attached.</summary>
         public static HmdMatrix34_t? HeadsetPose;
 
+        private static readonly string poseFile = Environment.GetEnvironmentVariable("OPENVR_POSE");
+        private static HmdMatrix34_t? filePose;
+
+        // The pose file wins when there is one; a file caught half-written keeps the pose read before
+        internal static HmdMatrix34_t? Pose()
+        {
+            if (string.IsNullOrEmpty(poseFile) || !File.Exists(poseFile))
+                return HeadsetPose;
+            try
+            {
+                float[] m = File.ReadAllText(poseFile).Split((char[])null, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                if (m.Length == 12)
+                    filePose = new HmdMatrix34_t { m0 = m[0], m1 = m[1], m2 = m[2], m3 = m[3], m4 = m[4], m5 = m[5],
+                        m6 = m[6], m7 = m[7], m8 = m[8], m9 = m[9], m10 = m[10], m11 = m[11] };
+            }
+            catch (Exception) { }
+            return filePose;
+        }
+
         private static CVRSystem system;
         private static CVRChaperone chaperone;
 
         public static CVRSystem Init(ref EVRInitError peError, EVRApplicationType eApplicationType)
         {
-            if (HeadsetPose == null)
+            if (Pose() == null)
             {
                 peError = EVRInitError.Init_InstallationNotFound;
                 return null;
@@ -62,7 +89,7 @@ namespace Valve.VR
         {
             for (int i = 0; i < pTrackedDevicePoseArray.Length; i++)
                 pTrackedDevicePoseArray[i] = default(TrackedDevicePose_t);
-            if (pTrackedDevicePoseArray.Length > 0 && OpenVR.HeadsetPose is HmdMatrix34_t pose)
+            if (pTrackedDevicePoseArray.Length > 0 && OpenVR.Pose() is HmdMatrix34_t pose)
                 pTrackedDevicePoseArray[0].mDeviceToAbsoluteTracking = pose;
         }
     }

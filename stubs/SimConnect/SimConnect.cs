@@ -72,7 +72,11 @@ namespace Microsoft.FlightSimulator.SimConnect
         {
             if (!File.Exists(feedPath))
                 throw new COMException("The simulator closed the connection", unchecked((int)0xC000013B));
-            foreach (string line in File.ReadAllLines(feedPath))
+            // Read while a feeder may be writing it, as the simulator's data never locks its writer out
+            string feedText;
+            using (var reader = new StreamReader(new FileStream(feedPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                feedText = reader.ReadToEnd();
+            foreach (string line in feedText.Split('\n'))
             {
                 string[] pair = line.Split('=');
                 if (pair.Length == 2 && double.TryParse(pair[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
