@@ -70,6 +70,14 @@ namespace _norvoNo
         private void MinimizePage(bool minimize)
         {
             isFormMinimized = minimize;
+            // Folded, the graphics fill their own group box below the sections (the updatedRect
+            // layout is in its coordinates) and the headset box sits under the hardware box
+            foreach (Control control in new Control[] { lblPerceivedAngAccels, lblTimeGraph, lblElectrodeCurrents, pnlHeadProfileGraphic, pnlHeadTopGraphic, graphTimeChart })
+            {
+                control.Parent = minimize ? gpboxGraphics : pnlFront;
+            }
+            gpboxSteamVR.Parent = minimize ? pnlFront : gpboxHardwareSettings;
+            gpboxGraphics.Visible = minimize;
             ResizeChildrenControls();
         }
 
@@ -206,6 +214,15 @@ namespace _norvoNo
             {
                 angAccelInput.GetAverage();
                 manualAngAccelChange = false;
+            }
+            // The headset is sampled once per tick into the head input
+            if (steamVrHMD && GetSteamVrHMDPos(out ThreeAxis hmdPos))
+            {
+                headPosInput.UpdateTotals(hmdPos);
+            }
+            if (headPosInput.counter != 0)
+            {
+                headPosInput.GetAverage();
             }
             ThreeAxis inputs = ApplyChannelSensitivity(manualAngAccelChange ? lastTrackbarStateMovement : angAccelInput.average);
             chnlSmoothYaw.AddValue(inputs.yaw);
