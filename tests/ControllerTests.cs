@@ -40,6 +40,7 @@ namespace _norvoNo.Tests
                 Assert.True(TestHost.Pump(() => sync.Checked != synced), "the smoothing sync button did not toggle the sync");
 
                 // A mapping that does not fit the controller throws in every tick; the program carries on
+                pad.Buttons[1] = false;
                 gc.pitchAxis.incl = 1 << 5;
                 TestHost.Pump(() => false, 300);
                 RawGameController.Remove(pad);
@@ -75,6 +76,7 @@ namespace _norvoNo.Tests
                 ((ToolStripMenuItem)yawPlus.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text.StartsWith("Button 0"))).Checked = true;
                 TestHost.Get<ToolStripMenuItem>(settings, "menuGC").HideDropDown();
                 settings.Close();
+                TestHost.Pump(() => settings.IsDisposed);
 
                 var peak = TestHost.Find<TrackBar>(form, "trkbarStimPeakYaw");
                 int peakBefore = peak.Value;
