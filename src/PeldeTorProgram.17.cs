@@ -457,6 +457,7 @@ namespace _norvoNo
             commSearchCancellation?.Cancel();
             isDisconnecting = true;
             showErrors = false;
+            UnregisterHotKey(this.Handle, 1);
             uiTimer.Stop();
             graphicsTimer.Stop();
             controller_timer.Stop();

@@ -125,9 +125,9 @@ namespace _norvoNo
         readonly int[] baudRateArray = new int[] { 300, 1200, 2400, 4800, 9600, 14400, 19200, 38400, 57600, 115200, 128000, 256000, 460800, 921600 }; // From Windows 10 valid values for baud rates
         readonly int[] dataBitsArray = new int[] { 5, 6, 7, 8 }; // Valid values for data bits
         /// <summary>
-        /// 1.5 stop bits is kept as a float because it is not a whole number.
+        /// 1.5 stop bits is StopBits.OnePointFive (3), which no cast of the number 1.5 gives.
         /// </summary>
-        readonly float[] stopBitsArray = new float[] { 1, 1.5f, 2 }; // Valid values for stop bits
+        readonly StopBits[] stopBitsArray = new StopBits[] { StopBits.One, StopBits.OnePointFive, StopBits.Two }; // Valid values for stop bits
         readonly string[] parityBitsArray = new string[] { "None", "Even", "Odd" }; // Valid values for parity bits
 
         // Variables saving internal conditional status :
@@ -349,6 +349,7 @@ namespace _norvoNo
             _publicFunctions.EnableButton(btnUdpCloseSocket, false);
 
             ckboxEnableHotKey.Checked = _publicFunctions.ReadFromRegistry<bool>("Enable_Hotkey");
+            if (ckboxEnableHotKey.Checked) InitHotKey();
 
             autoConnectHeadset = _publicFunctions.ReadFromRegistry<bool>("Auto_Connect_Headset");
 

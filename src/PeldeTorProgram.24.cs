@@ -264,12 +264,11 @@ namespace _norvoNo
 
             SendDataToHardware();
 
-            if (stimState == StimState.ShuttingDown && !electrodesAtZero
-                && magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0)
+            // The shutdown ends (ShuttingDown -> Off) once the board has been sent zero on every electrode
+            if (stimState == StimState.ShuttingDown)
             {
-                // StopStimulation completes the shutdown (ShuttingDown -> Off) on the UI thread
-                electrodesAtZero = true;
-                RequestStimulationAction(StimulationAction.Stop);
+                electrodesAtZero = magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0;
+                HandleStimulationStateUpdates();
             }
         }
     }

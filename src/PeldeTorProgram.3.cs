@@ -502,9 +502,6 @@ namespace _norvoNo
                 // Bytes that were buffered before the handler is attached are thrown away, so the
                 // counter only counts data received after opening.
                 serialPortIn.DiscardInBuffer();
-                // The handler is added each time the port opens successfully and is never removed
-                // in this code. Every reopen therefore adds another subscription.
-                serialPortIn.DataReceived += new SerialDataReceivedEventHandler(serialPortIn_DataReceived);
                 serialPortReadyEvent.Set();
 
                 // Update button states via queue

@@ -218,9 +218,10 @@ namespace _norvoNo
                 _guiSettingsForm.UpdateElectrodeEnables(currentHardwareMode);
             }
 
-            // Only yaw is copied back here. In this code, pitch and roll in electrodesPrimary
-            // change only through the checkbox handlers above.
+            // Yaw and residual are copied back here. Pitch and roll in electrodesPrimary change
+            // only through the checkbox handlers above.
             electrodesPrimary.yaw.incl = electrodes.yaw.incl;
+            electrodesPrimary.residual.incl = electrodes.residual.incl;
         }
 
         private void UpdateElectrodePathCheckboxes(ElectrodeGroup electrodes)
@@ -676,6 +677,7 @@ namespace _norvoNo
             else
             {
                 ScanForHardwareConnection();
+                RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateStatus);
             }
         }
         private void ckboxDisorient_CheckedChanged(object sender, EventArgs e)
@@ -740,8 +742,8 @@ namespace _norvoNo
                 try
                 {
                     serialPortHardware.Open();
-                    // Anything that arrived before the port opened is read and dropped.
-                    serialPortHardware.ReadExisting();
+                    // Anything that arrived before the port opened is dropped.
+                    serialPortHardware.DiscardInBuffer();
                     RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, true);
                 }
                 catch (Exception ex)
@@ -760,7 +762,6 @@ namespace _norvoNo
                 // disconnection was already under way. HandleDisconnection sets the flag first, so
                 // its background call never sends it.
                 bool wasDisconnecting = isDisconnecting;
-                isDisconnecting = true;
 
                 if (serialPortHardware.IsOpen)
                 {
@@ -776,6 +777,8 @@ namespace _norvoNo
                         }
                     }
                     catch { }
+                    // Set after the stop message, which the sender drops while it is set
+                    isDisconnecting = true;
 
                     // Force port closure
                     try
@@ -793,9 +796,9 @@ namespace _norvoNo
                     {
                         hardwareTestMode = HardwareTestMode.Null;
                     }
-                    // Any state, Off included, becomes ShuttingDown here. It returns to Off only
-                    // once electrodesAtZero is true.
-                    stimState = StimState.ShuttingDown;
+                    // A running stimulation becomes ShuttingDown here. It returns to Off once
+                    // electrodesAtZero is true.
+                    if (stimState != StimState.Off) stimState = StimState.ShuttingDown;
                     // Update UI on main thread
                     RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateStatus, false);
                 }

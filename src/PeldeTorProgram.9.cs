@@ -25,7 +25,7 @@ namespace _norvoNo
                     return false;
                 }
 
-                RequestStatusUpdate(rdbtnHardwareStatus, "Status: Searching on " + portName, false, StatusColor.Black, true);
+                UpdateStatusDirect(rdbtnHardwareStatus, "Status: Searching on " + portName, false, 0, true);
 
                 if (!TryOpenSerialPort(portName))
                 {
@@ -155,9 +155,9 @@ namespace _norvoNo
 
         #region Functional
         /// <summary>
-        /// The first byte packs 160 as a base, plus 16 when stimulation is off, plus 8, 4, 2 and 1
-        /// for electrodes one to four that are included. For example, off with electrodes one and
-        /// three included gives 160+16+8+2 = 186.
+        /// The first byte packs 160 as a base, plus 16 while stimulation is not off (the board's
+        /// status bit 0x10), plus 8, 4, 2 and 1 for electrodes one to four that are included. For
+        /// example, on with electrodes one and three included gives 160+16+8+2 = 186.
         /// </summary>
         private void SendDataToHardware()
         {
@@ -169,7 +169,7 @@ namespace _norvoNo
 
             byte[] bytesToSend = new byte[5];
             byte cmd = (byte)(160
-            + ((stimState == StimState.Off) ? 16 : 0)
+            + ((stimState != StimState.Off) ? 16 : 0)
             + ((electrodesPrimary.e1.incl == 1) ? 8 : 0)
             + ((electrodesPrimary.e2.incl == 1) ? 4 : 0)
             + ((electrodesPrimary.e3.incl == 1) ? 2 : 0)
@@ -177,9 +177,9 @@ namespace _norvoNo
             );
             bytesToSend[0] = cmd;
 
-            // The four magnitude bytes are filled only while stimulation is off. Otherwise they
-            // stay zero from the array allocation, and the frame is still five bytes long.
-            if (stimState == StimState.Off)
+            // The four magnitude bytes are filled only while stimulation is on or stopping. While
+            // it is off they stay zero from the array allocation, and the frame is still five bytes long.
+            if (stimState != StimState.Off)
             {
                 bytesToSend[1] = (byte)magElecOne;
                 bytesToSend[2] = (byte)magElecTwo;
@@ -308,10 +308,11 @@ namespace _norvoNo
                 }
                 else
                 {
+                    // Waited on, so that a read error (a device gone) reaches the catches below
                     Task.Run(() =>
                     {
                         ProcessIncomingData();
-                    });
+                    }).GetAwaiter().GetResult();
                 }
             }
             catch (InvalidOperationException)
@@ -520,7 +521,7 @@ namespace _norvoNo
                         // updatedManually is lowered around the display refresh so that the change
                         // is not handled as user input. It is raised again afterwards.
                         updatedManually = false;
-                        currentHardwareMode.multiStimSpeed = mcSpeed;
+                        currentHardwareMode.multiStimSpeed = mcSpeed / 1000f;
                         UpdateHardwareMcSpeedDisplay();
                         updatedManually = true;
                     }

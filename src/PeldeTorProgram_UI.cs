@@ -406,11 +406,17 @@ namespace _norvoNo
         bool? enableCloseButton = null, bool? updatedManually = null)
         {
             // One entry is kept per port type, and a newer request replaces the older one even if
-            // it has not been applied yet. Because the whole entry is replaced, the fields of the
-            // older request are lost and are not merged.
+            // it has not been applied yet. A byte count joins a pending request instead, so a
+            // status change waiting to be shown is not lost to the counter.
             lock (updateData)
             {
-                updateData.PortUpdates[portType] = new PortUpdate
+                if (action == PortAction.UpdateDataBytes && updateData.PortUpdates.TryGetValue(portType, out PortUpdate pending))
+                {
+                    pending.DataBytesIn = dataBytesIn ?? pending.DataBytesIn;
+                    pending.DataBytesOut = dataBytesOut ?? pending.DataBytesOut;
+                    pending.UpdateDataBytes = true;
+                }
+                else updateData.PortUpdates[portType] = new PortUpdate
                 {
                     PortType = portType,
                     Action = action,

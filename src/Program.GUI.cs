@@ -492,7 +492,7 @@ namespace _norvoNo
                     // A connected test port shows 75 on the progress bar, a real connection shows
                     // 100, passive test mode shows 25 and a closed port shows 0.
                     UpdateProgressBarDirect(pgrsbarHardwarePort, (hardwareTestMode == HardwareTestMode.ActiveConnected) ? 75 : 100);
-                    UpdateLabelDirect(lblHardwareBytesOut, "Data Bytes Out: " + _publicFunctions.ApplyPrefixes((int)update.DataBytesOut));
+                    UpdateLabelDirect(lblHardwareBytesOut, "Data Bytes Out: " + _publicFunctions.ApplyPrefixes(update.DataBytesOut ?? hardwareDataBytesOut));
                 }
                 else if (hardwareTestMode == HardwareTestMode.ActivePassive)
                 {

@@ -1,7 +1,9 @@
 // Stand-in for the DataReceived event of System.IO.Ports.SerialPort under Mono: Mono's SerialPort never raises it
 // (its OnDataReceived has no caller), so a program that reads its ports from that event hears nothing. Watch(port)
 // starts a background thread that raises the event, as the Windows framework does, whenever bytes wait in the open
-// port that were not there after the last event. On the .NET Framework it does nothing: there the port raises it.
+// port that were not there after the last event, and once when the device behind the open port has gone (Mono's
+// BytesToRead then fails with an IOException), so that the handler meets the error when it reads the port.
+// On the .NET Framework it does nothing: there the port raises it.
 using System;
 using System.Reflection;
 using System.Threading;
@@ -32,7 +34,12 @@ namespace System.IO.Ports
                         }
                         left = waiting;
                     }
-                    catch (Exception) { left = 0; }
+                    catch (IOException) when (left != -1 && port.IsOpen)
+                    {
+                        left = -1;
+                        try { raise.Invoke(port, new object[] { args }); } catch (Exception) { }
+                    }
+                    catch (Exception) { if (left != -1) left = 0; }
                     Thread.Sleep(5);
                 }
             }) { IsBackground = true, Name = "SerialPortEvents" }.Start();

@@ -1,14 +1,14 @@
-/* Stand-in for the Windows DLL entry points the program calls by P/Invoke (user32.dll RegisterHotKey,
- * kernel32.dll SetDllDirectoryW, gdi32.dll AddFontMemResourceEx): these DLLs do not exist under Mono on Linux,
- * so a call would throw DllNotFoundException. Built as libwinapi.so; App.config maps the three DLL names to it.
- * There is no global keyboard hook here: a hot key is registered (kept in a table, a combination already held
- * fails as on Windows) but never fires. */
+/* Stand-in for the Windows DLL entry points the program calls by P/Invoke (user32.dll RegisterHotKey and
+ * UnregisterHotKey, kernel32.dll SetDllDirectoryW, gdi32.dll AddFontMemResourceEx): these DLLs do not exist under
+ * Mono on Linux, so a call would throw DllNotFoundException. Built as libwinapi.so; App.config maps the three DLL
+ * names to it. There is no global keyboard hook here: a hot key is registered (kept in a table, a combination
+ * already held fails as on Windows) but never fires. */
 #include <stdint.h>
 #include <string.h>
 
 #define MAX_HOTKEYS 64
 
-static struct { int modifiers, vk; } hotkeys[MAX_HOTKEYS];
+static struct { void *hWnd; int id, modifiers, vk; } hotkeys[MAX_HOTKEYS];
 static int hotkeyCount;
 
 int RegisterHotKey(void *hWnd, int id, int fsModifiers, int vk)
@@ -18,10 +18,24 @@ int RegisterHotKey(void *hWnd, int id, int fsModifiers, int vk)
             return 0; /* ERROR_HOTKEY_ALREADY_REGISTERED */
     if (hotkeyCount == MAX_HOTKEYS)
         return 0;
+    hotkeys[hotkeyCount].hWnd = hWnd;
+    hotkeys[hotkeyCount].id = id;
     hotkeys[hotkeyCount].modifiers = fsModifiers;
     hotkeys[hotkeyCount].vk = vk;
     hotkeyCount++;
     return 1;
+}
+
+/* Frees the hot key registered for this window and id; fails when there is none. */
+int UnregisterHotKey(void *hWnd, int id)
+{
+    for (int i = 0; i < hotkeyCount; i++)
+        if (hotkeys[i].hWnd == hWnd && hotkeys[i].id == id)
+        {
+            hotkeys[i] = hotkeys[--hotkeyCount];
+            return 1;
+        }
+    return 0; /* ERROR_HOTKEY_NOT_REGISTERED */
 }
 
 /* The extra directory searched for native libraries loaded later; NULL or "" restores the default search. */
