@@ -125,12 +125,12 @@ public partial class ConvertRawText : Form
         // This falls back when no directory is stored or the stored value is empty.
         if (string.IsNullOrEmpty(openFileDirectory))
         {
-            openFileDirectory = @"C:\\Users\\" + System.Environment.UserName + @"\\Documents";
+            openFileDirectory = @"C:\Users\" + System.Environment.UserName + @"\Documents";
         }
         saveFileDirectory = _publicFunctions.ReadFromRegistry<string>("Save_File_Directory");
         if (string.IsNullOrEmpty(saveFileDirectory))
         {
-            saveFileDirectory = @"C:\\Users\\" + System.Environment.UserName + @"\\Documents";
+            saveFileDirectory = @"C:\Users\" + System.Environment.UserName + @"\Documents";
         }
     }
 
@@ -320,6 +320,9 @@ public partial class ConvertRawText : Form
         // The native call runs synchronously on the UI thread. The bar jumps straight from 0 to
         // 100, and the window does not repaint while the call runs.
         progressBar1.Value = 0;
+        // A path typed into a box is used when none was picked with the dialogs
+        ogTxtName ??= txtboxOgFileName.Text;
+        newTxtName ??= txtboxNewFileName.Text;
         IntPtr ptr = ConvertInsta360txt(ogTxtName, newTxtName, txtboxTimeStart.Text, txtboxTimeEnd.Text, txtboxAngularStart.Text, txtboxAngularEnd.Text, includeTimecodes);
         // The native string is copied into a managed string here. A zero pointer gives null, which
         // leaves the box empty.
@@ -329,9 +332,8 @@ public partial class ConvertRawText : Form
         _publicFunctions.EnableButton(btnOpenNewFile, true);
 
 
-        // Fires only after a conversion has returned, with the output path taken from the text
-        // box.
-        SaveTxtFile?.Invoke(txtboxNewFileName.Text);
+        // Fires only after a conversion has returned, with the output path.
+        SaveTxtFile?.Invoke(newTxtName);
     }
 
     private void btnOpenNewFile_Click(object sender, EventArgs e)

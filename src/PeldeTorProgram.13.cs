@@ -158,6 +158,7 @@ namespace _norvoNo
 
                 UpdateMonitorDisplay(e, outs, headOuts);
                 LogDataIfNeeded(e);
+                WriteToLogFile();
             }
             catch (Exception)
             {
@@ -377,8 +378,8 @@ namespace _norvoNo
             {
                 if (currentDataLog.includeInputSource)
                 {
-                    // Source and raw data are appended with a trailing comma and space, and these
-                    // fields grow until the log code elsewhere consumes them.
+                    // Source and raw data are appended with a trailing comma and space, and
+                    // WriteToLogFile, called right after, consumes them.
                     currentDataLog.currentInput += e.Source + ", ";
                 }
                 if (currentDataLog.includeRawData)
@@ -400,7 +401,7 @@ namespace _norvoNo
                 CloseInputComPort();
                 CloseUdpPort();
                 StopMsfsSDK();
-                SteamVrHMDStop();
+                if (steamVrHMD) SteamVrHMDStop();
                 
                 if (txtfile_timer.IsStarted())
                 {

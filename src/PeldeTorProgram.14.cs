@@ -13,15 +13,11 @@ namespace _norvoNo
         /// <summary>
         /// Writes one call's worth of the data log. The first call after a new file is requested
         /// creates the file and writes only the header and the column labels. Every later call
-        /// appends one tab-separated data row. Nothing is written while logging is off or
-        /// stimulation is on.
+        /// appends one tab-separated data row. Nothing is written while logging is off.
         /// </summary>
         private void WriteToLogFile()
         {
-            // Both conditions are checked on every call, so starting stimulation pauses the log
-            // without closing or resetting the current file. Rows resume in the same file once
-            // stimulation stops.
-            if (currentDataLog.logData && stimState == StimState.Off)
+            if (currentDataLog.logData)
             {
                 // While newFile is set, this call builds the file and writes no data row. Rows are
                 // only written on the calls after the header has been written successfully.
@@ -117,10 +113,12 @@ namespace _norvoNo
                                 file.WriteLine(string.Format("{0}DataPlane Input Type:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.dataFormat));
                                 file.WriteLine(string.Format("{0}DataPlane Line Delimiter Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.lineDelim));
                                 file.WriteLine(string.Format("{0}DataPlane Value Delimiter Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valDelim));
-                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Hours:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.timeInclHours));
-                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Minutes:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.timeInclMinutes));
-                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Seconds:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.timeInclSeconds));
-                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Milliseconds:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.timeInclMilliseconds));
+                                // The time code flags describe this file's own Time column, so the
+                                // log plays back as a text file
+                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Hours:{1}{2}", '\u0009', '\u0009', currentDataLog.includeTime));
+                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Minutes:{1}{2}", '\u0009', '\u0009', currentDataLog.includeTime));
+                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Seconds:{1}{2}", '\u0009', '\u0009', currentDataLog.includeTime));
+                                file.WriteLine(string.Format("{0}DataPlane Value Include Time Milliseconds:{1}{2}", '\u0009', '\u0009', currentDataLog.includeTime));
                                 file.WriteLine(string.Format("{0}DataPlane Value Time Separator Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.timeDelim));
                                 file.WriteLine(string.Format("{0}DataPlane Value Millis Separator Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.millisecondsDelim));
                                 file.WriteLine(string.Format("{0}DataPlane Value Timecode Type:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.timeType));
@@ -148,12 +146,12 @@ namespace _norvoNo
                                 file.WriteLine(string.Format("{0}DataPlane Axis Order RollIndex:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.axisOrderRoll));
                                 file.WriteLine(string.Format("{0}DataPlane Roll Pos Start:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.rollPos.start));
                                 file.WriteLine(string.Format("{0}DataPlane Roll Pos End:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.rollPos.type));
-                                file.WriteLine(string.Format("{0}DataPlane Value Min Yaw:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMin.yaw));
-                                file.WriteLine(string.Format("{0}DataPlane Value Min Pitch:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMin.pitch));
-                                file.WriteLine(string.Format("{0}DataPlane Value Min Roll:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMin.roll));
-                                file.WriteLine(string.Format("{0}DataPlane Value Max Yaw:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMax.yaw));
-                                file.WriteLine(string.Format("{0}DataPlane Value Max Pitch:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMax.pitch));
-                                file.WriteLine(string.Format("{0}DataPlane Value Max Roll:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.valuesMax.roll));
+                                file.WriteLine(string.Format("{0}DataPlane Value Min Yaw:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMin.yaw));
+                                file.WriteLine(string.Format("{0}DataPlane Value Min Pitch:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMin.pitch));
+                                file.WriteLine(string.Format("{0}DataPlane Value Min Roll:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMin.roll));
+                                file.WriteLine(string.Format("{0}DataPlane Value Max Yaw:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMax.yaw));
+                                file.WriteLine(string.Format("{0}DataPlane Value Max Pitch:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMax.pitch));
+                                file.WriteLine(string.Format("{0}DataPlane Value Max Roll:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.valuesMax.roll));
                                 file.WriteLine(string.Format("{0}DataPlane Little Endian:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.littleEndian));
                                 file.WriteLine(string.Format("{0}DataPlane Kinematic State Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataPlane.kinematicState));
                                 file.WriteLine(string.Format("{0}Data Kinematic Half Yaw:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataPlane.kinHalfVals.yaw));
@@ -168,9 +166,7 @@ namespace _norvoNo
                                 file.WriteLine(string.Format("{0}HMD Include SteamVR:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.incl.steamVR));
                                 file.WriteLine(string.Format("{0}HMD Include Manual:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.incl.manual));
                                 file.WriteLine(string.Format("{0}HMD Input Type:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataHMD.dataFormat));
-                                // Unlike the matching DataPlane line, lineDelim is not cast to int
-                                // here, so it is written in its default string form.
-                                file.WriteLine(string.Format("{0}HMD Line Delimiter Index:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.lineDelim));
+                                file.WriteLine(string.Format("{0}HMD Line Delimiter Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataHMD.lineDelim));
                                 file.WriteLine(string.Format("{0}HMD Value Delimiter Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataHMD.valDelim));
                                 file.WriteLine(string.Format("{0}HMD Unit Index:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataHMD.unit));
                                 file.WriteLine(string.Format("{0}HMD Axis Orient YawRightPos:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.axisOrientYawRightPos));
@@ -191,7 +187,7 @@ namespace _norvoNo
                                 file.WriteLine(string.Format("{0}HMD Value Half Yaw:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.valueHalf.yaw));
                                 file.WriteLine(string.Format("{0}HMD Value Half Pitch:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.valueHalf.pitch));
                                 file.WriteLine(string.Format("{0}HMD Value Half Roll:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.valueHalf.roll));
-                                file.WriteLine(string.Format("{0}HMD Rotation Order:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.rotationOrder));
+                                file.WriteLine(string.Format("{0}HMD Rotation Order:{1}{2}", '\u0009', '\u0009', (int)currentInputProfile.dataHMD.rotationOrder));
                                 file.WriteLine(string.Format("{0}HMD Little Endian:{1}{2}", '\u0009', '\u0009', currentInputProfile.dataHMD.littleEndian));
                             }
                             if (currentDataLog.includeHardwareSettings)
@@ -311,7 +307,7 @@ namespace _norvoNo
                         currentDataLog.newFile = false;
                         // The new-file control is re-enabled only after the header exists. The
                         // settings form, if open, gets the matching state.
-                        _publicFunctions.EnablePicBox(pcboxDataLogNew, true);
+                        RequestPictureboxUpdate(pcboxDataLogNew, visible: true, enabled: true);
                         if (settingsGUI.IsOpen) _guiSettingsForm.DisableNewFile(false);
                     }
                     catch (Exception ex)

@@ -433,7 +433,8 @@ namespace _norvoNo
             CloseInputComPort();
             CloseUdpPort();
             StopMsfsSDK();
-            SteamVrHMDStop();
+            // Only a headset that was initialised is shut down
+            if (steamVrHMD) SteamVrHMDStop();
             CancelHardwareScanning();
 
             // Cancel and stop the txtfile_timer if it's running
@@ -460,6 +461,7 @@ namespace _norvoNo
             uiTimer.Stop();
             graphicsTimer.Stop();
             controller_timer.Stop();
+            stim_timer.Stop();
             CallStimulationAction(StimulationAction.Stop);
             StopSerialHardware();
             MemAllocCheck();

@@ -61,7 +61,7 @@ namespace _norvoNo
                         isUdpTabOpen = true;
                         OnUdpTabChanged(true);
                         break;
-                    case "tbpageInputTxtfile":
+                    case "tbpageInputTxtFile":
                         isTxtfileTabOpen = true;
                         OnTxtfileTabChanged(true);
                         break;
@@ -88,9 +88,6 @@ namespace _norvoNo
                         isUdpTabOpen = false;
                         OnUdpTabChanged(false);
                         break;
-                    // Only this Name is matched case-sensitively with a capital "F" in "TxtFile";
-                    // every other place in these files, including the open-tab check in
-                    // GetOpenInputTabs and the add handler, uses "tbpageInputTxtfile".
                     case "tbpageInputTxtFile":
                         isTxtfileTabOpen = false;
                         OnTxtfileTabChanged(false);
@@ -149,7 +146,7 @@ namespace _norvoNo
             isMsfsTabOpen = tbcntrInput.TabPages.Cast<TabPage>().Any(tp => tp.Name == "tbpageMSFS");
             isComTabOpen = tbcntrInput.TabPages.Cast<TabPage>().Any(tp => tp.Name == "tbpageInputComPort");
             isUdpTabOpen = tbcntrInput.TabPages.Cast<TabPage>().Any(tp => tp.Name == "tbpageInputUDP");
-            isTxtfileTabOpen = tbcntrInput.TabPages.Cast<TabPage>().Any(tp => tp.Name == "tbpageInputTxtfile");
+            isTxtfileTabOpen = tbcntrInput.TabPages.Cast<TabPage>().Any(tp => tp.Name == "tbpageInputTxtFile");
         }
 
         private void tbcntrlHardware_ControlAdded(object sender, ControlEventArgs e)

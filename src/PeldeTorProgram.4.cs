@@ -192,7 +192,7 @@ namespace _norvoNo
                 string inDir = _publicFunctions.ReadFromRegistry<string>("Open_File_Directory");
                 if (string.IsNullOrEmpty(inDir))
                 {
-                    inDir = @"C:\\Users\\" + Environment.UserName + @"\\Documents";
+                    inDir = @"C:\Users\" + Environment.UserName + @"\Documents";
                 }
                 openFileDialog.InitialDirectory = inDir;
 

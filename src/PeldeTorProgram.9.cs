@@ -187,6 +187,7 @@ namespace _norvoNo
                 bytesToSend[4] = (byte)magElecFour;
             }
 
+            currentDataLog.stimCommand = BitConverter.ToString(bytesToSend);
             // Binary frames go through the same string queue as text commands, so they are
             // base64-encoded behind a "BINARY:" prefix. The consumer of outgoingMessages has to
             // recognise that prefix.

@@ -549,7 +549,7 @@ namespace _norvoNo
             string profileName = cmboxInputSelection.Text;
 
             //TXTFILE - Update
-            currentInputProfile.txt.intervalPeriod = _publicFunctions.CheckTextBoxforNumInt(txtboxTxtfilePeriod);
+            currentInputProfile.txt.intervalPeriod = _publicFunctions.CheckTextBoxforNumFloat(txtboxTxtfilePeriod);
 
             currentInputProfile.primarySource = tbcntrInput.SelectedIndex;
 

@@ -2843,7 +2843,7 @@ namespace _norvoNo
                             // the key lacks the extension.
                             Txtfile txtFile = new Txtfile(
                                     key.GetValue("Name") as string,
-                                    key.GetValue("Last_Accessed") as DateTime? ??
+                                    DateTime.TryParse(key.GetValue("Last_Accessed") as string, out DateTime lastAccessed) ? lastAccessed :
                                     defaultTxtfile.lastAccessed);
                             key.Close();
 

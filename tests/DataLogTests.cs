@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace _norvoNo.Tests
+{
+    public class DataLogTests
+    {
+        [Fact]
+        public void ALogOfAPlayedFileLoadsBackWithItsHeaderApplied()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "i08-logs"), play = Path.Combine(Path.GetTempPath(), "i08-logged.txt");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            // time codes of seconds and milliseconds only, unlike the log's own Time column
+            File.WriteAllLines(play, Enumerable.Range(0, 10).Select(i => $"{i * 0.02:00.000}\t0.5\t-0.25\t0"));
+            TestHost.RunMainWindow(form =>
+            {
+                DataLog log = TestHost.Get<DataLog>(form, "currentDataLog");
+                log.filePath = dir;
+                CheckBox logging = TestHost.Find<CheckBox>(form, "ckboxLogDataToFile");
+                logging.Checked = true;
+                TestHost.Find<ComboBox>(form, "cmboxInputSelection").SelectedItem = "Txtfile";
+                Input.DataPlane plane = TestHost.Get<Input>(form, "currentInputProfile").dataPlane;
+                plane.timeInclHours = plane.timeInclMinutes = false;
+                TxtfileTests.AddAndLoad(form, play);
+                TxtfileTests.Play(form, 10);
+                logging.Checked = false;
+                Assert.Equal("", log.currentInput);
+
+                // the played file is released, a setting the header holds is changed, and the log is loaded as a text file
+                string written = Directory.GetFiles(dir).Single();
+                TestHost.Find<Button>(form, "btnTxtFileLoad").PerformClick();
+                plane.valuesMin = new PeldeTorProgram.ThreeAxis(0.3f);
+                TxtfileTests.AddAndLoad(form, written);
+
+                Assert.Equal(0.1f, plane.valuesMin.yaw);
+                Assert.Equal(9, TestHost.Get<int>(form, "txtfileRowTotal"));
+            });
+        }
+
+        [Fact]
+        public void ClosingSavesTheStateTheNextStartRestores()
+        {
+            string[] files = { Path.Combine(Path.GetTempPath(), "i08-a.txt"), Path.Combine(Path.GetTempPath(), "i08-b.txt") };
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Find<CheckBox>(form, "ckboxEnableHotKey").Checked = true;
+                foreach (string file in files) TestHost.Call(form, "SaveTxtFile", file);
+            });
+            TestHost.RunMainWindow(form =>
+            {
+                Assert.True(TestHost.Find<CheckBox>(form, "ckboxEnableHotKey").Checked);
+                List<Txtfile> library = TestHost.Get<List<Txtfile>>(form, "txtfilesList");
+                Assert.Equal(files, library.Select(f => f.name).OrderBy(n => n));
+                Assert.All(library, f => Assert.True(f.lastAccessed > DateTime.Today));
+            }, freshRegistry: false);
+        }
+    }
+}
