@@ -70,6 +70,14 @@ namespace _norvoNo
         private void MinimizePage(bool minimize)
         {
             isFormMinimized = minimize;
+            // Folded, the graphics fill their own group box below the sections (the updatedRect
+            // layout is in its coordinates) and the headset box sits under the hardware box
+            foreach (Control control in new Control[] { lblPerceivedAngAccels, lblTimeGraph, lblElectrodeCurrents, pnlHeadProfileGraphic, pnlHeadTopGraphic, graphTimeChart })
+            {
+                control.Parent = minimize ? gpboxGraphics : pnlFront;
+            }
+            gpboxSteamVR.Parent = minimize ? pnlFront : gpboxHardwareSettings;
+            gpboxGraphics.Visible = minimize;
             ResizeChildrenControls();
         }
 
@@ -207,6 +215,15 @@ namespace _norvoNo
                 angAccelInput.GetAverage();
                 manualAngAccelChange = false;
             }
+            // The headset is sampled once per tick into the head input
+            if (steamVrHMD && GetSteamVrHMDPos(out ThreeAxis hmdPos))
+            {
+                headPosInput.UpdateTotals(hmdPos);
+            }
+            if (headPosInput.counter != 0)
+            {
+                headPosInput.GetAverage();
+            }
             ThreeAxis inputs = ApplyChannelSensitivity(manualAngAccelChange ? lastTrackbarStateMovement : angAccelInput.average);
             chnlSmoothYaw.AddValue(inputs.yaw);
             chnlSmoothPitch.AddValue(inputs.pitch);
@@ -264,12 +281,11 @@ namespace _norvoNo
 
             SendDataToHardware();
 
-            if (stimState == StimState.ShuttingDown && !electrodesAtZero
-                && magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0)
+            // The shutdown ends (ShuttingDown -> Off) once the board has been sent zero on every electrode
+            if (stimState == StimState.ShuttingDown)
             {
-                // StopStimulation completes the shutdown (ShuttingDown -> Off) on the UI thread
-                electrodesAtZero = true;
-                RequestStimulationAction(StimulationAction.Stop);
+                electrodesAtZero = magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0;
+                HandleStimulationStateUpdates();
             }
         }
     }

@@ -383,7 +383,7 @@ namespace _norvoNo
                     if (update.PortName != null)
                         if (update.IsOpen != null)
                         {
-                            _guiSettingsForm.UpdateComPort(update.PortName, (bool)update.IsOpen, true);
+                            _guiSettingsForm.UpdateComPort(update.PortName, true, (bool)update.IsOpen);
                         }
             }
             if (update.UpdateDataBytes == true)
@@ -492,7 +492,7 @@ namespace _norvoNo
                     // A connected test port shows 75 on the progress bar, a real connection shows
                     // 100, passive test mode shows 25 and a closed port shows 0.
                     UpdateProgressBarDirect(pgrsbarHardwarePort, (hardwareTestMode == HardwareTestMode.ActiveConnected) ? 75 : 100);
-                    UpdateLabelDirect(lblHardwareBytesOut, "Data Bytes Out: " + _publicFunctions.ApplyPrefixes((int)update.DataBytesOut));
+                    UpdateLabelDirect(lblHardwareBytesOut, "Data Bytes Out: " + _publicFunctions.ApplyPrefixes(update.DataBytesOut ?? hardwareDataBytesOut));
                 }
                 else if (hardwareTestMode == HardwareTestMode.ActivePassive)
                 {
@@ -561,8 +561,10 @@ namespace _norvoNo
                             break;
                         case TrackbarType.HeadPosition:
                             if (update.Values != null)
+                            {
                                 updatedManually = false;
-                            ProcessUpdateHeadPosTrackbars((ThreeAxis)update.Values);
+                                ProcessUpdateHeadPosTrackbars((ThreeAxis)update.Values);
+                            }
                             break;
                         case TrackbarType.Stimulation:
                             // A single-axis update needs the axis, the trackbar and the label all
