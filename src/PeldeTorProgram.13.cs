@@ -401,7 +401,7 @@ namespace _norvoNo
                 CloseInputComPort();
                 CloseUdpPort();
                 StopMsfsSDK();
-                if (steamVrHMD) SteamVrHMDStop();
+                SteamVrHMDStop();
                 
                 if (txtfile_timer.IsStarted())
                 {

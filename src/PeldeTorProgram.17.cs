@@ -433,8 +433,7 @@ namespace _norvoNo
             CloseInputComPort();
             CloseUdpPort();
             StopMsfsSDK();
-            // Only a headset that was initialised is shut down
-            if (steamVrHMD) SteamVrHMDStop();
+            SteamVrHMDStop();
             CancelHardwareScanning();
 
             // Cancel and stop the txtfile_timer if it's running
@@ -456,7 +455,6 @@ namespace _norvoNo
 
             // Cancel the communication search if it's still running
             commSearchCancellation?.Cancel();
-            isDisconnecting = true;
             showErrors = false;
             UnregisterHotKey(this.Handle, 1);
             uiTimer.Stop();
