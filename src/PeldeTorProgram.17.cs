@@ -15,7 +15,7 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
-        public void NewClass<T>(List<T> itemList, string newClassName) where T : IHasName
+        public void NewClass<T>(List<T> itemList, string newClassName, T source = default) where T : IHasName
         {
             string className = typeof(T).Name; bool isNewClassReady = false;
             //Before doing anything, check if the new class name being requested already exists
@@ -142,6 +142,15 @@ namespace _norvoNo
                         _publicFunctions.WriteToRegistry(newDataLog, newClassName);
                         isNewClassReady = true;
                         break;
+
+                    case "ModelViewer":
+                        // A copy of the viewer being adjusted, so later adjustments do not change the saved profile
+                        ModelViewer newModelViewer = _publicFunctions.DeepCopy(source as ModelViewer);
+                        newModelViewer.name = newClassName;
+                        modelViewersList.Add(newModelViewer);
+                        _publicFunctions.WriteToRegistry(newModelViewer, newClassName);
+                        isNewClassReady = true;
+                        break;
                 }
             }
 
@@ -260,10 +269,11 @@ namespace _norvoNo
             if (Registry.CurrentUser.OpenSubKey(registryLocation, true) != null)
             {
                 DeleteAllTxtFiles();
-                Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
                 MemAllocCheck();
-                Process.Start(Application.ExecutablePath);
+                // Closing saves the session to the registry, so the key is deleted after it and the new instance finds none of it
                 Application.Exit();
+                Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
+                Process.Start(Application.ExecutablePath);
             }
             else
             {

@@ -97,6 +97,32 @@ namespace _norvoNo
                 // The camera values live in the conversion form's text boxes (UpdateValuesFromRawText)
                 item = new Camera(item.name, timeStart, timeEnd, angularStart, angularEnd) as T;
             }
+            else if (item is User user)
+            {
+                // The edited user values live in the trackbars and fields, as NewClass reads them
+                user.stimPeak = new ThreeAxis(TrackbarToStim(trkbarStimPeakYaw), TrackbarToStim(trkbarStimPeakPitch), TrackbarToStim(trkbarStimPeakRoll));
+                user.chnlSens = chnlSens;
+                user.chnlSmooth = chnlSmooth;
+                user.stimPeakSync = ckboxStimPeakSync.Checked;
+                user.chnlSensSync = ckboxChnlSensSync.Checked;
+                user.impedanceResidual = residualImpedance;
+                user.impedance = userImpedance;
+            }
+            else if (item is HardwareMode mode)
+            {
+                // So do the weights, thresholds, channel hop, phantom yaw and electrode paths of the mode
+                mode.chnlWeightYaw = trkbarChnlWeightYaw.Value;
+                mode.chnlWeightPitch = trkbarChnlWeightPitch.Value;
+                mode.chnlWeightRoll = trkbarChnlWeightRoll.Value;
+                mode.chnlHopType = chnlHopType;
+                mode.phantomYawType = phantomYawType;
+                mode.singleChnlThreshold = trkbarSingleChnlThresh.Value;
+                mode.residualThreshold = trkbarResidualCutoff.Value;
+                mode.pitchPathLeft = (int)ckboxPathPitchLeft.CheckState;
+                mode.pitchPathRight = (int)ckboxPathPitchRight.CheckState;
+                mode.rollPathLeft = (int)ckboxPathRollLeft.CheckState;
+                mode.rollPathRight = (int)ckboxPathRollRight.CheckState;
+            }
             switch (item)
             {
                 case User user: ReplaceInList(usersList, user); break;
@@ -106,7 +132,7 @@ namespace _norvoNo
                 case GameController gc: ReplaceInList(gameControllersList, gc); break;
                 case Settings settings: ReplaceInList(settingsList, settings); break;
                 case DataLog dataLog: ReplaceInList(dataLogsList, dataLog); break;
-                case ModelViewer modelViewer: ReplaceInList(modelViewersList, modelViewer); break;
+                case ModelViewer modelViewer: ReplaceInList(modelViewersList, _publicFunctions.DeepCopy(modelViewer)); break;
                 case Camera camera: ReplaceInList(camerasList, camera); break;
             }
             _publicFunctions.WriteToRegistry(item, item.name);

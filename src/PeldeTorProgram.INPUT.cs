@@ -240,7 +240,7 @@ namespace _norvoNo
 
                     // The removed log stays as currentDataLog after removal, and that same object
                     // is passed to UpdateProfile.
-                    _guiSettingsForm.PassDeleteDataLog              += () =>                          { dataLogsList.Remove(currentDataLog); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
+                    _guiSettingsForm.PassDeleteDataLog              += () =>                          { _publicFunctions.DeleteProfile<DataLog>(dataLogsList, currentDataLog.name, null); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
 
                     // This is a second handler on PassDataLog, so each PassDataLog event sets the
                     // checkbox twice.
@@ -300,7 +300,7 @@ namespace _norvoNo
                       _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings); _guiSettingsForm.BringToFront(); };
 
                     _guiSettingsForm.PassDeleteSettings             += () =>                            
-                    { settingsList.Remove(currentSettings); _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings);                                 _guiSettingsForm.BringToFront(); };
+                    { _publicFunctions.DeleteProfile<Settings>(settingsList, currentSettings.name, null); _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings);                                 _guiSettingsForm.BringToFront(); };
                     _guiSettingsForm.PassResetRegistry              += () =>                            { ResetRegistry(); };
                     _guiSettingsForm.PassShowErrors                 += (showErrors) =>                  { ckboxSettingsShowMessages.Checked = showErrors; };
                     _guiSettingsForm.PassCheckForUpdates            += () =>                            { CheckForUpdates(); };

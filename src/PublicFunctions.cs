@@ -829,10 +829,6 @@ namespace _norvoNo
             {
                 comboBox.Items.Add("Default");
                 comboBox.SelectedIndex = comboBox.FindStringExact("Default");
-                // default(T) is null for the class profile types, so a null entry is added to the
-                // list. The write below then matches no case and only ensures the type key exists.
-                itemsList.Add(default);
-                WriteToRegistry((T)default, "");
             }
         }
 
@@ -910,7 +906,7 @@ namespace _norvoNo
                         else
                         {
                             nameFound = true;
-                            _mainProgram.NewClass(itemsList, newClassName);
+                            _mainProgram.NewClass(itemsList, newClassName, item);
                         }
                     }
                     else
@@ -945,10 +941,6 @@ namespace _norvoNo
                 new Button { Text = "Cancel" }
             );
 
-            // An empty result, meaning the dialog did not end with OK, is handled as Delete.
-            if (deleteProfile == "")
-                deleteProfile = "Delete";
-
             if (deleteProfile == "Delete")
             {
                 if (profileType == "Txtfile")
@@ -970,7 +962,7 @@ namespace _norvoNo
 
                 if (profileType == "Txtfile")
                     _mainProgram.SelectMostCurrentTxtfile();
-                else if (profileType != "GameController")
+                else if (profileType != "GameController" && comboBox != null)
                     PopulateComboBox(itemsList, comboBox);
 
                 if (profileType != "Txtfile" && profileType != "Camera")
@@ -2007,7 +1999,7 @@ namespace _norvoNo
                         entrySubKey.SetValue("UDP_Listen_Port", input.udp.listenPort);
                         // The address is stored as its text form and parsed back by
                         // GetUdpAddressOrDefault. An unparsable value falls back to the default.
-                        entrySubKey.SetValue("UDP_Address", input.udp.address);
+                        entrySubKey.SetValue("UDP_Address", (object)input.udp.address ?? "");
                         entrySubKey.SetValue("UDP_Startstop_Send", input.udp.startstopSend);
                         entrySubKey.SetValue("UDP_Start_Message", input.udp.startMessage);
                         entrySubKey.SetValue("UDP_Stop_Message", input.udp.stopMessage);
@@ -2469,7 +2461,7 @@ namespace _norvoNo
                 // Any other type, such as string, int or bool, is stored as a single value named
                 // registryName under its type key.
                 default:
-                    subKey.SetValue(registryName, item);
+                    subKey.SetValue(registryName, (object)item ?? "");
                     break;
             }
 
@@ -3136,7 +3128,7 @@ namespace _norvoNo
                 // nothing.
                 subKey?.DeleteSubKey(className, false);
 
-                subKey.Close();
+                subKey?.Close();
             }
         }
 

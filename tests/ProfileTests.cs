@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace _norvoNo.Tests
+{
+    public class ProfileTests
+    {
+        const string Key = @"SOFTWARE\valtaLinGUI";
+
+        // Answers the next message boxes in turn: a button's text, "typed text|button", or null to close the box
+        static void Answer(params string[] replies)
+        {
+            var queue = new Queue<string>(replies);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.OfType<formMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box == null) return;
+                string[] reply = queue.Dequeue()?.Split('|');
+                if (queue.Count == 0) timer.Stop();
+                if (reply == null) { box.Close(); return; }
+                var controls = All(box).ToList();
+                if (reply.Length == 2) controls.OfType<TextBox>().First().Text = reply[0];
+                controls.OfType<Button>().First(b => b.Text == reply.Last()).PerformClick();
+            };
+            timer.Start();
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        [Fact]
+        public void AnUpdatedProfileComesBackWithItsValuesAfterARestart()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                Answer("Bob|Save");
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                TestHost.Find<TrackBar>(form, "trkbarStimPeakYaw").Value = 7;
+                Answer("Update");
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+            });
+            TestHost.RunMainWindow(form =>
+            {
+                Assert.Equal("Bob", TestHost.Find<ComboBox>(form, "cmboxUserSelection").Text);
+                Assert.Equal(7, TestHost.Find<TrackBar>(form, "trkbarStimPeakYaw").Value);
+            }, freshRegistry: false);
+        }
+
+        [Fact]
+        public void ClosingTheDeleteQuestionKeepsTheProfileAndDeleteRemovesIt()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Call(form, "GuiSettings");
+                var settings = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                Answer("Log2|Save");
+                TestHost.Call(settings, "menuDataLogProfileSave_Click", null, EventArgs.Empty);
+                TestHost.Get<ToolStripComboBox>(settings, "menucmboxDataLogProfile").SelectedIndex = 1;
+
+                Answer((string)null);
+                TestHost.Call(settings, "menuDataLogProfileDelete_Click", null, EventArgs.Empty);
+                Assert.Equal("Log2", TestHost.Get<DataLog>(form, "currentDataLog").name);
+                Assert.NotNull(Registry.CurrentUser.OpenSubKey(Key + @"\DataLog\Log2"));
+
+                Answer("Delete");
+                TestHost.Call(settings, "menuDataLogProfileDelete_Click", null, EventArgs.Empty);
+                Assert.Equal("Default", TestHost.Get<DataLog>(form, "currentDataLog").name);
+                Assert.Null(Registry.CurrentUser.OpenSubKey(Key + @"\DataLog\Log2"));
+            });
+        }
+
+        [Fact]
+        public void ResetRegistryLeavesNothingOfTheSessionForTheNextStart()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                Answer("Bob|Save");
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                TestHost.Call(form, "GuiSettings");
+                Answer("Continue");
+                TestHost.Call(TestHost.Get<GUI_Settings>(form, "_guiSettingsForm"), "menuResetRegistry_Click", null, EventArgs.Empty);
+            });
+            Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
+            TestHost.RunMainWindow(form => Assert.Equal(new[] { "Default" }, form.usersList.Select(u => u.name)), freshRegistry: false);
+        }
+    }
+}
