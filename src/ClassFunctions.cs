@@ -146,7 +146,7 @@ namespace _norvoNo
                 this.listenPort = listenPort;
                 this.address = address;
                 this.startstopSend = startstopSend;
-                // The messages are not stored with the profile, so a read leaves them to the default
+                // Messages left out take the default
                 this.startMessage = startMessage ?? Defaults.defaultInput.udp.startMessage;
                 this.stopMessage = stopMessage ?? Defaults.defaultInput.udp.stopMessage;
             }

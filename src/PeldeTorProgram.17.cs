@@ -52,8 +52,9 @@ namespace _norvoNo
                         null,
                         currentInputProfile.com, currentInputProfile.txt, currentInputProfile.udp,//Serial port
                         currentInputProfile.dataPlane, currentInputProfile.dataHMD);//Plane and headset
-                        inputsList.Add(newInput);
                         _publicFunctions.WriteToRegistry(newInput, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        inputsList.Add(_publicFunctions.ReadFromRegistry<Input>(newClassName));
                         isNewClassReady = true;
                         break;
 
@@ -110,8 +111,9 @@ namespace _norvoNo
                         currentSettings.disorientation,
                         null
                         );
-                        settingsList.Add(newSettings);
                         _publicFunctions.WriteToRegistry(newSettings, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        settingsList.Add(_publicFunctions.ReadFromRegistry<Settings>(newClassName));
                         isNewClassReady = true;
                         break;
 
@@ -138,8 +140,9 @@ namespace _norvoNo
                         currentDataLog.includeElectrodeFour,
                         currentDataLog.includeStimCommands
                         );
-                        dataLogsList.Add(newDataLog);
                         _publicFunctions.WriteToRegistry(newDataLog, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        dataLogsList.Add(_publicFunctions.ReadFromRegistry<DataLog>(newClassName));
                         isNewClassReady = true;
                         break;
 

@@ -61,7 +61,7 @@ namespace _norvoNo
             this.newLineEnding = newLineEnding;
             this.carriageReturn = carriageReturn;
             this.startstopSend = startstopSend;
-            // The messages are not stored with the profile, so a read leaves them to the default
+            // Messages left out take the default
             this.startMessage = startMessage ?? Defaults.defaultInput.com.startMessage;
             this.stopMessage = stopMessage ?? Defaults.defaultInput.com.stopMessage;
         }

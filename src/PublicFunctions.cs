@@ -2570,7 +2570,8 @@ namespace _norvoNo
                                     ParseBoolValue(key.GetValue("COM_RTS_Enable"), defaultInput.com.rtsEnable),
                                     ParseBoolValue(key.GetValue("New_Line_Ending"), defaultInput.com.newLineEnding),
                                     ParseBoolValue(key.GetValue("Carriage_Return"), defaultInput.com.carriageReturn),
-                                    ParseBoolValue(key.GetValue("COM_Start/Stop_Send"), defaultInput.com.startstopSend)),
+                                    ParseBoolValue(key.GetValue("COM_Start/Stop_Send"), defaultInput.com.startstopSend),
+                                    key.GetValue("COM_Start_Message") as string, key.GetValue("COM_Stop_Message") as string),
                                 new Input.TxtSettings(
                                     key.GetValue("TXT_Path") as string ?? defaultInput.txt.txtPath,
                                     ParseFloatValue(key.GetValue("TXT_Interval_Period"), defaultInput.txt.intervalPeriod),
@@ -2580,7 +2581,8 @@ namespace _norvoNo
                                 new Input.UdpSocket(
                                     key.GetValue("UDP_Listen_Port") as int? ?? defaultInput.udp.listenPort,
                                     GetUdpAddressOrDefault(key.GetValue("UDP_Address"), defaultInput.udp.address),
-                                    ParseBoolValue(key.GetValue("UDP_Startstop_Send"), defaultInput.udp.startstopSend)
+                                    ParseBoolValue(key.GetValue("UDP_Startstop_Send"), defaultInput.udp.startstopSend),
+                                    key.GetValue("UDP_Start_Message") as string, key.GetValue("UDP_Stop_Message") as string
                                 ),
                                 new Input.DataPlane(
                                     new Input.SourceIncludes(
