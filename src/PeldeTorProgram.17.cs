@@ -147,9 +147,10 @@ namespace _norvoNo
                         break;
 
                     case "ModelViewer":
-                        // A copy of the viewer being adjusted, so later adjustments do not change the saved profile
+                        // The viewer being adjusted takes the new name (selected as the other kinds are) and the list
+                        // a copy of it, so later adjustments do not change the saved profile
+                        (source as ModelViewer).name = newClassName;
                         ModelViewer newModelViewer = _publicFunctions.DeepCopy(source as ModelViewer);
-                        newModelViewer.name = newClassName;
                         modelViewersList.Add(newModelViewer);
                         _publicFunctions.WriteToRegistry(newModelViewer, newClassName);
                         isNewClassReady = true;
