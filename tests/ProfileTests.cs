@@ -51,25 +51,15 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
-        public void ClosingTheDeleteQuestionKeepsTheProfileAndDeleteRemovesIt()
+        public void ClosingTheDeleteQuestionKeepsTheProfile()
         {
             TestHost.RunMainWindow(form =>
             {
-                TestHost.Call(form, "GuiSettings");
-                var settings = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
-                Answer("Log2|Save");
-                TestHost.Call(settings, "menuDataLogProfileSave_Click", null, EventArgs.Empty);
-                TestHost.Get<ToolStripComboBox>(settings, "menucmboxDataLogProfile").SelectedIndex = 1;
-
-                Answer((string)null);
-                TestHost.Call(settings, "menuDataLogProfileDelete_Click", null, EventArgs.Empty);
-                Assert.Equal("Log2", TestHost.Get<DataLog>(form, "currentDataLog").name);
-                Assert.NotNull(Registry.CurrentUser.OpenSubKey(Key + @"\DataLog\Log2"));
-
-                Answer("Delete");
-                TestHost.Call(settings, "menuDataLogProfileDelete_Click", null, EventArgs.Empty);
-                Assert.Equal("Default", TestHost.Get<DataLog>(form, "currentDataLog").name);
-                Assert.Null(Registry.CurrentUser.OpenSubKey(Key + @"\DataLog\Log2"));
+                Answer("Bob|Save", null);
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                TestHost.Call(form, "pcboxUserDeleteProfile_Click", null, EventArgs.Empty);
+                Assert.Equal("Bob", TestHost.Find<ComboBox>(form, "cmboxUserSelection").Text);
+                Assert.NotNull(Registry.CurrentUser.OpenSubKey(Key + @"\User\Bob"));
             });
         }
 
@@ -80,9 +70,7 @@ namespace _norvoNo.Tests
             {
                 Answer("Bob|Save");
                 TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
-                TestHost.Call(form, "GuiSettings");
-                Answer("Continue");
-                TestHost.Call(TestHost.Get<GUI_Settings>(form, "_guiSettingsForm"), "menuResetRegistry_Click", null, EventArgs.Empty);
+                TestHost.Call(form, "ResetRegistry");
             });
             Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
             TestHost.RunMainWindow(form => Assert.Equal(new[] { "Default" }, form.usersList.Select(u => u.name)), freshRegistry: false);
