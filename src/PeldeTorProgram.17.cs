@@ -15,7 +15,7 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
-        public void NewClass<T>(List<T> itemList, string newClassName) where T : IHasName
+        public void NewClass<T>(List<T> itemList, string newClassName, T source = default) where T : IHasName
         {
             string className = typeof(T).Name; bool isNewClassReady = false;
             //Before doing anything, check if the new class name being requested already exists
@@ -52,8 +52,9 @@ namespace _norvoNo
                         null,
                         currentInputProfile.com, currentInputProfile.txt, currentInputProfile.udp,//Serial port
                         currentInputProfile.dataPlane, currentInputProfile.dataHMD);//Plane and headset
-                        inputsList.Add(newInput);
                         _publicFunctions.WriteToRegistry(newInput, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        inputsList.Add(_publicFunctions.ReadFromRegistry<Input>(newClassName));
                         isNewClassReady = true;
                         break;
 
@@ -110,8 +111,9 @@ namespace _norvoNo
                         currentSettings.disorientation,
                         null
                         );
-                        settingsList.Add(newSettings);
                         _publicFunctions.WriteToRegistry(newSettings, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        settingsList.Add(_publicFunctions.ReadFromRegistry<Settings>(newClassName));
                         isNewClassReady = true;
                         break;
 
@@ -138,8 +140,19 @@ namespace _norvoNo
                         currentDataLog.includeElectrodeFour,
                         currentDataLog.includeStimCommands
                         );
-                        dataLogsList.Add(newDataLog);
                         _publicFunctions.WriteToRegistry(newDataLog, newClassName);
+                        // Read back, so the new profile shares no part with the one it was made from
+                        dataLogsList.Add(_publicFunctions.ReadFromRegistry<DataLog>(newClassName));
+                        isNewClassReady = true;
+                        break;
+
+                    case "ModelViewer":
+                        // The viewer being adjusted takes the new name (selected as the other kinds are) and the list
+                        // a copy of it, so later adjustments do not change the saved profile
+                        (source as ModelViewer).name = newClassName;
+                        ModelViewer newModelViewer = _publicFunctions.DeepCopy(source as ModelViewer);
+                        modelViewersList.Add(newModelViewer);
+                        _publicFunctions.WriteToRegistry(newModelViewer, newClassName);
                         isNewClassReady = true;
                         break;
                 }
@@ -260,10 +273,11 @@ namespace _norvoNo
             if (Registry.CurrentUser.OpenSubKey(registryLocation, true) != null)
             {
                 DeleteAllTxtFiles();
-                Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
                 MemAllocCheck();
-                Process.Start(Application.ExecutablePath);
+                // Closing saves the session to the registry, so the key is deleted after it and the new instance finds none of it
                 Application.Exit();
+                Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
+                Process.Start(Application.ExecutablePath);
             }
             else
             {
