@@ -35,6 +35,7 @@ namespace _norvoNo.Tests
                 catch (Exception e) { error = error ?? e; }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the main window did not close");
             if (error != null) throw new Exception("run failed", error is TargetInvocationException t ? t.InnerException : error);
