@@ -70,6 +70,14 @@ namespace _norvoNo
         private void MinimizePage(bool minimize)
         {
             isFormMinimized = minimize;
+            // Folded, the graphics fill their own group box below the sections (the updatedRect
+            // layout is in its coordinates) and the headset box sits under the hardware box
+            foreach (Control control in new Control[] { lblPerceivedAngAccels, lblTimeGraph, lblElectrodeCurrents, pnlHeadProfileGraphic, pnlHeadTopGraphic, graphTimeChart })
+            {
+                control.Parent = minimize ? gpboxGraphics : pnlFront;
+            }
+            gpboxSteamVR.Parent = minimize ? pnlFront : gpboxHardwareSettings;
+            gpboxGraphics.Visible = minimize;
             ResizeChildrenControls();
         }
 
@@ -97,6 +105,32 @@ namespace _norvoNo
                 // The camera values live in the conversion form's text boxes (UpdateValuesFromRawText)
                 item = new Camera(item.name, timeStart, timeEnd, angularStart, angularEnd) as T;
             }
+            else if (item is User user)
+            {
+                // The edited user values live in the trackbars and fields, as NewClass reads them
+                user.stimPeak = new ThreeAxis(TrackbarToStim(trkbarStimPeakYaw), TrackbarToStim(trkbarStimPeakPitch), TrackbarToStim(trkbarStimPeakRoll));
+                user.chnlSens = chnlSens;
+                user.chnlSmooth = chnlSmooth;
+                user.stimPeakSync = ckboxStimPeakSync.Checked;
+                user.chnlSensSync = ckboxChnlSensSync.Checked;
+                user.impedanceResidual = residualImpedance;
+                user.impedance = userImpedance;
+            }
+            else if (item is HardwareMode mode)
+            {
+                // So do the weights, thresholds, channel hop, phantom yaw and electrode paths of the mode
+                mode.chnlWeightYaw = trkbarChnlWeightYaw.Value;
+                mode.chnlWeightPitch = trkbarChnlWeightPitch.Value;
+                mode.chnlWeightRoll = trkbarChnlWeightRoll.Value;
+                mode.chnlHopType = chnlHopType;
+                mode.phantomYawType = phantomYawType;
+                mode.singleChnlThreshold = trkbarSingleChnlThresh.Value;
+                mode.residualThreshold = trkbarResidualCutoff.Value;
+                mode.pitchPathLeft = (int)ckboxPathPitchLeft.CheckState;
+                mode.pitchPathRight = (int)ckboxPathPitchRight.CheckState;
+                mode.rollPathLeft = (int)ckboxPathRollLeft.CheckState;
+                mode.rollPathRight = (int)ckboxPathRollRight.CheckState;
+            }
             switch (item)
             {
                 case User user: ReplaceInList(usersList, user); break;
@@ -106,7 +140,7 @@ namespace _norvoNo
                 case GameController gc: ReplaceInList(gameControllersList, gc); break;
                 case Settings settings: ReplaceInList(settingsList, settings); break;
                 case DataLog dataLog: ReplaceInList(dataLogsList, dataLog); break;
-                case ModelViewer modelViewer: ReplaceInList(modelViewersList, modelViewer); break;
+                case ModelViewer modelViewer: ReplaceInList(modelViewersList, _publicFunctions.DeepCopy(modelViewer)); break;
                 case Camera camera: ReplaceInList(camerasList, camera); break;
             }
             _publicFunctions.WriteToRegistry(item, item.name);
@@ -207,6 +241,15 @@ namespace _norvoNo
                 angAccelInput.GetAverage();
                 manualAngAccelChange = false;
             }
+            // The headset is sampled once per tick into the head input
+            if (steamVrHMD && GetSteamVrHMDPos(out ThreeAxis hmdPos))
+            {
+                headPosInput.UpdateTotals(hmdPos);
+            }
+            if (headPosInput.counter != 0)
+            {
+                headPosInput.GetAverage();
+            }
             ThreeAxis inputs = ApplyChannelSensitivity(manualAngAccelChange ? lastTrackbarStateMovement : angAccelInput.average);
             chnlSmoothYaw.AddValue(inputs.yaw);
             chnlSmoothPitch.AddValue(inputs.pitch);
@@ -264,12 +307,11 @@ namespace _norvoNo
 
             SendDataToHardware();
 
-            if (stimState == StimState.ShuttingDown && !electrodesAtZero
-                && magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0)
+            // The shutdown ends (ShuttingDown -> Off) once the board has been sent zero on every electrode
+            if (stimState == StimState.ShuttingDown)
             {
-                // StopStimulation completes the shutdown (ShuttingDown -> Off) on the UI thread
-                electrodesAtZero = true;
-                RequestStimulationAction(StimulationAction.Stop);
+                electrodesAtZero = magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0;
+                HandleStimulationStateUpdates();
             }
         }
     }
