@@ -991,8 +991,8 @@ namespace _norvoNo
 
         /// <summary>
         /// The handler detaches itself while it runs, so whatever UpdateUdpListenPort does to this
-        /// box's text cannot re-enter it. It attaches again at the end even when manualUpdateText
-        /// is false.
+        /// box's text cannot re-enter it. UpdateUdpListenPort attaches it again; when manualUpdateText
+        /// is false it attaches itself at the end.
         /// </summary>
         private void menutxtboxUdpListenPort_TextChanged(object sender, EventArgs e)
         {
@@ -1002,8 +1002,8 @@ namespace _norvoNo
                 int val = _publicFunctions.CheckMenuTextBoxforNumInt(menutxtboxUdpListenPort);
                 UpdateUdpListenPort(val, manualUpdateText);
             }
-                
-            menutxtboxUdpListenPort.TextChanged += menutxtboxUdpListenPort_TextChanged;
+            else
+                menutxtboxUdpListenPort.TextChanged += menutxtboxUdpListenPort_TextChanged;
         }
         
     }

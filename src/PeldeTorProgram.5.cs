@@ -292,11 +292,11 @@ namespace _norvoNo
                 }
                 if (gc1.comOpen.CheckSwitch(controllerReading1) || gc2.comOpen.CheckSwitch(controllerReading2))
                 {
-                    RequestPortUpdate(PortType.ComPort, PortAction.Toggle);
+                    RequestPortUpdate(PortType.ComPort, PortAction.Toggle, isOpen: !serialPortIn.IsOpen);
                 }
                 if (gc1.udpOpen.CheckSwitch(controllerReading1) || gc2.udpOpen.CheckSwitch(controllerReading2))
                 {
-                    RequestPortUpdate(PortType.UdpPort, PortAction.Toggle);
+                    RequestPortUpdate(PortType.UdpPort, PortAction.Toggle, isOpen: !udpListenerOn);
                 }
                 if (gc1.txtStart.CheckSwitch(controllerReading1) || gc2.txtStart.CheckSwitch(controllerReading2))
                 {

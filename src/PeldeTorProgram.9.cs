@@ -388,8 +388,8 @@ namespace _norvoNo
         }
         private bool ProcessReceivedMessage(string message)
         {
-            message.Trim();
-            message.ToLower();
+            message = message.Trim();
+            if (!message.StartsWith("pong")) message = message.ToLower();
             if (message.StartsWith("pong")) twoChnlDC = message == "pong dc";
             // The replies compared here are lower case, apart from the "pong" fields further down.
             // Their prefixes such as "PNO:" are checked case-sensitively, except Multistim and

@@ -157,9 +157,7 @@ namespace _norvoNo
 
                     _guiSettingsForm.PassSoftwareFlow               += (softwareFlow) =>                { if (settingsGUI.IsHardwareMode) { currentHardwareMode.com.xOnXoff = softwareFlow; } else { currentInputProfile.com.xOnXoff = softwareFlow; }    _guiSettingsForm.BringToFront(); };
                     _guiSettingsForm.PassDTR                        += (DTREnable) =>                   { if (settingsGUI.IsHardwareMode) { currentHardwareMode.com.dtrEnable = DTREnable; } else { currentInputProfile.com.dtrEnable = DTREnable; }    _guiSettingsForm.BringToFront(); };
-                    // This handler is attached to PassDTR, so both this one and the one above run
-                    // for each DTR event, each writing the same value to its own field.
-                    _guiSettingsForm.PassDTR                        += (RTSEnable) =>                   { if (settingsGUI.IsHardwareMode) { currentHardwareMode.com.rtsEnable = RTSEnable; } else { currentInputProfile.com.rtsEnable = RTSEnable; }    _guiSettingsForm.BringToFront(); };
+                    _guiSettingsForm.PassRTS                        += (RTSEnable) =>                   { if (settingsGUI.IsHardwareMode) { currentHardwareMode.com.rtsEnable = RTSEnable; } else { currentInputProfile.com.rtsEnable = RTSEnable; }    _guiSettingsForm.BringToFront(); };
 
                     // In hardware mode this event changes nothing but the window order.
                     _guiSettingsForm.PassComRW                      += (condition) =>                   

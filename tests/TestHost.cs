@@ -31,6 +31,9 @@ namespace _norvoNo.Tests
                     catch (Exception ex) { error = error ?? ex; }
                     form.Close();
                 };
+                // Mono posts every await continuation through one static control made on the first UI thread: make it on this one
+                FieldInfo post = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                if (post != null) { var control = new Control(); control.CreateControl(); post.SetValue(null, control); }
                 try { typeof(PeldeTorProgram).Assembly.EntryPoint.Invoke(null, null); }
                 catch (Exception e) { error = error ?? e; }
             });
