@@ -73,7 +73,7 @@ namespace _norvoNo
                                 controller.disregard.incl = disregardIncl.Value;
                             }
                         }
-                        _guiSettingsForm.InitializeInclMappings(controller);
+                        _guiSettingsForm.UpdateGameControllersMenus(controller);
                         // initGCArrays is set before the timer is checked, so the next controller
                         // tick rebuilds the arrays from the new mappings.
                         initGCArrays = true;
@@ -238,7 +238,7 @@ namespace _norvoNo
 
                     // The removed log stays as currentDataLog after removal, and that same object
                     // is passed to UpdateProfile.
-                    _guiSettingsForm.PassDeleteDataLog              += () =>                          { dataLogsList.Remove(currentDataLog); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
+                    _guiSettingsForm.PassDeleteDataLog              += () =>                          { _publicFunctions.DeleteProfile<DataLog>(dataLogsList, currentDataLog.name, null); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
 
                     // This is a second handler on PassDataLog, so each PassDataLog event sets the
                     // checkbox twice.
@@ -298,7 +298,7 @@ namespace _norvoNo
                       _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings); _guiSettingsForm.BringToFront(); };
 
                     _guiSettingsForm.PassDeleteSettings             += () =>                            
-                    { settingsList.Remove(currentSettings); _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings);                                 _guiSettingsForm.BringToFront(); };
+                    { _publicFunctions.DeleteProfile<Settings>(settingsList, currentSettings.name, null); _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings);                                 _guiSettingsForm.BringToFront(); };
                     _guiSettingsForm.PassResetRegistry              += () =>                            { ResetRegistry(); };
                     _guiSettingsForm.PassShowErrors                 += (showErrors) =>                  { ckboxSettingsShowMessages.Checked = showErrors; };
                     _guiSettingsForm.PassCheckForUpdates            += () =>                            { CheckForUpdates(); };
@@ -547,7 +547,7 @@ namespace _norvoNo
             string profileName = cmboxInputSelection.Text;
 
             //TXTFILE - Update
-            currentInputProfile.txt.intervalPeriod = _publicFunctions.CheckTextBoxforNumInt(txtboxTxtfilePeriod);
+            currentInputProfile.txt.intervalPeriod = _publicFunctions.CheckTextBoxforNumFloat(txtboxTxtfilePeriod);
 
             currentInputProfile.primarySource = tbcntrInput.SelectedIndex;
 

@@ -829,10 +829,6 @@ namespace _norvoNo
             {
                 comboBox.Items.Add("Default");
                 comboBox.SelectedIndex = comboBox.FindStringExact("Default");
-                // default(T) is null for the class profile types, so a null entry is added to the
-                // list. The write below then matches no case and only ensures the type key exists.
-                itemsList.Add(default);
-                WriteToRegistry((T)default, "");
             }
         }
 
@@ -910,7 +906,7 @@ namespace _norvoNo
                         else
                         {
                             nameFound = true;
-                            _mainProgram.NewClass(itemsList, newClassName);
+                            _mainProgram.NewClass(itemsList, newClassName, item);
                         }
                     }
                     else
@@ -945,10 +941,6 @@ namespace _norvoNo
                 new Button { Text = "Cancel" }
             );
 
-            // An empty result, meaning the dialog did not end with OK, is handled as Delete.
-            if (deleteProfile == "")
-                deleteProfile = "Delete";
-
             if (deleteProfile == "Delete")
             {
                 if (profileType == "Txtfile")
@@ -970,7 +962,7 @@ namespace _norvoNo
 
                 if (profileType == "Txtfile")
                     _mainProgram.SelectMostCurrentTxtfile();
-                else if (profileType != "GameController")
+                else if (profileType != "GameController" && comboBox != null)
                     PopulateComboBox(itemsList, comboBox);
 
                 if (profileType != "Txtfile" && profileType != "Camera")
@@ -2007,7 +1999,7 @@ namespace _norvoNo
                         entrySubKey.SetValue("UDP_Listen_Port", input.udp.listenPort);
                         // The address is stored as its text form and parsed back by
                         // GetUdpAddressOrDefault. An unparsable value falls back to the default.
-                        entrySubKey.SetValue("UDP_Address", input.udp.address);
+                        entrySubKey.SetValue("UDP_Address", (object)input.udp.address ?? "");
                         entrySubKey.SetValue("UDP_Startstop_Send", input.udp.startstopSend);
                         entrySubKey.SetValue("UDP_Start_Message", input.udp.startMessage);
                         entrySubKey.SetValue("UDP_Stop_Message", input.udp.stopMessage);
@@ -2469,7 +2461,7 @@ namespace _norvoNo
                 // Any other type, such as string, int or bool, is stored as a single value named
                 // registryName under its type key.
                 default:
-                    subKey.SetValue(registryName, item);
+                    subKey.SetValue(registryName, (object)item ?? "");
                     break;
             }
 
@@ -2578,7 +2570,8 @@ namespace _norvoNo
                                     ParseBoolValue(key.GetValue("COM_RTS_Enable"), defaultInput.com.rtsEnable),
                                     ParseBoolValue(key.GetValue("New_Line_Ending"), defaultInput.com.newLineEnding),
                                     ParseBoolValue(key.GetValue("Carriage_Return"), defaultInput.com.carriageReturn),
-                                    ParseBoolValue(key.GetValue("COM_Start/Stop_Send"), defaultInput.com.startstopSend)),
+                                    ParseBoolValue(key.GetValue("COM_Start/Stop_Send"), defaultInput.com.startstopSend),
+                                    key.GetValue("COM_Start_Message") as string, key.GetValue("COM_Stop_Message") as string),
                                 new Input.TxtSettings(
                                     key.GetValue("TXT_Path") as string ?? defaultInput.txt.txtPath,
                                     ParseFloatValue(key.GetValue("TXT_Interval_Period"), defaultInput.txt.intervalPeriod),
@@ -2588,7 +2581,8 @@ namespace _norvoNo
                                 new Input.UdpSocket(
                                     key.GetValue("UDP_Listen_Port") as int? ?? defaultInput.udp.listenPort,
                                     GetUdpAddressOrDefault(key.GetValue("UDP_Address"), defaultInput.udp.address),
-                                    ParseBoolValue(key.GetValue("UDP_Startstop_Send"), defaultInput.udp.startstopSend)
+                                    ParseBoolValue(key.GetValue("UDP_Startstop_Send"), defaultInput.udp.startstopSend),
+                                    key.GetValue("UDP_Start_Message") as string, key.GetValue("UDP_Stop_Message") as string
                                 ),
                                 new Input.DataPlane(
                                     new Input.SourceIncludes(
@@ -2843,7 +2837,7 @@ namespace _norvoNo
                             // the key lacks the extension.
                             Txtfile txtFile = new Txtfile(
                                     key.GetValue("Name") as string,
-                                    key.GetValue("Last_Accessed") as DateTime? ??
+                                    DateTime.TryParse(key.GetValue("Last_Accessed") as string, out DateTime lastAccessed) ? lastAccessed :
                                     defaultTxtfile.lastAccessed);
                             key.Close();
 
@@ -3136,7 +3130,7 @@ namespace _norvoNo
                 // nothing.
                 subKey?.DeleteSubKey(className, false);
 
-                subKey.Close();
+                subKey?.Close();
             }
         }
 
