@@ -5,12 +5,14 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace _norvoNo.Tests
 {
     // Motion input over a COM port (a socat pty pair) and UDP, parsed with the input profile; the settings window's
-    // monitor shows each parsed sample as yaw/pitch/roll fractions of the profile's value limits (0.1 .. 50, 20, 200)
+    // monitor shows each parsed sample as yaw/pitch/roll fractions of the profile's value limits (0.1 .. 50, 20, 200),
+    // and with inputs running the time chart plots the perceived (stimulation) values
     public class InputTests
     {
         const int UdpPort = 47107;
@@ -65,8 +67,8 @@ namespace _norvoNo.Tests
 
                             Assert.True(TestHost.Pump(() => monitor.Text.Contains("yaw:0.20, pitch:1.00, roll:-0.02")), monitor.Text);
                             Assert.True(TestHost.Pump(() => TestHost.Find<Label>(form, "lblComDataBytesIn").Text == "Data Bytes In: 15.0 B"));
-                            var pitch = TestHost.Find<Label>(form, "lblTransformedPitchVal");
-                            Assert.True(TestHost.Pump(() => float.TryParse(pitch.Text, out float value) && value > 0), pitch.Text);
+                            var pitch = TestHost.Get<Chart>(form, "graphTimeChart").Series["Pitch_Stim_Off"].Points;
+                            Assert.True(TestHost.Pump(() => pitch.Count > 0 && TestHost.Get<double>(pitch.Last(), "Y") > 0));
                         }
                         finally { runInputs.PerformClick(); }
                     });
