@@ -502,7 +502,7 @@ namespace _norvoNo
                 serialPortReadyEvent.Set();
 
                 // Update button states via queue
-                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: true, 
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: true, portName: cmboxComPorts.Text,
                                 progressBarValue: 100);
             }
             catch (System.Exception ex)
@@ -513,7 +513,7 @@ namespace _norvoNo
                 });
 
                 // Update button states via queue
-                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, 
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, portName: cmboxComPorts.Text,
                                 progressBarValue: 0);
             }
         }
@@ -550,7 +550,7 @@ namespace _norvoNo
             if (!formClosingEvent.IsSet)
             {
                 // Update button states via queue
-                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, 
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, isOpen: false, portName: cmboxComPorts.Text,
                                 progressBarValue: 0);
             }
         }
