@@ -170,10 +170,7 @@ namespace _norvoNo
             byte[] bytesToSend = new byte[5];
             byte cmd = (byte)(160
             + ((stimState != StimState.Off) ? 16 : 0)
-            + ((electrodesPrimary.e1.incl == 1) ? 8 : 0)
-            + ((electrodesPrimary.e2.incl == 1) ? 4 : 0)
-            + ((electrodesPrimary.e3.incl == 1) ? 2 : 0)
-            + ((electrodesPrimary.e4.incl == 1) ? 1 : 0)
+            + GetIncludeBits(electrodesPrimary)
             );
             bytesToSend[0] = cmd;
 
