@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Windows.Gaming.Input;
 using Xunit;
@@ -77,11 +76,6 @@ namespace _norvoNo.Tests
                 ((ToolStripMenuItem)yawPlus.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text.StartsWith("Button 0"))).Checked = true;
                 TestHost.Get<ToolStripMenuItem>(settings, "menuGC").HideDropDown();
                 settings.Close();
-                // Mono leaves a closed form's menu text/combo boxes undisposed; finalized after the fonts at the end
-                // of the run they would crash it, so they are disposed now
-                TestHost.Pump(() => settings.IsDisposed);
-                foreach (var host in typeof(GUI_Settings).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Select(f => f.GetValue(settings)).OfType<ToolStripControlHost>()) host.Dispose();
 
                 var peak = TestHost.Find<TrackBar>(form, "trkbarStimPeakYaw");
                 int peakBefore = peak.Value;

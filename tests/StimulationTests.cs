@@ -49,13 +49,14 @@ namespace _norvoNo.Tests
             finally { TestHost.Call(form, "StopInputs"); }
         });
 
-        // Moves the pitch slider and waits until the board gets the same non-zero frame 20 times in a row
+        // Moves the pitch slider and waits until the board gets the same non-zero frame 100 times in a row (a second; on
+        // its way the onset ramp holds a frame for some 25 ticks, longer from a state an earlier window left behind)
         byte[] Stimulate(PeldeTorProgram form, int pitch)
         {
             TestHost.Find<TrackBar>(form, "trkbarBeta").Value = pitch;
             int seen = Frames().Length;
             byte[][] last = null;
-            Assert.True(TestHost.Pump(() => (last = Frames().Skip(seen).Reverse().Take(20).ToArray()).Length == 20
+            Assert.True(TestHost.Pump(() => (last = Frames().Skip(seen).Reverse().Take(100).ToArray()).Length == 100
                 && last.All(f => f.SequenceEqual(last[0])) && last[0].Skip(1).Any(b => b != 0), 20000), "no steady current at the board");
             return last[0];
         }
@@ -103,9 +104,10 @@ namespace _norvoNo.Tests
                 Connect(form);
                 board.Kill();
                 SerialPort port = TestHost.Get<SerialPort>(form, "serialPortHardware");
-                Assert.True(TestHost.Pump(() => !port.IsOpen && TestHost.Find<ProgressBar>(form, "pgrsbarHardwarePort").Value == 0, 10000));
+                // The start button follows on the window's next state update
+                Button start = TestHost.Find<Button>(form, "btnStimulationStart");
+                Assert.True(TestHost.Pump(() => !port.IsOpen && TestHost.Find<ProgressBar>(form, "pgrsbarHardwarePort").Value == 0 && !start.Enabled, 10000));
                 Assert.Equal("Refresh Connections", TestHost.Find<Label>(form, "lblHardwareBytesOut").Text);
-                Assert.False(TestHost.Find<Button>(form, "btnStimulationStart").Enabled);
             });
         }
     }

@@ -36,6 +36,9 @@ namespace _norvoNo.Tests
                 if (post != null) { var control = new Control(); control.CreateControl(); post.SetValue(null, control); }
                 try { typeof(PeldeTorProgram).Assembly.EntryPoint.Invoke(null, null); }
                 catch (Exception e) { error = error ?? e; }
+                // A window the run left open (the settings window) goes with it, as the process would end on Windows:
+                // Mono's finalizer of its menu boxes would crash the runner at the end
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
