@@ -49,15 +49,17 @@ namespace _norvoNo.Tests
             finally { TestHost.Call(form, "StopInputs"); }
         });
 
-        // Moves the pitch slider and waits until the board gets the same non-zero frame 100 times in a row (a second; on
-        // its way the onset ramp holds a frame for some 25 ticks, longer from a state an earlier window left behind)
+        // Moves the pitch slider and waits until the board's frames hold still for a second (100 frames): one frame, or
+        // two in turn where the shared sides alternate at the onset limit. On its way the ramp holds a frame for some 25
+        // ticks, longer from a state an earlier window left behind.
         byte[] Stimulate(PeldeTorProgram form, int pitch)
         {
             TestHost.Find<TrackBar>(form, "trkbarBeta").Value = pitch;
             int seen = Frames().Length;
             byte[][] last = null;
             Assert.True(TestHost.Pump(() => (last = Frames().Skip(seen).Reverse().Take(100).ToArray()).Length == 100
-                && last.All(f => f.SequenceEqual(last[0])) && last[0].Skip(1).Any(b => b != 0), 20000), "no steady current at the board");
+                && Enumerable.Range(0, 98).All(i => last[i].SequenceEqual(last[i + 2])) && last[0].Skip(1).Any(b => b != 0), 20000),
+                "no steady current at the board");
             return last[0];
         }
 
@@ -72,10 +74,16 @@ namespace _norvoNo.Tests
                 down = Stimulate(form, -10);
             });
 
-            // Stimulation on with electrodes 1-3 (the Default mode), currents reversed with the input
-            Assert.Equal(0xBE, up[0]);
-            Assert.Equal(0xBE, down[0]);
-            Assert.Equal(up.Skip(1), down.Skip(1).Select(b => (byte)-(sbyte)b));
+            // Stimulation on with electrodes 1-3 (the Default mode): electrode 1 carries the pitch current, reversed with
+            // the input, and electrodes 2 and 3 return it (their split alternates by a step at the onset limit)
+            Assert.True((sbyte)up[1] > 0);
+            Assert.Equal(-(sbyte)up[1], (sbyte)down[1]);
+            foreach (byte[] frame in new[] { up, down })
+            {
+                Assert.Equal(0xBE, frame[0]);
+                Assert.InRange((sbyte)frame[1] + (sbyte)frame[2] + (sbyte)frame[3], -1, 1);
+                Assert.Equal(0, frame[4]);
+            }
         }
 
         [Fact]

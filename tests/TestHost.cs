@@ -17,6 +17,10 @@ namespace _norvoNo.Tests
         public static void RunMainWindow(Action<PeldeTorProgram> test, bool freshRegistry = true)
         {
             if (freshRegistry) Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\valtaLinGUI", false);
+            // The program's timers are static: each run starts with new ones, as a new process does, so that a tick of an
+            // earlier window still running (and marking its timer busy) cannot hold back this window's ticks
+            foreach (string timer in new[] { "stim_timer", "controller_timer", "txtfile_timer" })
+                typeof(PeldeTorProgram).GetField(timer, All).SetValue(null, new PeldeTorProgram.ThreadingTimer());
             Exception error = null;
             bool ran = false;
             var thread = new Thread(() =>
