@@ -477,6 +477,11 @@ namespace _norvoNo
             stim_timer.Stop();
             CallStimulationAction(StimulationAction.Stop);
             StopSerialHardware();
+            // The sender's loop and the timers end with the window, so none keeps Mono's timer scheduler busy at exit
+            commCancellation.Cancel();
+            stim_timer.Dispose();
+            controller_timer.Dispose();
+            txtfile_timer.Dispose();
             MemAllocCheck();
 
             //Save class settings automatically
@@ -514,7 +519,8 @@ namespace _norvoNo
             _publicFunctions.WriteToRegistry(isFormMinimized, "Minimize_Sections");
             _publicFunctions.WriteToRegistry(settingsGUI.ShowFullData, "Monitor_Show_Full");
             _publicFunctions.WriteToRegistry((int)settingsGUI.MonitorDirection, "Monitor_Send_Receive_Index");
-
+            // The settings window goes with the main window
+            if (settingsGUI.IsOpen) _guiSettingsForm.Close();
         }
 
         private void lblTitle_Click(object sender, EventArgs e)

@@ -766,9 +766,9 @@ namespace _norvoNo
                 if (_callback == null)
                     throw new InvalidOperationException("Timer callback must be initialized before starting.");
 
-                // Any previous timer is silenced before it is replaced, so an old schedule cannot
+                // Any previous timer is disposed before it is replaced, so an old schedule cannot
                 // keep firing alongside the new one.
-                Stop(); // Stop any existing timer before starting a new one
+                _timer?.Dispose(); // Dispose any existing timer before starting a new one
                 _timer = new System.Threading.Timer(TimerWrapper, null, _dueTime, _interval);
                 _isStarted = true;
             }
@@ -807,6 +807,8 @@ namespace _norvoNo
             public void Dispose()
             {
                 _timer?.Dispose();
+                // Stop and ChangeInterval after Dispose do nothing
+                _timer = null;
                 _isStarted = false;
             }
 

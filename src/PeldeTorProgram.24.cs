@@ -312,6 +312,12 @@ namespace _norvoNo
             {
                 electrodesAtZero = magElecOne == 0 && magElecTwo == 0 && magElecThree == 0 && magElecFour == 0;
                 HandleStimulationStateUpdates();
+                // With the inputs paused the ticks ran for the shutdown alone: they end with the board's off frame
+                if (stimState == StimState.Off && !inputsState.IsRunning())
+                {
+                    SendDataToHardware();
+                    stim_timer.Stop();
+                }
             }
         }
     }

@@ -568,6 +568,8 @@ namespace _norvoNo
                 // Cleared so that a true left over from an earlier shutdown cannot end this one at
                 // once.
                 electrodesAtZero = false;
+                // The ramp down to zero runs on the stimulation ticks, also while the inputs are paused
+                if (!stim_timer.IsStarted() && !formClosingEvent.IsSet) stim_timer.Start();
             }
 
             // Check if we can complete the shutdown immediately

@@ -42,15 +42,21 @@ namespace _norvoNo.Tests
             });
         }
 
+        // Closed with the inputs running and the settings window open, which goes with it
         [Fact]
         public void ClosingSavesTheStateTheNextStartRestores()
         {
             string[] files = { Path.Combine(Path.GetTempPath(), "i08-a.txt"), Path.Combine(Path.GetTempPath(), "i08-b.txt") };
+            GUI_Settings settings = null;
             TestHost.RunMainWindow(form =>
             {
                 TestHost.Find<CheckBox>(form, "ckboxEnableHotKey").Checked = true;
                 foreach (string file in files) TestHost.Call(form, "SaveTxtFile", file);
+                TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
+                settings = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                TestHost.Find<Button>(form, "btnStimulationRunInputs").PerformClick();
             });
+            Assert.True(settings.IsDisposed);
             TestHost.RunMainWindow(form =>
             {
                 Assert.True(TestHost.Find<CheckBox>(form, "ckboxEnableHotKey").Checked);

@@ -13,8 +13,7 @@ namespace _norvoNo.Tests
     // through its own handler, and the main window's subscriptions carry the change into its state
     public class SettingsWindowTests
     {
-        // Runs the test with the window open and closes it after, so none of its parts is left to the finalizer.
-        // The second start edits profiles read back from the registry: on a first start the profiles are the
+        // Runs the test with the window open; it closes with the main window. The second start edits profiles read back from the registry: on a first start the profiles are the
         // Defaults objects themselves, and edits to them would reach the later tests.
         static void WithSettings(Action<PeldeTorProgram, GUI_Settings> test)
         {
@@ -22,9 +21,7 @@ namespace _norvoNo.Tests
             TestHost.RunMainWindow(form =>
             {
                 TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
-                GUI_Settings gui = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
-                try { test(form, gui); }
-                finally { gui.Close(); }
+                test(form, TestHost.Get<GUI_Settings>(form, "_guiSettingsForm"));
             }, freshRegistry: false);
         }
 

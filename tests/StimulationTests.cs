@@ -86,14 +86,18 @@ namespace _norvoNo.Tests
             }
         }
 
-        [Fact]
-        public void StopBringsTheElectrodesToZeroAndTheButtonBack()
+        // Paused inputs stop the input ticks, not the ramp down
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void StopBringsTheElectrodesToZeroAndTheButtonBack(bool inputsPaused)
         {
             RunStimulating(form =>
             {
                 Button start = TestHost.Find<Button>(form, "btnStimulationStart");
                 start.PerformClick();
                 Stimulate(form, 10);
+                if (inputsPaused) TestHost.Find<Button>(form, "btnStimulationRunInputs").PerformClick();
                 start.PerformClick();
                 Assert.True(TestHost.Pump(() => start.Text == "START\nStimulation" && start.Enabled, 20000), start.Text);
                 TestHost.Pump(() => false, 300);

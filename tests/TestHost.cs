@@ -19,8 +19,11 @@ namespace _norvoNo.Tests
             if (freshRegistry) Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\valtaLinGUI", false);
             // The program's timers are static: each run starts with new ones, as a new process does, so that a tick of an
             // earlier window still running (and marking its timer busy) cannot hold back this window's ticks
-            foreach (string timer in new[] { "stim_timer", "controller_timer", "txtfile_timer" })
-                typeof(PeldeTorProgram).GetField(timer, All).SetValue(null, new PeldeTorProgram.ThreadingTimer());
+            foreach (FieldInfo timer in new[] { "stim_timer", "controller_timer", "txtfile_timer" }.Select(name => typeof(PeldeTorProgram).GetField(name, All)))
+            {
+                ((IDisposable)timer.GetValue(null)).Dispose();
+                timer.SetValue(null, new PeldeTorProgram.ThreadingTimer());
+            }
             Exception error = null;
             bool ran = false;
             var thread = new Thread(() =>
@@ -40,9 +43,6 @@ namespace _norvoNo.Tests
                 if (post != null) { var control = new Control(); control.CreateControl(); post.SetValue(null, control); }
                 try { typeof(PeldeTorProgram).Assembly.EntryPoint.Invoke(null, null); }
                 catch (Exception e) { error = error ?? e; }
-                // A window the run left open (the settings window) goes with it, as the process would end on Windows:
-                // Mono's finalizer of its menu boxes would crash the runner at the end
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
