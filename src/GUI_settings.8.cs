@@ -905,7 +905,7 @@ namespace _norvoNo
         {
             foreach (ToolStripItem item in items.Cast<ToolStripItem>().ToList())
             {
-                if (item is ToolStripMenuItem menuItem)
+                if (item is ToolStripMenuItem menuItem && menuItem.HasDropDownItems)
                     DisposeHostedItems(menuItem.DropDownItems);
                 else if (item is ToolStripControlHost)
                     item.Dispose();

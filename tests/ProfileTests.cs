@@ -64,13 +64,19 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
-        public void ResetRegistryLeavesNothingOfTheSessionForTheNextStart()
+        public void ResetRegistryFromTheSettingsWindowLeavesNothingOfTheSessionForTheNextStart()
         {
             TestHost.RunMainWindow(form =>
             {
                 Answer("Bob|Save");
                 TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
-                TestHost.Call(form, "ResetRegistry");
+                TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
+                GUI_Settings gui = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                Answer("Continue");
+                // The program closes (its closing save first), the key goes and a new copy starts: under the runner that
+                // is the runner itself, which prints its usage and ends
+                TestHost.Get<ToolStripMenuItem>(gui, "menuSettingsResetRegistry").PerformClick();
+                Assert.True(form.IsDisposed && gui.IsDisposed);
             });
             Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
             TestHost.RunMainWindow(form => Assert.Equal(new[] { "Default" }, form.usersList.Select(u => u.name)), freshRegistry: false);
