@@ -112,8 +112,10 @@ namespace _norvoNo
                         null
                         );
                         _publicFunctions.WriteToRegistry(newSettings, newClassName);
-                        // Read back, so the new profile shares no part with the one it was made from
-                        settingsList.Add(_publicFunctions.ReadFromRegistry<Settings>(newClassName));
+                        // Read back, so the new profile shares no part with the one it was made from; made current, as
+                        // the selection in the settings window does (the main window has no box for it)
+                        currentSettings = _publicFunctions.ReadFromRegistry<Settings>(newClassName);
+                        settingsList.Add(currentSettings);
                         isNewClassReady = true;
                         break;
 
@@ -141,8 +143,10 @@ namespace _norvoNo
                         currentDataLog.includeStimCommands
                         );
                         _publicFunctions.WriteToRegistry(newDataLog, newClassName);
-                        // Read back, so the new profile shares no part with the one it was made from
-                        dataLogsList.Add(_publicFunctions.ReadFromRegistry<DataLog>(newClassName));
+                        // Read back, so the new profile shares no part with the one it was made from; made current, as
+                        // the selection in the settings window does (the main window has no box for it)
+                        currentDataLog = _publicFunctions.ReadFromRegistry<DataLog>(newClassName);
+                        dataLogsList.Add(currentDataLog);
                         isNewClassReady = true;
                         break;
 
@@ -488,8 +492,9 @@ namespace _norvoNo
             _publicFunctions.SetLastSavedProfile<Input>(this);
             _publicFunctions.SetLastSavedProfile<HardwareMode>(this);
             _publicFunctions.SetLastSavedProfile<Txtfile>(this);
-            _publicFunctions.SetLastSavedProfile<Settings>(this);
-            _publicFunctions.SetLastSavedProfile<DataLog>(this);
+            // The settings and data-log profiles are chosen in the settings window: the main window has no box for them
+            _publicFunctions.WriteToRegistry(currentSettings.name, "Last_Saved_Settings_Profile");
+            _publicFunctions.WriteToRegistry(currentDataLog.name, "Last_Saved_DataLog_Profile");
 
             if (currentSettings.name == "Default") //Always save last modified to registry for Default settings / profiles
             {

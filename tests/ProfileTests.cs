@@ -81,5 +81,26 @@ namespace _norvoNo.Tests
             Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
             TestHost.RunMainWindow(form => Assert.Equal(new[] { "Default" }, form.usersList.Select(u => u.name)), freshRegistry: false);
         }
+
+        [Fact]
+        public void NewSettingsAndDataLogProfilesAreSelectedAndStaySoAfterARestart()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
+                GUI_Settings gui = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                Answer("Bright|Save");
+                TestHost.Get<ToolStripMenuItem>(gui, "menuSettingsProfileSave").PerformClick();
+                Answer("Log2|Save");
+                TestHost.Get<ToolStripMenuItem>(gui, "menuDataLogProfileSave").PerformClick();
+                Assert.Equal("Bright", TestHost.Get<ToolStripComboBox>(gui, "menucmboxSettingsProfile").Text);
+                Assert.Equal("Log2", TestHost.Get<ToolStripComboBox>(gui, "menucmboxDataLogProfile").Text);
+            });
+            TestHost.RunMainWindow(form =>
+            {
+                Assert.Equal("Bright", form.currentSettings.name);
+                Assert.Equal("Log2", form.currentDataLog.name);
+            }, freshRegistry: false);
+        }
     }
 }
