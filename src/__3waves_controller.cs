@@ -983,7 +983,7 @@ namespace _norvoNo
         {
             // 1.0 - 2.0 => 0 - 10
             float trkbarVal = (sensValue - 1f) * 10f;
-            trackbar.Value = _CppDLL.CheckRangeInt((int)(trkbarVal), trackbar.Minimum, trackbar.Maximum, true);
+            trackbar.Value = _CppDLL.CheckRangeInt((int)Math.Round(trkbarVal), trackbar.Minimum, trackbar.Maximum, true);
         }
 
         private float TrackbarToSens(TrackBar trackbar)

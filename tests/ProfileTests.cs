@@ -102,5 +102,21 @@ namespace _norvoNo.Tests
                 Assert.Equal("Log2", form.currentDataLog.name);
             }, freshRegistry: false);
         }
+
+        [Fact]
+        public void ASavedChannelSensitivityComesBackAtItsStep()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TrackBar yaw = TestHost.Find<TrackBar>(form, "trkbarChnlSensYaw");
+                yaw.Value = 4; // 1.4x, a float just under 1.4
+                Answer("Bob|Save");
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                ComboBox users = TestHost.Find<ComboBox>(form, "cmboxUserSelection");
+                users.SelectedItem = "Default";
+                users.SelectedItem = "Bob";
+                Assert.Equal(4, yaw.Value);
+            });
+        }
     }
 }
