@@ -64,16 +64,59 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
-        public void ResetRegistryLeavesNothingOfTheSessionForTheNextStart()
+        public void ResetRegistryFromTheSettingsWindowLeavesNothingOfTheSessionForTheNextStart()
         {
             TestHost.RunMainWindow(form =>
             {
                 Answer("Bob|Save");
                 TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
-                TestHost.Call(form, "ResetRegistry");
+                TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
+                GUI_Settings gui = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                Answer("Continue");
+                // The program closes (its closing save first), the key goes and a new copy starts: under the runner that
+                // is the runner itself, which prints its usage and ends
+                TestHost.Get<ToolStripMenuItem>(gui, "menuSettingsResetRegistry").PerformClick();
+                Assert.True(form.IsDisposed && gui.IsDisposed);
             });
             Assert.Null(Registry.CurrentUser.OpenSubKey(Key));
             TestHost.RunMainWindow(form => Assert.Equal(new[] { "Default" }, form.usersList.Select(u => u.name)), freshRegistry: false);
+        }
+
+        [Fact]
+        public void NewSettingsAndDataLogProfilesAreSelectedAndStaySoAfterARestart()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Call(form, "pcboxInputDataPlane_Click", null, EventArgs.Empty);
+                GUI_Settings gui = TestHost.Get<GUI_Settings>(form, "_guiSettingsForm");
+                Answer("Bright|Save");
+                TestHost.Get<ToolStripMenuItem>(gui, "menuSettingsProfileSave").PerformClick();
+                Answer("Log2|Save");
+                TestHost.Get<ToolStripMenuItem>(gui, "menuDataLogProfileSave").PerformClick();
+                Assert.Equal("Bright", TestHost.Get<ToolStripComboBox>(gui, "menucmboxSettingsProfile").Text);
+                Assert.Equal("Log2", TestHost.Get<ToolStripComboBox>(gui, "menucmboxDataLogProfile").Text);
+            });
+            TestHost.RunMainWindow(form =>
+            {
+                Assert.Equal("Bright", form.currentSettings.name);
+                Assert.Equal("Log2", form.currentDataLog.name);
+            }, freshRegistry: false);
+        }
+
+        [Fact]
+        public void ASavedChannelSensitivityComesBackAtItsStep()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TrackBar yaw = TestHost.Find<TrackBar>(form, "trkbarChnlSensYaw");
+                yaw.Value = 4; // 1.4x, a float just under 1.4
+                Answer("Bob|Save");
+                TestHost.Call(form, "pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                ComboBox users = TestHost.Find<ComboBox>(form, "cmboxUserSelection");
+                users.SelectedItem = "Default";
+                users.SelectedItem = "Bob";
+                Assert.Equal(4, yaw.Value);
+            });
         }
     }
 }
