@@ -158,7 +158,6 @@ namespace _norvoNo
 
                 UpdateMonitorDisplay(e, outs, headOuts);
                 LogDataIfNeeded(e);
-                WriteToLogFile();
             }
             catch (Exception)
             {
@@ -378,8 +377,8 @@ namespace _norvoNo
             {
                 if (currentDataLog.includeInputSource)
                 {
-                    // Source and raw data are appended with a trailing comma and space, and
-                    // WriteToLogFile, called right after, consumes them.
+                    // Source and raw data are appended with a trailing comma and space, and these
+                    // fields grow until the log code elsewhere consumes them.
                     currentDataLog.currentInput += e.Source + ", ";
                 }
                 if (currentDataLog.includeRawData)

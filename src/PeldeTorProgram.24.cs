@@ -306,6 +306,8 @@ namespace _norvoNo
             magElecFour = _CppDLL.ConvertFloatToByte(electrodesPrimary.e4.val, 0f, 5f);
 
             SendDataToHardware();
+            // The data log takes a row per tick, with the command just sent
+            WriteToLogFile();
 
             // The shutdown ends (ShuttingDown -> Off) once the board has been sent zero on every electrode
             if (stimState == StimState.ShuttingDown)

@@ -29,7 +29,6 @@ namespace _norvoNo.Tests
                 TxtfileTests.AddAndLoad(form, play);
                 TxtfileTests.Play(form, 10);
                 logging.Checked = false;
-                Assert.Equal("", log.currentInput);
 
                 // the played file is released, a setting the header holds is changed, and the log is loaded as a text file
                 string written = Directory.GetFiles(dir).Single();
@@ -38,8 +37,33 @@ namespace _norvoNo.Tests
                 TxtfileTests.AddAndLoad(form, written);
 
                 Assert.Equal(0.1f, plane.valuesMin.yaw);
-                Assert.Equal(9, TestHost.Get<int>(form, "txtfileRowTotal"));
+                // a row per stimulation tick while the file played
+                Assert.Equal(File.ReadAllLines(written).SkipWhile(l => !l.StartsWith("Time\t")).Count() - 1, TestHost.Get<int>(form, "txtfileRowTotal"));
             });
+        }
+
+        // The log takes a row on each stimulation tick, so a run driven by the sliders alone is logged too
+        [Fact]
+        public void ASliderDrivenRunWritesRows()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "i20-logs");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Get<DataLog>(form, "currentDataLog").filePath = dir;
+                TestHost.Find<CheckBox>(form, "ckboxLogDataToFile").Checked = true;
+                TestHost.Find<CheckBox>(form, "ckboxAdjustSliders").Checked = true;
+                Button inputs = TestHost.Find<Button>(form, "btnStimulationRunInputs");
+                inputs.PerformClick();
+                TestHost.Find<TrackBar>(form, "trkbarBeta").Value = 10;
+                TestHost.Pump(() => false, 1000);
+                inputs.PerformClick();
+            });
+            List<string> lines = File.ReadAllLines(Directory.GetFiles(dir).Single()).SkipWhile(l => !l.StartsWith("Time\t")).ToList();
+            int pitch = lines[0].Split('\t').ToList().FindIndex(c => c.StartsWith("Perceived") && c.Contains("Pitch"));
+            Assert.True(lines.Count > 10, $"{lines.Count - 1} rows");
+            Assert.Contains(lines.Skip(1), row => float.Parse(row.Split('\t')[pitch]) > 0);
         }
 
         // Closed with the inputs running and the settings window open, which goes with it
