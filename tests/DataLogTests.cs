@@ -52,13 +52,16 @@ namespace _norvoNo.Tests
             TestHost.RunMainWindow(form =>
             {
                 TestHost.Get<DataLog>(form, "currentDataLog").filePath = dir;
-                TestHost.Find<CheckBox>(form, "ckboxLogDataToFile").Checked = true;
+                CheckBox logging = TestHost.Find<CheckBox>(form, "ckboxLogDataToFile");
+                logging.Checked = true;
                 TestHost.Find<CheckBox>(form, "ckboxAdjustSliders").Checked = true;
                 Button inputs = TestHost.Find<Button>(form, "btnStimulationRunInputs");
                 inputs.PerformClick();
                 TestHost.Find<TrackBar>(form, "trkbarBeta").Value = 10;
                 TestHost.Pump(() => false, 1000);
                 inputs.PerformClick();
+                // off again: a first start's profile is the Defaults object the later tests share
+                logging.Checked = false;
             });
             List<string> lines = File.ReadAllLines(Directory.GetFiles(dir).Single()).SkipWhile(l => !l.StartsWith("Time\t")).ToList();
             int pitch = lines[0].Split('\t').ToList().FindIndex(c => c.StartsWith("Perceived") && c.Contains("Pitch"));
