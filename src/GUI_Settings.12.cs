@@ -43,7 +43,7 @@ namespace _norvoNo
                 else if (axisBox != menutxtbox)
                     continue;
                 MenuItemHolder holder = new MenuItemHolder { menuItem = axisBox };
-                // The texts TryGetMinMaxValue tidies are no new edits; a value it asks for is.
+                // The texts TryGetMinMaxValue tidies or asks for are no new edits; it checks them itself.
                 manualUpdateText = false;
                 bool valid = TryGetMinMaxValue(minBoxes[axis], maxBoxes[axis], maximum, out float value, ref holder);
                 manualUpdateText = true;
@@ -81,8 +81,7 @@ namespace _norvoNo
                 isValid = true;
             else if (maxValue != 0)
             {
-                // The user's reply becomes the holder's text box text, yet this call still returns
-                // false.
+                // The user's reply becomes the holder's text box text and is checked in its turn.
                 string test = _publicFunctions.CustomMessageBox(false, "ERROR", $"Min value {minValue} is greater than max value {maxValue}. Please enter a new min value: ", true, new[] { new Button { Text = "Update" } });
                 // Closing the prompt leaves the holder text unchanged.
                 if (test == "")
@@ -92,8 +91,8 @@ namespace _norvoNo
                 }
                 else
                 {
-                    manualUpdateText = true;
                     holder.menuItem.Text = test;
+                    return TryGetMinMaxValue(min, max, maximum, out value, ref holder);
                 }
             }
 

@@ -26,7 +26,7 @@ namespace _norvoNo
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
-            FlowLayoutPanel pnlMessage = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
+            FlowLayoutPanel pnlMessage = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Padding = new Padding(10) };
             pnlMessage.Controls.Add(new Label { Text = bodyText, AutoSize = true, MaximumSize = new Size(400, 0) });
 
             if (userInput)

@@ -259,26 +259,41 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
-        public void AnInvalidLimitIsNotStored()
+        public void AnInvalidLimitIsAskedForAgain()
         {
             WithSettings((form, gui) =>
             {
                 Input profile = Main<Input>(form, "currentInputProfile");
-                float max = profile.dataPlane.valuesMax.yaw;
-                string belowMin = (profile.dataPlane.valuesMin.yaw / 2).ToString();
-                // A maximum below the minimum: the program asks for another value, and the prompt is closed
+                float min = profile.dataPlane.valuesMin.yaw;
+                string aboveMax = (profile.dataPlane.valuesMax.yaw * 2).ToString();
+                ToolStripTextBox box = TestHost.Get<ToolStripTextBox>(gui, "menutxtboxValMinYaw");
+                // A minimum above the maximum: the program asks for another value, with its button in the prompt
+                string reply = null;
                 int asked = 0;
+                bool buttonShown = true;
                 var answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) => Application.OpenForms.OfType<formMessageBox>().ToList().ForEach(prompt => { asked++; prompt.Close(); });
+                answer.Tick += (s, e) => Application.OpenForms.OfType<formMessageBox>().ToList().ForEach(prompt =>
+                {
+                    asked++;
+                    Control update = (Control)prompt.AcceptButton;
+                    buttonShown &= prompt.ClientRectangle.Contains(prompt.RectangleToClient(update.RectangleToScreen(update.ClientRectangle)));
+                    if (reply == null) { prompt.Close(); return; }
+                    TestHost.Get<TextBox>(prompt, "txtboxInput").Text = reply;
+                    prompt.AcceptButton.PerformClick();
+                });
                 answer.Start();
-                Type(gui, "menutxtboxValMaxYaw", belowMin);
-                answer.Stop();
+                // Closed, the stored limit stays
+                Type(gui, "menutxtboxValMinYaw", aboveMax);
                 Assert.Equal(1, asked);
-                Assert.Equal(max, profile.dataPlane.valuesMax.yaw);
-                Assert.Equal(belowMin, TestHost.Get<ToolStripTextBox>(gui, "menutxtboxValMaxYaw").Text);
-
-                Type(gui, "menutxtboxValMaxYaw", "70");
-                Assert.Equal(70f, profile.dataPlane.valuesMax.yaw);
+                Assert.Equal(min, profile.dataPlane.valuesMin.yaw);
+                // Answered, the answer is taken once
+                reply = "10";
+                Type(gui, "menutxtboxValMinYaw", aboveMax + "0");
+                answer.Stop();
+                Assert.Equal(2, asked);
+                Assert.True(buttonShown);
+                Assert.Equal(10f, profile.dataPlane.valuesMin.yaw);
+                Assert.Equal("10", box.Text);
             });
         }
     }
