@@ -320,9 +320,10 @@ public partial class ConvertRawText : Form
         // The native call runs synchronously on the UI thread. The bar jumps straight from 0 to
         // 100, and the window does not repaint while the call runs.
         progressBar1.Value = 0;
-        // A path typed into a box is used when none was picked with the dialogs
-        ogTxtName ??= txtboxOgFileName.Text;
-        newTxtName ??= txtboxNewFileName.Text;
+        // A path typed into a box replaces the one picked with the dialogs (which the box may show
+        // shortened), and is used when none was picked
+        if (txtboxOgFileName.Modified || ogTxtName == null) ogTxtName = txtboxOgFileName.Text;
+        if (txtboxNewFileName.Modified || newTxtName == null) newTxtName = txtboxNewFileName.Text;
         IntPtr ptr = ConvertInsta360txt(ogTxtName, newTxtName, txtboxTimeStart.Text, txtboxTimeEnd.Text, txtboxAngularStart.Text, txtboxAngularEnd.Text, includeTimecodes);
         // The native string is copied into a managed string here. A zero pointer gives null, which
         // leaves the box empty.

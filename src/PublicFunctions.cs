@@ -1155,6 +1155,8 @@ namespace _norvoNo
             if (control is TextBox sensorTextBox)
             {
                 sensorTextBox.Text = formattedText;
+                // The program's own text is no edit of the user's (Mono keeps the flag where Windows clears it)
+                sensorTextBox.Modified = false;
                 // Restore the scrolling position to the end of the text
                 if (textWidth > availableWidth)
                 {

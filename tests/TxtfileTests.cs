@@ -79,6 +79,56 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
+        public void EachConversionUsesThePathsLastChosen()
+        {
+            // Picked paths too long for their boxes, which show them shortened
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "i21-" + new string('d', 80))).FullName;
+            string raw = Path.Combine(dir, "raw.txt"), output = Path.Combine(dir, "converted.txt"), typedRaw = Path.Combine(dir, "typed-raw.txt");
+            string typedOutput = Path.Combine(dir, "typed-converted.txt");
+            File.Delete(output);
+            File.WriteAllLines(raw, Enumerable.Range(0, 3).Select(i => $"t={i * 10} gyro=[{i}, 0, 1]"));
+            File.WriteAllLines(typedRaw, Enumerable.Range(0, 5).Select(i => $"t={i * 10} gyro=[{i}, 0, 1]"));
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Call(form, "pcboxTxtfileConvert_Click", null, EventArgs.Empty);
+                var convert = TestHost.Get<ConvertRawText>(form, "_convertRawTextForm");
+                foreach (var (box, text) in new[] { ("txtboxTimeStart", "t="), ("txtboxTimeEnd", "gyro"), ("txtboxAngularStart", "["), ("txtboxAngularEnd", "]") })
+                    TestHost.Find<TextBox>(convert, box).Text = text;
+                // The file dialogs get the path in their name box and are accepted; notes and questions are closed
+                string pick = null;
+                var dialogs = new Timer { Interval = 100 };
+                dialogs.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" || f.GetType().Name == "MessageBoxForm" || f is formMessageBox).ToList().ForEach(dialog =>
+                {
+                    if (dialog.GetType().Name != "DialogForm") { dialog.Close(); return; }
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = pick;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+                dialogs.Start();
+                pick = raw;
+                TestHost.Find<Button>(convert, "btnSelectOgFile").PerformClick();
+                pick = output;
+                TestHost.Find<Button>(convert, "btnSaveFileLocation").PerformClick();
+                Assert.StartsWith("...", TestHost.Find<TextBox>(convert, "txtboxOgFileName").Text);
+                Button run = TestHost.Find<Button>(convert, "btnConvertTxt");
+                run.PerformClick();
+                Assert.StartsWith("Converted 3 samples", TestHost.Find<TextBox>(convert, "txtboxHardware").Text);
+
+                // Other paths typed over the picked ones (typing marks a box modified)
+                foreach (var (box, text) in new[] { ("txtboxOgFileName", typedRaw), ("txtboxNewFileName", typedOutput) })
+                {
+                    TextBox typed = TestHost.Find<TextBox>(convert, box);
+                    typed.Text = text;
+                    typed.Modified = true;
+                }
+                run.PerformClick();
+                Assert.StartsWith("Converted 5 samples", TestHost.Find<TextBox>(convert, "txtboxHardware").Text);
+                Assert.Equal(typedOutput, TestHost.Get<Txtfile>(form, "currentTxtfile").name);
+                dialogs.Stop();
+                convert.Close();
+            });
+        }
+
+        [Fact]
         public void ABadTimeCodeShowsTheProgramsErrorAndLoadsNothing()
         {
             string path = Path.Combine(Path.GetTempPath(), "i08-bad.txt");
