@@ -317,9 +317,9 @@ namespace _norvoNo
             }
 
             // SteamVR headset
-            if (currentInputProfile.dataHMD.incl.steamVR && !showSteamVR)
+            if (currentInputProfile.dataHMD.incl.steamVR)
             {
-                SteamVRSizing(true);
+                if (!showSteamVR) SteamVRSizing(true);
                 steamMonitor.Start();
             }
             else if (!currentInputProfile.dataHMD.incl.steamVR && showSteamVR)

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -77,19 +78,24 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
-        public void HeadsetPoseBecomesTheHeadInput()
+        public void HeadsetPoseBecomesTheHeadInputAfterARestart()
         {
+            // The last run kept the input profile that includes SteamVR as the head source (the simulator's SDK located)
+            Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\valtaLinGUI", false);
+            Registry.SetValue(@"HKEY_CURRENT_USER\SOFTWARE\valtaLinGUI\String", "MSFS_SDK_Native", Path.Combine(SdkLib, "SimConnect.dll"));
+            TestHost.RunMainWindow(form => SelectInput(form, "MSFS Fighter Jet"), freshRegistry: false);
+            // A new process has no application monitors: the earlier windows' ones stay in the program's static list
+            TestHost.Get<System.Collections.IDictionary>(typeof(PeldeTorProgram.ApplicationMonitor), "applications").Clear();
+            // SteamVR's server (a process by its name) runs, with a headset on
+            string server = Path.Combine(Path.GetTempPath(), "vrserver");
+            File.Copy("/bin/sleep", server, true);
+            Process steamVR = Process.Start(server, "60");
             OpenVR.HeadsetPose = new HmdMatrix34_t { m0 = 1, m5 = 1, m10 = 1 };
             try
             {
                 TestHost.RunMainWindow(form =>
                 {
-                    // The settings window includes SteamVR as the head source, as its menu does
-                    Input input = TestHost.Get<Input>(form, "currentInputProfile");
-                    input.dataHMD.incl.steamVR = true;
-                    input.dataHMD.unit = PeldeTorProgram.Unit.Radians;
-                    TestHost.Call(form, "CheckInputIncludes", false);
-                    TestHost.Find<Button>(form, "btnHMDLaunchSteamVR").PerformClick();
+                    Assert.True(TestHost.Pump(() => TestHost.Get<bool>(form, "steamVrHMD"), 10000), TestHost.Find<RadioButton>(form, "rdbtnHMDStatus").Text);
                     // The head turns 30 degrees about the vertical axis from where it was when connected
                     OpenVR.HeadsetPose = new HmdMatrix34_t { m0 = 0.8660254f, m2 = 0.5f, m5 = 1, m8 = -0.5f, m10 = 0.8660254f };
                     Button runInputs = TestHost.Find<Button>(form, "btnStimulationRunInputs");
@@ -99,10 +105,11 @@ namespace _norvoNo.Tests
                     runInputs.PerformClick();
                     Assert.Equal(0f, head().pitch);
                     Assert.Equal(0f, head().roll);
-                });
+                }, freshRegistry: false);
             }
             finally
             {
+                steamVR.Kill();
                 OpenVR.HeadsetPose = null;
             }
         }
