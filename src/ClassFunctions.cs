@@ -300,11 +300,9 @@ namespace _norvoNo
                 bool? littleEndian = null)
             {
                 // Value-type arguments (enums, bools, ThreeAxis) are copied from the default.
-                // SourceIncludes, BytePos and ThreeAxisBool are reference types, so a null
-                // argument makes this DataPlane share the very instance held by
-                // Defaults.defaultInput.dataPlane. A later change such as incl.com = true then
-                // also changes the default and every other DataPlane built from it.
-                this.incl = incl ?? Defaults.defaultInput.dataPlane.incl;
+                // A null SourceIncludes, BytePos or ThreeAxisBool argument gets a fresh copy of the
+                // default, so a later change such as incl.com = true affects this DataPlane only.
+                this.incl = incl ?? CopyIncl(Defaults.defaultInput.dataPlane.incl);
                 this.dataFormat = dataFormat ?? Defaults.defaultInput.dataPlane.dataFormat;
 
                 this.lineDelim = lineDelim ?? Defaults.defaultInput.dataPlane.lineDelim;
@@ -319,14 +317,14 @@ namespace _norvoNo
                 this.millisecondsDelim = millisecondsDelim ?? Defaults.defaultInput.dataPlane.millisecondsDelim;
 
                 this.timeType = timeType ?? Defaults.defaultInput.dataPlane.timeType;
-                // timecodePos, framePos and the three axis BytePos fields follow the same sharing
-                // rule. Give a new BytePos when one plane needs its own start or type.
-                this.timecodePos = timecodePos ?? Defaults.defaultInput.dataPlane.timecodePos;
+                // timecodePos, framePos and the three axis BytePos fields follow the same copying
+                // rule, so each plane has its own start and type.
+                this.timecodePos = timecodePos ?? CopyPos(Defaults.defaultInput.dataPlane.timecodePos);
 
                 this.frameAddition = frameAddition ?? Defaults.defaultInput.dataPlane.frameAddition;
 
                 this.frameDelim = frameDelim ?? Defaults.defaultInput.dataPlane.frameDelim;
-                this.framePos = framePos ?? Defaults.defaultInput.dataPlane.framePos;
+                this.framePos = framePos ?? CopyPos(Defaults.defaultInput.dataPlane.framePos);
 
                 this.responseType = responseType ?? Defaults.defaultInput.dataPlane.responseType;
 
@@ -346,15 +344,15 @@ namespace _norvoNo
 
                 this.axisOrderYaw = axisOrderYaw ?? Defaults.defaultInput.dataPlane.axisOrderYaw;
 
-                this.yawPos = yawPos ?? Defaults.defaultInput.dataPlane.yawPos;
+                this.yawPos = yawPos ?? CopyPos(Defaults.defaultInput.dataPlane.yawPos);
 
                 this.axisOrderPitch = axisOrderPitch ?? Defaults.defaultInput.dataPlane.axisOrderPitch;
 
-                this.pitchPos = pitchPos ?? Defaults.defaultInput.dataPlane.pitchPos;
+                this.pitchPos = pitchPos ?? CopyPos(Defaults.defaultInput.dataPlane.pitchPos);
 
                 this.axisOrderRoll = axisOrderRoll ?? Defaults.defaultInput.dataPlane.axisOrderRoll;
 
-                this.rollPos = rollPos ?? Defaults.defaultInput.dataPlane.rollPos;
+                this.rollPos = rollPos ?? CopyPos(Defaults.defaultInput.dataPlane.rollPos);
 
                 // valuesMin and valuesMax are ThreeAxis values, so these lines copy the defaults
                 // rather than share them.
@@ -363,10 +361,16 @@ namespace _norvoNo
                 this.valuesMax = valuesMax ?? Defaults.defaultInput.dataPlane.valuesMax;
 
                 this.kinematicState = kinematicState ?? Defaults.defaultInput.dataPlane.kinematicState;
-                this.kinHalfVals = kinHalfVals ?? Defaults.defaultInput.dataPlane.kinHalfVals;
+                this.kinHalfVals = kinHalfVals ?? CopyHalfVals(Defaults.defaultInput.dataPlane.kinHalfVals);
 
                 this.littleEndian = littleEndian ?? Defaults.defaultInput.dataPlane.littleEndian;
             }
+
+            private static SourceIncludes CopyIncl(SourceIncludes s) => new SourceIncludes(s.com, s.udp, s.txtfile, s.gc1, s.gc2, s.steamVR, s.manual);
+
+            private static BytePos CopyPos(BytePos p) => new BytePos(p.start, p.type);
+
+            private static ThreeAxisBool CopyHalfVals(ThreeAxisBool b) => new ThreeAxisBool(b.yaw, b.pitch, b.roll);
 
         }
 
