@@ -549,6 +549,8 @@ namespace _norvoNo
             menuGCSyncStim.Name = "menuGCSyncStim";
             menuGCSyncStim.Size = new System.Drawing.Size(168, 22);
             menuGCSyncStim.Text = "Toggle Sync Stim";
+            menuGCSyncStim.DropDownClosed += new System.EventHandler(menuGCSyncStim_DropDownClosed);
+            menuGCSyncStim.DropDownOpened += new System.EventHandler(menuGCSyncStim_DropDownOpened);
             // 
             // toolStripSeparator53
             // 
