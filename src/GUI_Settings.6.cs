@@ -280,8 +280,8 @@ namespace _norvoNo
             }
             else
             {
-                menuInputSourceGC1.Text = gcList[0].name;
-                menuInputHeadOrientSourceGC1.Text = gcList[0].name;
+                menuInputSourceGC1.Text = controllers[0].name;
+                menuInputHeadOrientSourceGC1.Text = controllers[0].name;
                 menuInputSourceGC1.Visible = true;
                 menuInputHeadOrientSourceGC1.Visible = true;
                 menuGC.Visible = true;
