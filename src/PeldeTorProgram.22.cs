@@ -329,7 +329,7 @@ namespace _norvoNo
                     Array.Copy(values, (count - newSize) % size, newValues, 0, newSize);
                     count = newSize;
                 }
-                else if (newSize > count)
+                else
                 {
                     Array.Copy(values, newValues, count);
                     for (int i = count; i < newSize; i++)
@@ -710,6 +710,7 @@ namespace _norvoNo
                     else if (!isRunning && state.IsRunning)
                     {
                         state.IsRunning = false;
+                        state.IsInitialized = false;
                         foreach (var monitor in state.Monitors)
                         {
                             monitor.OnApplicationStopped();

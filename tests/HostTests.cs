@@ -105,6 +105,12 @@ namespace _norvoNo.Tests
                     runInputs.PerformClick();
                     Assert.Equal(0f, head().pitch);
                     Assert.Equal(0f, head().roll);
+                    // SteamVR is closed and started again: the headset is set up anew
+                    RadioButton status = TestHost.Find<RadioButton>(form, "rdbtnHMDStatus");
+                    steamVR.Kill();
+                    Assert.True(TestHost.Pump(() => status.Text == "Status: SteamVR Stopped", 10000), status.Text);
+                    steamVR = Process.Start(server, "60");
+                    Assert.True(TestHost.Pump(() => status.Text == "Status: Headset streaming data from SteamVR.", 10000), status.Text);
                 }, freshRegistry: false);
             }
             finally

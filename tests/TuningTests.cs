@@ -34,6 +34,18 @@ namespace _norvoNo.Tests
         }
 
         [Fact]
+        public void SmoothingWindowSetToItsFilledCountKeepsItsSamples()
+        {
+            // A smoothing slider moved within the same whole number sets the same window size again
+            var smooth = new PeldeTorProgram.DynamicRollingAverage(3);
+            smooth.AddValue(2);
+            smooth.AddValue(4);
+            smooth.AddValue(6);
+            smooth.Size = 3;
+            Assert.Equal(4f, smooth.Average);
+        }
+
+        [Fact]
         public void UnitButtonsShowTheHeadAngleInTheirUnit()
         {
             TestHost.RunMainWindow(form =>
