@@ -364,6 +364,7 @@ namespace _norvoNo
             if ((flags & (long)UIUpdateFlags.ComboboxStates) != 0) updateData.ComboboxUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.PictureboxStates) != 0) updateData.PictureboxUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.ProgressBarStates) != 0) updateData.ProgressBarUpdates?.Clear();
+            if ((flags & (long)UIUpdateFlags.ScrollBarStates) != 0) updateData.ScrollBarUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.RadioButtonStates) != 0) updateData.RadioButtonUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.TrackbarUpdates) != 0) updateData.TrackbarUpdates?.Clear();
             if ((flags & (long)UIUpdateFlags.PortUpdates) != 0) updateData.PortUpdates?.Clear();
