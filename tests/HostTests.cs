@@ -115,7 +115,7 @@ namespace _norvoNo.Tests
             }
             finally
             {
-                steamVR.Kill();
+                if (!steamVR.HasExited) steamVR.Kill();
                 OpenVR.HeadsetPose = null;
             }
         }
