@@ -1,5 +1,6 @@
 #!/usr/bin/env python3
-# Stand-in for the stimulation board on the serial port (PeldeTorProgram.9.cs / .8.cs / .13.cs).
+# Stand-in for the stimulation board on the serial port (PeldeTorProgram.HardwareCommunication.cs / .StimulationAndElectrodePaths.cs /
+# .IncomingDataAndTxtfilePlayback.cs).
 # Opens a pseudo-terminal, links it where Mono's SerialPort.GetPortNames() lists it (/dev/ttyUSB<N>),
 # answers the program's handshake and commands as a board would, and logs every frame it receives.
 #   board (default):  <ping> -> <pong,PNO:..,...>  <stop> -> <stopped>  <rate N> -> <rate N>

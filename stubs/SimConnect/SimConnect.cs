@@ -1,5 +1,5 @@
 // Stand-in for the flight simulator SDK's managed SimConnect assembly (Microsoft.FlightSimulator.SimConnect.dll), with
-// the members PeldeTorProgram.23.cs binds by reflection. The running simulator is a text file named by the environment
+// the members PeldeTorProgram.SimConnectDynamic.cs binds by reflection. The running simulator is a text file named by the environment
 // variable SIMCONNECT_FEED, one "SIMVAR NAME=value" per line in the units the program asks for (e.g.
 // "ROTATION VELOCITY BODY X=1.5"): connecting needs the file, each ReceiveMessage reads it again and answers every data
 // request with the registered struct, filled from the defined variables in order. A variable keeps its last value until
