@@ -212,8 +212,8 @@ namespace _norvoNo
             menuHeadOrientRotationXZX,
             menuHeadOrientRotationXZY,
             menuHeadOrientRotationYXY,
+            menuHeadOrientRotationYXZ,
             menuHeadOrientRotationYZX,
-            YmenuHeadOrientRotationYZX,
             menuHeadOrientRotationYZY,
             menuHeadOrientRotationZXY,
             menuHeadOrientRotationZXZ,
@@ -263,21 +263,21 @@ namespace _norvoNo
             menuHeadOrientRotationYXY.Text = "YXY";
             menuHeadOrientRotationYXY.Click += new System.EventHandler(menuHeadOrientRotationYXY_Click);
             // 
+            // menuHeadOrientRotationYXZ
+            // 
+            menuHeadOrientRotationYXZ.CheckOnClick = true;
+            menuHeadOrientRotationYXZ.Name = "menuHeadOrientRotationYXZ";
+            menuHeadOrientRotationYXZ.Size = new System.Drawing.Size(95, 22);
+            menuHeadOrientRotationYXZ.Text = "YXZ";
+            menuHeadOrientRotationYXZ.Click += new System.EventHandler(menuHeadOrientRotationYXZ_Click);
+            // 
             // menuHeadOrientRotationYZX
             // 
             menuHeadOrientRotationYZX.CheckOnClick = true;
             menuHeadOrientRotationYZX.Name = "menuHeadOrientRotationYZX";
             menuHeadOrientRotationYZX.Size = new System.Drawing.Size(95, 22);
-            menuHeadOrientRotationYZX.Text = "YXZ";
+            menuHeadOrientRotationYZX.Text = "YZX";
             menuHeadOrientRotationYZX.Click += new System.EventHandler(menuHeadOrientRotationYZX_Click);
-            // 
-            // YmenuHeadOrientRotationYZX
-            // 
-            YmenuHeadOrientRotationYZX.CheckOnClick = true;
-            YmenuHeadOrientRotationYZX.Name = "YmenuHeadOrientRotationYZX";
-            YmenuHeadOrientRotationYZX.Size = new System.Drawing.Size(95, 22);
-            YmenuHeadOrientRotationYZX.Text = "YZX";
-            YmenuHeadOrientRotationYZX.Click += new System.EventHandler(YmenuHeadOrientRotationYZX_Click);
             // 
             // menuHeadOrientRotationYZY
             // 

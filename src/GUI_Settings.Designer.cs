@@ -373,8 +373,8 @@ namespace _norvoNo
             menuHeadOrientRotationXZX = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationXZY = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationYXY = new System.Windows.Forms.ToolStripMenuItem();
+            menuHeadOrientRotationYXZ = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationYZX = new System.Windows.Forms.ToolStripMenuItem();
-            YmenuHeadOrientRotationYZX = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationYZY = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationZXY = new System.Windows.Forms.ToolStripMenuItem();
             menuHeadOrientRotationZXZ = new System.Windows.Forms.ToolStripMenuItem();

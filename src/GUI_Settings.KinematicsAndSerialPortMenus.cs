@@ -417,12 +417,12 @@ namespace _norvoNo
             CheckChanged(sender, true);
         }
 
-        private void menuHeadOrientRotationYZX_Click(object sender, EventArgs e)
+        private void menuHeadOrientRotationYXZ_Click(object sender, EventArgs e)
         {
             CheckChanged(sender, true);
         }
 
-        private void YmenuHeadOrientRotationYZX_Click(object sender, EventArgs e)
+        private void menuHeadOrientRotationYZX_Click(object sender, EventArgs e)
         {
             CheckChanged(sender, true);
         }

@@ -720,7 +720,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuHeadOrientRotationXZX;
         private ToolStripMenuItem menuHeadOrientRotationXZY;
         private ToolStripMenuItem menuHeadOrientRotationYXY;
-        private ToolStripMenuItem menuHeadOrientRotationYZX;
+        private ToolStripMenuItem menuHeadOrientRotationYXZ;
         private ToolStripMenuItem menuHeadOrientRotationYZY;
         private ToolStripMenuItem menuHeadOrientRotationZXY;
         private ToolStripMenuItem menuHeadOrientRotationZXZ;
@@ -819,7 +819,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuSettingsSensitivityModelLogarithmic;
         private ToolStripMenuItem menuSettingsSensitivityModelType;
         private ToolStripMenuItem typeToolStripMenuItem;
-        private ToolStripMenuItem YmenuHeadOrientRotationYZX;
+        private ToolStripMenuItem menuHeadOrientRotationYZX;
         private ToolStripSeparator tlsrpMenuGCSelection;
         private ToolStripSeparator tlsrpSensModels;
         private ToolStripSeparator tlstripKinHalf;
