@@ -2536,7 +2536,7 @@ namespace _norvoNo
                             }
                             // "as int?" only accepts values stored as integers. A value of another
                             // registry kind silently takes the default.
-                            Input iput = new Input(registryName,
+                            Input input = new Input(registryName,
                                 key.GetValue("Primary_Source") as int? ?? defaultInput.primarySource,
                                 new Input.StartStopSignal(
                                     key.GetValue("SignalInputs_Type") as int? ?? defaultInput.signalInputs.type,
@@ -2712,7 +2712,7 @@ namespace _norvoNo
                                     ParseBoolValue(key.GetValue("HMD_Little_Endian"), defaultInput.dataHMD.littleEndian)
                                     ));
                             key.Close();
-                            return (T)(object)iput;
+                            return (T)(object)input;
                         }
 
                     case nameof(GameController):
@@ -2725,7 +2725,7 @@ namespace _norvoNo
                             // Controller fields missing from the key read as 0. The device handle
                             // and runtime parts start as null and are not restored from the
                             // registry.
-                            GameController gmCon = new GameController(
+                            GameController gameController = new GameController(
                                 key.GetValue("Game_Controller_Name") as string ?? "Game Controller",
                                 ParseUshortValue(key.GetValue("Game_Controller_Product_ID"), 0),
                                 ParseUshortValue(key.GetValue("Game_Controller_Vendor_ID"), 0),
@@ -2780,7 +2780,7 @@ namespace _norvoNo
                                 new GcVal(key.GetValue("Game_Controller_Reset_Txt") as int? ?? default, null)
                                 );
                             key.Close();
-                            return (T)(object)gmCon;
+                            return (T)(object)gameController;
                         }
 
                     case nameof(HardwareMode):
@@ -2792,7 +2792,7 @@ namespace _norvoNo
                             }
                             // Identity fields such as serial number and firmware are not stored,
                             // so they always come from the default hardware mode.
-                            HardwareMode hrdwareMode = new HardwareMode(registryName, "", defaultHardwareMode.serialNumber, defaultHardwareMode.hardwareVersion,
+                            HardwareMode hardwareMode = new HardwareMode(registryName, "", defaultHardwareMode.serialNumber, defaultHardwareMode.hardwareVersion,
                                 defaultHardwareMode.boardName, defaultHardwareMode.boardNumber, defaultHardwareMode.firmwareVersion, defaultHardwareMode.multistimCapable, defaultHardwareMode.americanProduced,
                                 key.GetValue("Channel_Weight_Yaw") as int? ?? defaultHardwareMode.chnlWeightYaw,
                                 key.GetValue("Channel_Weight_Pitch") as int? ?? defaultHardwareMode.chnlWeightPitch,
@@ -2825,7 +2825,7 @@ namespace _norvoNo
                                     ParseBoolValue(key.GetValue("COM_Start/Stop_Send"), defaultHardwareMode.com.startstopSend)
                                 ));
                             key.Close();
-                            return (T)(object)hrdwareMode;
+                            return (T)(object)hardwareMode;
                         }
 
                     case nameof(Txtfile):
