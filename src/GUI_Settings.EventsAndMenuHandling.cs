@@ -689,7 +689,7 @@ namespace _norvoNo
                             // In hardware mode the defaults come from the hardware-mode profile,
                             // otherwise from the input profile. The events carry menu indices, not
                             // baud rates or bit counts.
-                            index = _guiForm.IsHardwareMode ? _defaultHardwareMode.com.baudRateIndex : _defaultInput.com.baudRateIndex;
+                            index = _guiState.IsHardwareMode ? _defaultHardwareMode.com.baudRateIndex : _defaultInput.com.baudRateIndex;
                         }
                         PassBaudRate?.Invoke(index);
                     }
@@ -697,7 +697,7 @@ namespace _norvoNo
                     {
                         if (!checkOn)
                         {
-                            index = _guiForm.IsHardwareMode ? _defaultHardwareMode.com.dataBitsIndex : _defaultInput.com.dataBitsIndex;
+                            index = _guiState.IsHardwareMode ? _defaultHardwareMode.com.dataBitsIndex : _defaultInput.com.dataBitsIndex;
                         }
                         PassDataBits?.Invoke(index);
                     }
@@ -705,7 +705,7 @@ namespace _norvoNo
                     {
                         if (!checkOn)
                         {
-                            index = _guiForm.IsHardwareMode ? _defaultHardwareMode.com.stopBitsIndex : _defaultInput.com.stopBitsIndex;
+                            index = _guiState.IsHardwareMode ? _defaultHardwareMode.com.stopBitsIndex : _defaultInput.com.stopBitsIndex;
                         }
                         PassStopBits?.Invoke(index);
                     }
@@ -713,7 +713,7 @@ namespace _norvoNo
                     {
                         if (!checkOn)
                         {
-                            index = _guiForm.IsHardwareMode ? _defaultHardwareMode.com.parityBitsIndex : _defaultInput.com.parityBitsIndex;
+                            index = _guiState.IsHardwareMode ? _defaultHardwareMode.com.parityBitsIndex : _defaultInput.com.parityBitsIndex;
                         }
                         PassParityBits?.Invoke(index);
                     }

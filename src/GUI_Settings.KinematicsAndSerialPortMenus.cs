@@ -500,7 +500,7 @@ namespace _norvoNo
         private void menuSerialSwitchToOutput_Click(object sender, EventArgs e)
         {
             UpdateComMenu(menuSerialSwitchToOutput.Checked ? GUIMode.Hardware : GUIMode.Input);
-            PassGUIStateChange?.Invoke(_guiForm);
+            PassGUIStateChange?.Invoke(_guiState);
             OpenMenuSpot(menuSerialSwitchToOutput);
         }
 
@@ -508,7 +508,7 @@ namespace _norvoNo
         {
             OpenMenuSpot(menuSerialPort);
             UpdateComMenu(GUIMode.Input);
-            PassGUIStateChange?.Invoke(_guiForm);
+            PassGUIStateChange?.Invoke(_guiState);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace _norvoNo
         public void OpenToOutput()
         {
             UpdateComMenu(GUIMode.Hardware);
-            PassGUIStateChange?.Invoke(_guiForm);
+            PassGUIStateChange?.Invoke(_guiState);
             CloseMenuPanel();
             OpenMenuSpot(menuSerialSwitchToOutput);
         }
@@ -909,7 +909,7 @@ namespace _norvoNo
         /// </summary>
         public void ComPortOpen(bool open, bool input)
         {
-            if (input == _guiForm.IsInputMode)
+            if (input == _guiState.IsInputMode)
             {
                 if (open)
                 {

@@ -77,7 +77,7 @@ namespace _norvoNo
 
         void menuMonitorDataShowStripped_Click(object sender, EventArgs e)
         {
-            _guiForm.DataDisplay = DataDisplayMode.Stripped;
+            _guiState.DataDisplay = DataDisplayMode.Stripped;
             menuMonitorDataShowStripped.Checked = true;
             menuMonitorDataShowFull.Checked = false;
             OpenMenuSpot(menuMonitorDataShowStripped);
@@ -85,7 +85,7 @@ namespace _norvoNo
 
         void menuMonitorDataShowFull_Click(object sender, EventArgs e)
         {
-            _guiForm.DataDisplay = DataDisplayMode.Full;
+            _guiState.DataDisplay = DataDisplayMode.Full;
             menuMonitorDataShowStripped.Checked = false;
             menuMonitorDataShowFull.Checked = true;
             OpenMenuSpot(menuMonitorDataShowFull);
@@ -109,13 +109,13 @@ namespace _norvoNo
 
         void UpdateMonitorMenu()
         {
-            menuMonitorDataShowStripped.Checked = !_guiForm.ShowFullData;
-            menuMonitorDataShowFull.Checked = _guiForm.ShowFullData;
+            menuMonitorDataShowStripped.Checked = !_guiState.ShowFullData;
+            menuMonitorDataShowFull.Checked = _guiState.ShowFullData;
             // Both items are checked for Both, so this method keeps the menu in step with
             // CalculateSendReceiveValue. It also tells listeners through PassGUIStateChange.
-            menuMonitorDataSent.Checked = (_guiForm.MonitorDirection == MonitorDirection.Send) || (_guiForm.MonitorDirection == MonitorDirection.Both);
-            menuMonitorDataReceive.Checked = (_guiForm.MonitorDirection == MonitorDirection.Receive) || (_guiForm.MonitorDirection == MonitorDirection.Both);
-            PassGUIStateChange?.Invoke(_guiForm);
+            menuMonitorDataSent.Checked = (_guiState.MonitorDirection == MonitorDirection.Send) || (_guiState.MonitorDirection == MonitorDirection.Both);
+            menuMonitorDataReceive.Checked = (_guiState.MonitorDirection == MonitorDirection.Receive) || (_guiState.MonitorDirection == MonitorDirection.Both);
+            PassGUIStateChange?.Invoke(_guiState);
         }
 
         /// <summary>
@@ -125,13 +125,13 @@ namespace _norvoNo
         void CalculateSendReceiveValue()
         {
             if (menuMonitorDataSent.Checked && menuMonitorDataReceive.Checked)
-                _guiForm.MonitorDirection = MonitorDirection.Both;
+                _guiState.MonitorDirection = MonitorDirection.Both;
             else if (menuMonitorDataSent.Checked)
-                _guiForm.MonitorDirection = MonitorDirection.Send;
+                _guiState.MonitorDirection = MonitorDirection.Send;
             else if (menuMonitorDataReceive.Checked)
-                _guiForm.MonitorDirection = MonitorDirection.Receive;
+                _guiState.MonitorDirection = MonitorDirection.Receive;
             else
-                _guiForm.MonitorDirection = MonitorDirection.Both;
+                _guiState.MonitorDirection = MonitorDirection.Both;
         }
 
         void menuRunInputs_Click(object sender, EventArgs e)

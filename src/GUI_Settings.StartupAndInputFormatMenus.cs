@@ -125,7 +125,7 @@ namespace _norvoNo
             _adminUnlock = adminUnlock;
             _autoConnectHardware = autoConnectHardware;
             _autoConnectHeadset = autoConnectHeadset;
-            _guiForm = settingsGUI;
+            _guiState = settingsGUI;
 
             _publicFunctions.ApplyCustomFonts(this);
         }
@@ -324,7 +324,7 @@ namespace _norvoNo
 
             // The mode is passed to the settings GUI object here, before the items are shown or
             // hidden, so they match the mode the caller now reports.
-            _guiForm.Mode = mode;
+            _guiState.Mode = mode;
             menuSerialLineEndings.Visible = mode == PeldeTorProgram.GUIMode.Hardware;
             menuSerialRO.Visible = mode == PeldeTorProgram.GUIMode.Input;
             menuSerialRW.Visible = mode == PeldeTorProgram.GUIMode.Input;

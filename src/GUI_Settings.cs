@@ -54,7 +54,7 @@ namespace _norvoNo
         private int _adminUnlock;
 
         // ++++ Parent GUI ++++
-        private readonly PeldeTorProgram.SettingsGUI _guiForm;
+        private readonly PeldeTorProgram.SettingsGUI _guiState;
 
         // ++++ Checkboxes using symbols ++++
         private bool manualUpdateText;

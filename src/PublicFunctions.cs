@@ -27,11 +27,11 @@ namespace _norvoNo
         private readonly PeldeTorProgram _mainProgram;
 
         public GUI_Settings _guiSettingsForm;
-        public bool GuiSettingsOpen => _guiForm.IsOpen;
-        public bool ShowFullData => _guiForm.ShowFullData;
-        public GUIMode GuiMode => _guiForm.Mode;
+        public bool GuiSettingsOpen => _guiState.IsOpen;
+        public bool ShowFullData => _guiState.ShowFullData;
+        public GUIMode GuiMode => _guiState.Mode;
 
-        private readonly PeldeTorProgram.SettingsGUI _guiForm;
+        private readonly PeldeTorProgram.SettingsGUI _guiState;
 
         private bool _showErrors;
         public bool ShowErrors
@@ -85,7 +85,7 @@ namespace _norvoNo
         {
             _mainProgram = form;
             _guiSettingsForm = guiSettingsForm;
-            _guiForm = settingsGUI;
+            _guiState = settingsGUI;
 
             // Predefined profiles
             predefinedInputs = new List<Input>
