@@ -846,19 +846,19 @@ namespace _norvoNo
             where T : class, IHasName
         {
             string profileType = typeof(T).Name;
-            string saveLocationDialog;
-            string newItemName;
+            string saveChoice;
+            string promptText;
 
             if (profileType != "GameController")
             {
                 if (currentName != "Default") // Ask to update profile
                 {
-                    newItemName = $"Do you want to update current {profileType.ToLower()} profile " +
+                    promptText = $"Do you want to update current {profileType.ToLower()} profile " +
                                   $"\"{currentName}\" or create a new {profileType.ToLower()} profile?";
                     // The returned string is the text of the pressed button. Any other result,
                     // such as closing the dialog, matches neither branch below, and nothing is
                     // saved.
-                    saveLocationDialog = CustomMessageBox(false, $"Save Profile", newItemName,
+                    saveChoice = CustomMessageBox(false, $"Save Profile", promptText,
                         false,
                         new Button { Text = "Update" },
                         new Button { Text = "Create New" }
@@ -866,21 +866,21 @@ namespace _norvoNo
                 }
                 else
                 {
-                    saveLocationDialog = "Create New";
+                    saveChoice = "Create New";
                 }
             }
             else
             {
-                saveLocationDialog = "Update";
+                saveChoice = "Update";
             }
 
-            if (saveLocationDialog == "Update")
+            if (saveChoice == "Update")
             {
                 _mainProgram.UpdateClass(item);
             }
-            else if (saveLocationDialog == "Create New")
+            else if (saveChoice == "Create New")
             {
-                newItemName = $"Please input new {profileType.ToLower()} profile name below";
+                promptText = $"Please input new {profileType.ToLower()} profile name below";
 
                 bool nameFound = false;
                 // The prompt repeats until an unused name is given. "Closed", an empty name or a
@@ -888,7 +888,7 @@ namespace _norvoNo
                 while (!nameFound)
                 {
                     string newClassName = CustomMessageBox(false, $"New {profileType}",
-                        newItemName, true,
+                        promptText, true,
                         new Button { Text = "Save" }
                     );
 
@@ -900,7 +900,7 @@ namespace _norvoNo
                         if (itemsList.Exists(u => u.name == newClassName))
                         {
                             // Set another name
-                            newItemName = $"{profileType} \"{newClassName}\" already exists. Please " +
+                            promptText = $"{profileType} \"{newClassName}\" already exists. Please " +
                                           "choose another name";
                         }
                         else
