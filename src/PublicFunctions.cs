@@ -356,12 +356,12 @@ namespace _norvoNo
 
                 if (prevVer < new Version(1, 9, 1, 1)) // Added Single Channel and Residual Thresholds. Added Phantom Yaw Type.
                 {
-                    List<HardwareMode> fallbackList = new List<HardwareMode>();
+                    List<HardwareMode> hardwareModes = new List<HardwareMode>();
                     // ReadAllFromRegistry can add the default instance and write predefined
                     // profiles when the key is empty, so this read can itself create registry
                     // entries.
-                    ReadAllFromRegistry(fallbackList, defaultHardwareMode);
-                    foreach (HardwareMode hardwareMode in fallbackList)
+                    ReadAllFromRegistry(hardwareModes, defaultHardwareMode);
+                    foreach (HardwareMode hardwareMode in hardwareModes)
                     {
                         // UpdateRegistryValue overwrites only values that already exist. Profiles
                         // without this value keep reading the default when they load.
@@ -371,9 +371,9 @@ namespace _norvoNo
                             4);
                     }
 
-                    List<Settings> fallbackList2 = new List<Settings>();
-                    ReadAllFromRegistry(fallbackList2, defaultSettings);
-                    foreach (Settings settings in fallbackList2)
+                    List<Settings> settingsProfiles = new List<Settings>();
+                    ReadAllFromRegistry(settingsProfiles, defaultSettings);
+                    foreach (Settings settings in settingsProfiles)
                     {
                         UpdateRegistryValue<Settings>(
                             settings.name,
@@ -381,9 +381,9 @@ namespace _norvoNo
                             0);
                     }
 
-                    List<User> fallbackList3 = new List<User>();
-                    ReadAllFromRegistry(fallbackList3, defaultUser);
-                    foreach (User user in fallbackList3)
+                    List<User> users = new List<User>();
+                    ReadAllFromRegistry(users, defaultUser);
+                    foreach (User user in users)
                     {
                         UpdateRegistryValue<User>(
                             user.name,
@@ -458,9 +458,9 @@ namespace _norvoNo
                         "Stimulation_Settings_Angular_Accleration_Maximum_Roll",
                         200);
 
-                    List<HardwareMode> fallbackList = new List<HardwareMode>();
-                    ReadAllFromRegistry(fallbackList, defaultHardwareMode);
-                    foreach (HardwareMode hardwareMode in fallbackList)
+                    List<HardwareMode> hardwareModes = new List<HardwareMode>();
+                    ReadAllFromRegistry(hardwareModes, defaultHardwareMode);
+                    foreach (HardwareMode hardwareMode in hardwareModes)
                     {
                         // Path values are rewritten for every stored hardware mode, but only where
                         // the value already exists.
@@ -509,9 +509,9 @@ namespace _norvoNo
                     // The old Stimulation_Settings values must be read before they are deleted
                     // further down in the loop. Reversing the order would lose the user's limits
                     // and store only the defaults.
-                    List<Input> fallbackList = new List<Input>();
-                    ReadAllFromRegistry(fallbackList, defaultInput);
-                    foreach (Input input in fallbackList)
+                    List<Input> inputs = new List<Input>();
+                    ReadAllFromRegistry(inputs, defaultInput);
+                    foreach (Input input in inputs)
                     {
                         // The defaults are copied into fresh objects so that filling them per
                         // input does not change defaultInput itself.
