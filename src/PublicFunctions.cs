@@ -1152,16 +1152,16 @@ namespace _norvoNo
                 } while (textWidth > availableWidth && cutLength < text.Length);
             }
 
-            if (control is TextBox sensorTextBox)
+            if (control is TextBox textBox)
             {
-                sensorTextBox.Text = formattedText;
+                textBox.Text = formattedText;
                 // The program's own text is no edit of the user's (Mono keeps the flag where Windows clears it)
-                sensorTextBox.Modified = false;
+                textBox.Modified = false;
                 // Restore the scrolling position to the end of the text
                 if (textWidth > availableWidth)
                 {
-                    sensorTextBox.SelectionStart = formattedText.Length;
-                    sensorTextBox.SelectionLength = 0;
+                    textBox.SelectionStart = formattedText.Length;
+                    textBox.SelectionLength = 0;
                 }
             }
             else if (control is ComboBox comboBox)
@@ -1482,9 +1482,9 @@ namespace _norvoNo
         /// typing. Example: "1,234.500" → commas removed "1234.500" → trailing zeros stripped
         /// "1234.5" (2 removed) → parsed 1234.5 → "1,234.5" → zeros restored "1,234.500".
         /// </summary>
-        public void CheckTextForFloat(string textbox, out float result, out string newText)
+        public void CheckTextForFloat(string text, out float result, out string newText)
         {
-            string newTextString = textbox;
+            string newTextString = text;
             result = 0;
             int decimalZerosRemoved = 0;
 
@@ -1534,7 +1534,7 @@ namespace _norvoNo
             }
 
             // Restore trailing decimal zeros after parsing
-            if (textbox.EndsWith(".") || decimalZerosRemoved > 0)
+            if (text.EndsWith(".") || decimalZerosRemoved > 0)
             {
                 if (!newTextString.Contains("."))
                     newTextString += ".";
