@@ -18,7 +18,7 @@ namespace _norvoNo
         public void UpdateUdpListenPort(int port, bool manualUpdate)
         {
             menutxtboxUdpListenPort.TextChanged -= menutxtboxUdpListenPort_TextChanged;
-            bool tempBool = manualUpdateText;
+            bool savedManualUpdateText = manualUpdateText;
             // A manual update came from the user typing, so the value is only passed on; an
             // external update only rewrites the text.
             if (manualUpdate)
@@ -32,7 +32,7 @@ namespace _norvoNo
             }
             // Restored on both paths, so the next user keystroke is treated as manual again, while
             // a menu rebuild (UpdateMenu) stays silent.
-            manualUpdateText = tempBool;
+            manualUpdateText = savedManualUpdateText;
             menutxtboxUdpListenPort.TextChanged += menutxtboxUdpListenPort_TextChanged;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxUdpListenPort);
@@ -58,7 +58,7 @@ namespace _norvoNo
         {
             // Unlike the port box, TextChanged stays attached here; the manualUpdateText flag
             // alone stops the text write from looping back.
-            bool tempBool = manualUpdateText;
+            bool savedManualUpdateText = manualUpdateText;
             if (manualUpdate)
             {
                 PassUdpAddress?.Invoke(address);
@@ -68,7 +68,7 @@ namespace _norvoNo
                 manualUpdateText = false;
                 menutxtboxUdpAddress.Text = address.ToString();
             }
-            manualUpdateText = tempBool;
+            manualUpdateText = savedManualUpdateText;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxUdpAddress);
         }
@@ -204,7 +204,7 @@ namespace _norvoNo
         /// </summary>
         public void UpdateTxtfileInterval(float interval, bool manualUpdate)
         {
-            bool tempBool = manualUpdateText;
+            bool savedManualUpdateText = manualUpdateText;
             if (manualUpdate)
             {
                 PassTxtfileInterval?.Invoke(interval);
@@ -214,7 +214,7 @@ namespace _norvoNo
                 manualUpdateText = false;
                 menutxtboxTxtfileInterval.Text = interval.ToString();
             }
-            manualUpdateText = tempBool;
+            manualUpdateText = savedManualUpdateText;
             UpdateInputProfile();
             OpenMenuSpot(menutxtboxTxtfileInterval);
         }

@@ -693,7 +693,7 @@ namespace _norvoNo
             // manualUpdateText is cleared before every write because each write raises
             // TextChanged. One clear covers one write only, so each textbox needs its own; the
             // caller's value is put back at the end.
-            bool tempBool = manualUpdateText;
+            bool savedManualUpdateText = manualUpdateText;
             manualUpdateText = false;
             menutxtboxValMinYaw.Text = minYaw.ToString();
             manualUpdateText = false;
@@ -709,7 +709,7 @@ namespace _norvoNo
             // Once the fields are filled, the min and max checks run on the newly shown values.
             CheckMinSame();
             CheckMaxSame();
-            manualUpdateText = tempBool;
+            manualUpdateText = savedManualUpdateText;
         }
     }
 }

@@ -341,7 +341,7 @@ namespace _norvoNo
             // Saves the flag and clears it while the boxes are written, so it reads false during
             // the TextChanged events these assignments raise. It then restores the saved value
             // rather than forcing true, which keeps the caller's state intact.
-            bool tempBool = manualUpdateText;
+            bool savedManualUpdateText = manualUpdateText;
             manualUpdateText = false;
             // num picks the box: 0 is input start, 1 is input stop, 2 is stim start, 3 is stim
             // stop. Any other value changes nothing.
@@ -362,7 +362,7 @@ namespace _norvoNo
                 default:
                     break;
             }
-            manualUpdateText = tempBool;
+            manualUpdateText = savedManualUpdateText;
         }
         void menutxtboxInputStartStimStopMessage_TextChanged(object sender, EventArgs e)
         {

@@ -1652,13 +1652,13 @@ namespace _norvoNo
             CheckTextForFloat(textbox.Text, out float parsedFloat, out string newText);
 
             // Prevent updating displays, because that can lead to recursive text changed loops
-            bool localFlag = _mainProgram.updatedManually;
+            bool savedUpdatedManually = _mainProgram.updatedManually;
             _mainProgram.updatedManually = false;
 
             textbox.Text = newText;
 
             textbox.SelectionStart = textbox.Text.Length;
-            _mainProgram.updatedManually = localFlag;
+            _mainProgram.updatedManually = savedUpdatedManually;
 
             return parsedFloat;
         }
