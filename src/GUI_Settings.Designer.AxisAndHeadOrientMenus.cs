@@ -1211,7 +1211,7 @@ this.menutxtboxInputAxisOrientRollStartByte});
             this.menuInputHeadOrientUnitsPerOne.Name = "menuInputHeadOrientUnitsPerOne";
             this.menuInputHeadOrientUnitsPerOne.Size = new System.Drawing.Size(168, 22);
             this.menuInputHeadOrientUnitsPerOne.Text = "percents (0-1)";
-            this.menuInputHeadOrientUnitsPerOne.Click += new System.EventHandler(this.menuInputHeadOrientUnitsPer_Click);
+            this.menuInputHeadOrientUnitsPerOne.Click += new System.EventHandler(this.menuInputHeadOrientUnitsPerOne_Click);
             // 
             // menuInputHeadOrientUnitsPerHun
             // 

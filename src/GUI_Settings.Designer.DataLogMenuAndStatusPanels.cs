@@ -863,7 +863,7 @@ namespace _norvoNo
             menuSettingsResetRegistry.Name = "menuSettingsResetRegistry";
             menuSettingsResetRegistry.Size = new Size(212, 22);
             menuSettingsResetRegistry.Text = "RESET REGISTRY";
-            menuSettingsResetRegistry.Click += new System.EventHandler(menuResetRegistry_Click);
+            menuSettingsResetRegistry.Click += new System.EventHandler(menuSettingsResetRegistry_Click);
             // 
             // txtboxSerialHardware
             // 
@@ -1020,7 +1020,7 @@ namespace _norvoNo
             btnHardwareSend.TabIndex = 76;
             btnHardwareSend.Text = "Send";
             btnHardwareSend.UseVisualStyleBackColor = true;
-            btnHardwareSend.Click += new System.EventHandler(btnSerialSend_Click);
+            btnHardwareSend.Click += new System.EventHandler(btnHardwareSend_Click);
             // 
             // btnClear
             // 

@@ -755,7 +755,7 @@ namespace _norvoNo
             this.menutxtboxInputStartStimStartMessage.Name = "menutxtboxInputStartStimStartMessage";
             this.menutxtboxInputStartStimStartMessage.Size = new Size(100, 23);
             this.menutxtboxInputStartStimStartMessage.KeyDown += new System.Windows.Forms.KeyEventHandler(this.menutxtboxInputStartStimStartMessageKeyDown);
-            this.menutxtboxInputStartStimStartMessage.TextChanged += new System.EventHandler(this.menutxtboxInputStartStimStartMessageTextChanged);
+            this.menutxtboxInputStartStimStartMessage.TextChanged += new System.EventHandler(this.menutxtboxInputStartStimStartMessage_TextChanged);
             // 
             // menuInputStartStimStopMessageHeader
             // 

@@ -850,7 +850,7 @@ namespace _norvoNo
         /// <summary>
         /// The sent text goes to the front of serialHistory, which Up and Down step through.
         /// </summary>
-        private void btnSerialSend_Click(object sender, EventArgs e)
+        private void btnHardwareSend_Click(object sender, EventArgs e)
         {
             string message = txtboxSerialHardware.Text;
             serialHistory.Insert(0, message);
@@ -865,7 +865,7 @@ namespace _norvoNo
             {
                 case Keys.Return:
                     if (btnHardwareSend.Enabled)
-                        btnSerialSend_Click(sender, e);
+                        btnHardwareSend_Click(sender, e);
                     e.SuppressKeyPress = true;
                     break;
                 case Keys.Up:

@@ -226,7 +226,7 @@ namespace _norvoNo
         {
             CheckChanged(sender, true);
         }
-        private void menuInputHeadOrientUnitsPer_Click(object sender, EventArgs e)
+        private void menuInputHeadOrientUnitsPerOne_Click(object sender, EventArgs e)
         {
             CheckChanged(sender, true);
         }

@@ -149,7 +149,7 @@ namespace _norvoNo
                 menuRunInputs.Text = "RUN INPUTS";
         }
 
-        void menuResetRegistry_Click(object sender, EventArgs e)
+        void menuSettingsResetRegistry_Click(object sender, EventArgs e)
         {
             string question = "Resetting registry will restart program. Are you sure you want to continue?";
             // Only the Continue button starts the reset. Cancel or closing the box leaves the

@@ -330,7 +330,7 @@ namespace _norvoNo
             menuTextboxChange(sender);
         }
 
-        void menutxtboxInputStartStimStartMessageTextChanged(object sender, EventArgs e)
+        void menutxtboxInputStartStimStartMessage_TextChanged(object sender, EventArgs e)
         {
             menuTextboxChange(sender);
         }
