@@ -55,12 +55,12 @@ namespace _norvoNo
         private Label lblTimeEnd;
         private Label lblTimeStart;
         private Label lblTitle;
-        private ProgressBar progressBar1;
+        private ProgressBar pgrsbarConversion;
         private TextBox txtboxAngularEnd;
         private TextBox txtboxAngularStart;
         private TextBox txtboxNewFileName;
         private TextBox txtboxOgFileName;
-        private TextBox txtboxHardware;
+        private TextBox txtboxResult;
         private TextBox txtboxTimeEnd;
         private TextBox txtboxTimeStart;
 
@@ -90,8 +90,8 @@ namespace _norvoNo
             lblAngularStart = new Label();
             lblTimeStart = new Label();
             gpboxRunProgram = new GroupBox();
-            progressBar1 = new ProgressBar();
-            txtboxHardware = new TextBox();
+            pgrsbarConversion = new ProgressBar();
+            txtboxResult = new TextBox();
             btnOpenNewFile = new Button();
             btnConvertTxt = new Button();
             gpboxFileSelection.SuspendLayout();
@@ -238,7 +238,7 @@ namespace _norvoNo
             cmboxCameraSelection.Name = "cmboxCameraSelection";
             cmboxCameraSelection.Size = new Size(524, 47);
             cmboxCameraSelection.TabIndex = 2;
-            cmboxCameraSelection.SelectedIndexChanged += cmboxCameraSelection_SelectedIndexChanged_1;
+            cmboxCameraSelection.SelectedIndexChanged += cmboxCameraSelection_SelectedIndexChanged;
             // 
             // lblOgCameraType
             // 
@@ -386,8 +386,8 @@ namespace _norvoNo
             // gpboxRunProgram
             // 
             gpboxRunProgram.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            gpboxRunProgram.Controls.Add(progressBar1);
-            gpboxRunProgram.Controls.Add(txtboxHardware);
+            gpboxRunProgram.Controls.Add(pgrsbarConversion);
+            gpboxRunProgram.Controls.Add(txtboxResult);
             gpboxRunProgram.Controls.Add(btnOpenNewFile);
             gpboxRunProgram.Controls.Add(btnConvertTxt);
             gpboxRunProgram.Font = new Font("Maven Pro", 10F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -401,23 +401,23 @@ namespace _norvoNo
             gpboxRunProgram.TabStop = false;
             gpboxRunProgram.Text = "Run Program";
             // 
-            // progressBar1
+            // pgrsbarConversion
             // 
-            progressBar1.Location = new Point(52, 173);
-            progressBar1.Margin = new Padding(45, 11, 45, 11);
-            progressBar1.Name = "progressBar1";
-            progressBar1.Size = new Size(799, 52);
-            progressBar1.TabIndex = 20;
+            pgrsbarConversion.Location = new Point(52, 173);
+            pgrsbarConversion.Margin = new Padding(45, 11, 45, 11);
+            pgrsbarConversion.Name = "pgrsbarConversion";
+            pgrsbarConversion.Size = new Size(799, 52);
+            pgrsbarConversion.TabIndex = 20;
             // 
-            // txtboxHardware
+            // txtboxResult
             // 
-            txtboxHardware.Font = new Font("Maven Pro", 9F);
-            txtboxHardware.Location = new Point(29, 259);
-            txtboxHardware.Margin = new Padding(22);
-            txtboxHardware.Multiline = true;
-            txtboxHardware.Name = "txtboxHardware";
-            txtboxHardware.Size = new Size(841, 42);
-            txtboxHardware.TabIndex = 21;
+            txtboxResult.Font = new Font("Maven Pro", 9F);
+            txtboxResult.Location = new Point(29, 259);
+            txtboxResult.Margin = new Padding(22);
+            txtboxResult.Multiline = true;
+            txtboxResult.Name = "txtboxResult";
+            txtboxResult.Size = new Size(841, 42);
+            txtboxResult.TabIndex = 21;
             // 
             // btnOpenNewFile
             // 
@@ -466,9 +466,9 @@ namespace _norvoNo
             SizeGripStyle = SizeGripStyle.Show;
             Text = "valtaLin Conversion GUI";
             FormClosed += ConvertRawText_FormClosed;
-            Load += Form1_Load;
-            SizeChanged += Form1_Resize;
-            Resize += Form1_Resize;
+            Load += ConvertRawText_Load;
+            SizeChanged += ConvertRawText_Resize;
+            Resize += ConvertRawText_Resize;
             gpboxFileSelection.ResumeLayout(false);
             gpboxFileSelection.PerformLayout();
             gpboxConversionSettings.ResumeLayout(false);

@@ -41,12 +41,12 @@ public partial class ConvertRawText : Form
     Rectangle origRectlblTimeEnd;
     Rectangle origRectlblTimeStart;
     Rectangle origRectlblTitle;
-    Rectangle origRectprogressBar1;
+    Rectangle origRectpgrsbarConversion;
     Rectangle origRecttxtboxAngularEnd;
     Rectangle origRecttxtboxAngularStart;
     Rectangle origRecttxtboxNewFileName;
     Rectangle origRecttxtboxOgFileName;
-    Rectangle origRecttxtboxHardware;
+    Rectangle origRecttxtboxResult;
     Rectangle origRecttxtboxTimeEnd;
     Rectangle origRecttxtboxTimeStart;
 
@@ -70,12 +70,12 @@ public partial class ConvertRawText : Form
     float origFontSizelblTimeEnd;
     float origFontSizelblTimeStart;
     float origFontSizelblTitle;
-    float origFontSizeprogressBar1;
+    float origFontSizepgrsbarConversion;
     float origFontSizetxtboxAngularEnd;
     float origFontSizetxtboxAngularStart;
     float origFontSizetxtboxNewFileName;
     float origFontSizetxtboxOgFileName;
-    float origFontSizetxtboxHardware;
+    float origFontSizetxtboxResult;
     float origFontSizetxtboxTimeEnd;
     float origFontSizetxtboxTimeStart;
     /// <summary>
@@ -134,7 +134,7 @@ public partial class ConvertRawText : Form
         }
     }
 
-    private void Form1_Load(object sender, EventArgs e)
+    private void ConvertRawText_Load(object sender, EventArgs e)
     {
         // This sets the reference values that every later resize divides by, so it runs before any
         // user-driven resize.
@@ -246,7 +246,7 @@ public partial class ConvertRawText : Form
         _publicFunctions.DeleteProfile(camerasList, name, cmboxCameraSelection);
     }
 
-    private void cmboxCameraSelection_SelectedIndexChanged_1(object sender, EventArgs e)
+    private void cmboxCameraSelection_SelectedIndexChanged(object sender, EventArgs e)
     {
         String selectedName = cmboxCameraSelection.Text;
         // With no matching name, the delimiter boxes keep their current text.
@@ -319,7 +319,7 @@ public partial class ConvertRawText : Form
 
         // The native call runs synchronously on the UI thread. The bar jumps straight from 0 to
         // 100, and the window does not repaint while the call runs.
-        progressBar1.Value = 0;
+        pgrsbarConversion.Value = 0;
         // A path typed into a box replaces the one picked with the dialogs (which the box may show
         // shortened), and is used when none was picked
         if (txtboxOgFileName.Modified || ogTxtName == null) ogTxtName = txtboxOgFileName.Text;
@@ -328,8 +328,8 @@ public partial class ConvertRawText : Form
         // The native string is copied into a managed string here. A zero pointer gives null, which
         // leaves the box empty.
         string result = Marshal.PtrToStringAnsi(ptr);
-        txtboxHardware.Text = result;
-        progressBar1.Value = 100;
+        txtboxResult.Text = result;
+        pgrsbarConversion.Value = 100;
         _publicFunctions.EnableButton(btnOpenNewFile, true);
 
 
@@ -403,7 +403,7 @@ public partial class ConvertRawText : Form
     /// This handler is wired to both Resize and SizeChanged, so it runs twice per size change.
     /// Running it twice gives the same result, since it always scales from the reference values.
     /// </summary>
-    private void Form1_Resize(object sender, EventArgs e)
+    private void ConvertRawText_Resize(object sender, EventArgs e)
     {
         ResizeChildrenControls();
         // File names are reformatted after the boxes take their new width.
@@ -437,12 +437,12 @@ public partial class ConvertRawText : Form
         ResizeControl(lblTimeEnd, origRectlblTimeEnd, origFontSizelblTimeEnd);
         ResizeControl(lblTimeStart, origRectlblTimeStart, origFontSizelblTimeStart);
         ResizeControl(lblTitle, origRectlblTitle, origFontSizelblTitle);
-        ResizeControl(progressBar1, origRectprogressBar1, origFontSizeprogressBar1);
+        ResizeControl(pgrsbarConversion, origRectpgrsbarConversion, origFontSizepgrsbarConversion);
         ResizeControl(txtboxAngularEnd, origRecttxtboxAngularEnd, origFontSizetxtboxAngularEnd);
         ResizeControl(txtboxAngularStart, origRecttxtboxAngularStart, origFontSizetxtboxAngularStart);
         ResizeControl(txtboxNewFileName, origRecttxtboxNewFileName, origFontSizetxtboxNewFileName);
         ResizeControl(txtboxOgFileName, origRecttxtboxOgFileName, origFontSizetxtboxOgFileName);
-        ResizeControl(txtboxHardware, origRecttxtboxHardware, origFontSizetxtboxHardware);
+        ResizeControl(txtboxResult, origRecttxtboxResult, origFontSizetxtboxResult);
         ResizeControl(txtboxTimeEnd, origRecttxtboxTimeEnd, origFontSizetxtboxTimeEnd);
         ResizeControl(txtboxTimeStart, origRecttxtboxTimeStart, origFontSizetxtboxTimeStart);
     }
@@ -476,8 +476,8 @@ public partial class ConvertRawText : Form
         origRectlblAngularEnd = new Rectangle(10, 227, 183, 28);
         origRectlblAngularStart = new Rectangle(10, 177, 192, 28);
         origRectlblTimeStart = new Rectangle(10, 77, 163, 28);
-        origRectprogressBar1 = new Rectangle(34, 116, 532, 34);
-        origRecttxtboxHardware = new Rectangle(19, 173, 562, 30);
+        origRectpgrsbarConversion = new Rectangle(34, 116, 532, 34);
+        origRecttxtboxResult = new Rectangle(19, 173, 562, 30);
         origRectbtnOpenNewFile = new Rectangle(331, 43, 250, 50);
         origRectbtnConvertTxt = new Rectangle(20, 43, 249, 50);
         origRectbtnSaveCameraProfile = new Rectangle(19, 89, 231, 50);
@@ -505,8 +505,8 @@ public partial class ConvertRawText : Form
         origFontSizelblAngularEnd = 11.0f;
         origFontSizelblAngularStart = 11.0f;
         origFontSizelblTimeStart = 11.0f;
-        origFontSizeprogressBar1 = 10.0f;
-        origFontSizetxtboxHardware = 9.0f;
+        origFontSizepgrsbarConversion = 10.0f;
+        origFontSizetxtboxResult = 9.0f;
         origFontSizebtnOpenNewFile = 10.0f;
         origFontSizebtnConvertTxt = 10.0f;
         origFontSizebtnSaveCameraProfile = 10.0f;

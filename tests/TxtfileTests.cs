@@ -67,7 +67,7 @@ namespace _norvoNo.Tests
                     TestHost.Find<TextBox>(convert, box).Text = text;
                 TestHost.Find<Button>(convert, "btnConvertTxt").PerformClick();
 
-                Assert.StartsWith("Converted 6 samples", TestHost.Find<TextBox>(convert, "txtboxHardware").Text);
+                Assert.StartsWith("Converted 6 samples", TestHost.Find<TextBox>(convert, "txtboxResult").Text);
                 Assert.Equal(output, TestHost.Get<Txtfile>(form, "currentTxtfile").name);
                 convert.Close();
                 AddAndLoad(form, output, add: false);
@@ -111,7 +111,7 @@ namespace _norvoNo.Tests
                 Assert.StartsWith("...", TestHost.Find<TextBox>(convert, "txtboxOgFileName").Text);
                 Button run = TestHost.Find<Button>(convert, "btnConvertTxt");
                 run.PerformClick();
-                Assert.StartsWith("Converted 3 samples", TestHost.Find<TextBox>(convert, "txtboxHardware").Text);
+                Assert.StartsWith("Converted 3 samples", TestHost.Find<TextBox>(convert, "txtboxResult").Text);
 
                 // Other paths typed over the picked ones (typing marks a box modified)
                 foreach (var (box, text) in new[] { ("txtboxOgFileName", typedRaw), ("txtboxNewFileName", typedOutput) })
@@ -121,7 +121,7 @@ namespace _norvoNo.Tests
                     typed.Modified = true;
                 }
                 run.PerformClick();
-                Assert.StartsWith("Converted 5 samples", TestHost.Find<TextBox>(convert, "txtboxHardware").Text);
+                Assert.StartsWith("Converted 5 samples", TestHost.Find<TextBox>(convert, "txtboxResult").Text);
                 Assert.Equal(typedOutput, TestHost.Get<Txtfile>(form, "currentTxtfile").name);
                 dialogs.Stop();
                 convert.Close();
