@@ -882,7 +882,7 @@ namespace _norvoNo
             _monitorFlushTimer?.Stop();
             _publicFunctions.WriteToRegistry<bool>(autoScroll, "GUI_Settings_Autoscroll_Enabled");
             _publicFunctions.WriteToRegistry<bool>(inclTimecodes, "GUI_Settings_Show_Timecodes");
-            _publicFunctions.WriteToRegistry<bool>(inputData, "GUI_Settings_Show_Data_Specifics");
+            _publicFunctions.WriteToRegistry<bool>(showInputName, "GUI_Settings_Show_Data_Specifics");
         }
 
         protected override void Dispose(bool disposing)

@@ -688,7 +688,7 @@ namespace _norvoNo
         /// </summary>
         public void EnqueueMonitorMessage(string timestamp, string source, string content, GUIMode requiredMode, MonitorDirection monitorDirection, bool clearFirst)
         {
-            string message = (inclTimecodes ? timestamp + "  " : "") + (inputData ? source + ": " : "") + content;
+            string message = (inclTimecodes ? timestamp + "  " : "") + (showInputName ? source + ": " : "") + content;
             _monitorMessageQueue.Enqueue(new MonitorQueueItem { Message = message, ClearFirst = clearFirst });
         }
 
@@ -746,8 +746,8 @@ namespace _norvoNo
 
         void pcboxInputName_Click(object sender, EventArgs e)
         {
-            inputData = !inputData;
-            ChangeInputDataColor(inputData);
+            showInputName = !showInputName;
+            ChangeInputNameColor(showInputName);
         }
 
         void pcboxAutoscroll_Click(object sender, EventArgs e)
@@ -758,7 +758,7 @@ namespace _norvoNo
 
         // A toggle that is on shows the monitor's colour behind its icon.
         void ChangeTimecodeColor(bool enabled) { pcboxTimecodes.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
-        void ChangeInputDataColor(bool enabled) { pcboxInputName.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
+        void ChangeInputNameColor(bool enabled) { pcboxInputName.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
         void ChangeAutoScrollColor(bool enabled) { pcboxAutoscroll.BackColor = enabled ? Color.LightSteelBlue : Color.Transparent; }
 
         void pcboxTimecodes_MouseHover(object sender, EventArgs e) { _publicFunctions.EngagePcbox(sender); }

@@ -164,10 +164,10 @@ namespace _norvoNo
             // These three display preferences come from the registry, and the buttons are colored
             // to match before the monitor timer starts.
             autoScroll = _publicFunctions.ReadFromRegistry<bool>("GUI_Settings_Autoscroll_Enabled");
-            inputData = _publicFunctions.ReadFromRegistry<bool>("GUI_Settings_Show_Data_Specifics");
+            showInputName = _publicFunctions.ReadFromRegistry<bool>("GUI_Settings_Show_Data_Specifics");
             inclTimecodes = _publicFunctions.ReadFromRegistry<bool>("GUI_Settings_Show_Timecodes");
             ChangeAutoScrollColor(autoScroll);
-            ChangeInputDataColor(inputData);
+            ChangeInputNameColor(showInputName);
             ChangeTimecodeColor(inclTimecodes);
             StartMonitorTimer();
         }

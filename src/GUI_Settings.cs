@@ -60,7 +60,7 @@ namespace _norvoNo
         private bool manualUpdateText;
 
         // ++++ Textboxes with SO bits
-        private bool inputData, autoScroll, inclTimecodes;
+        private bool showInputName, autoScroll, inclTimecodes;
 
         // ++++ Other control ++++
         private bool isProgrammaticScroll;
