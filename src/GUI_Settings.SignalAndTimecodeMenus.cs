@@ -438,10 +438,10 @@ namespace _norvoNo
             menutxtboxInputTimecodesFormat.Visible = allFrames;
             tlstrpTimecodeSeparator.Visible = menuInputFramesWithTimecode.Checked;
             menuInputFramesTimeDelim.Visible = menuInputFramesWithTimecode.Checked;
-            // The time delimiter enum is cast straight to an index into arrayAxisDelimiter, so the
+            // The time delimiter enum is cast straight to an index into delimiterChars, so the
             // enum order and the array order must stay in step. An enum value past the array's end
             // would throw here.
-            char timecodeDelim = arrayAxisDelimiter[(int)_currentInputProfile.dataPlane.timeDelim];
+            char timecodeDelim = delimiterChars[(int)_currentInputProfile.dataPlane.timeDelim];
             string formatstring = "";
             // Tracks whether anything has been written yet, so no delimiter leads the string. Only
             // H, M and S set it.
@@ -480,7 +480,7 @@ namespace _norvoNo
                 {
                     // Uses its own delimiter setting, indexed into the same array as the time
                     // delimiter, so the same ordering rule applies.
-                    formatstring += arrayAxisDelimiter[(int)_currentInputProfile.dataPlane.millisecondsDelim];
+                    formatstring += delimiterChars[(int)_currentInputProfile.dataPlane.millisecondsDelim];
                 }
                 formatstring += "mmm";
             }
@@ -490,7 +490,7 @@ namespace _norvoNo
                 {
                     // The frame delimiter follows the same array-index rule as the time and
                     // milliseconds delimiters.
-                    formatstring += arrayAxisDelimiter[(int)_currentInputProfile.dataPlane.frameDelim];
+                    formatstring += delimiterChars[(int)_currentInputProfile.dataPlane.frameDelim];
                 }
                 formatstring += "FF";
             }

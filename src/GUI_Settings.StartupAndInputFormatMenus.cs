@@ -92,7 +92,7 @@ namespace _norvoNo
         /// The delimiter characters in menu order. An index into the delimiter menu picks the same
         /// character here, for example index 4 is a comma.
         /// </summary>
-        private readonly char[] arrayAxisDelimiter = { ' ', '\n', '\t', '_', ',', '.', ':', ';', '-', '|', '*', '=', '%', '$' };
+        private readonly char[] delimiterChars = { ' ', '\n', '\t', '_', ',', '.', ':', ';', '-', '|', '*', '=', '%', '$' };
         private readonly List<string> serialHistory = new List<string>();
         /// <summary>
         /// -1 means no history entry is selected yet.
