@@ -42,7 +42,7 @@ namespace _norvoNo
                 }
                 else if (axisBox != menutxtbox)
                     continue;
-                MenuItemHolder holder = new MenuItemHolder { menuItem = axisBox };
+                TextBoxHolder holder = new TextBoxHolder { textBox = axisBox };
                 // The texts TryGetMinMaxValue tidies or asks for are no new edits; it checks them itself.
                 manualUpdateText = false;
                 bool valid = TryGetMinMaxValue(minBoxes[axis], maxBoxes[axis], maximum, out float value, ref holder);
@@ -71,7 +71,7 @@ namespace _norvoNo
         /// Returns true only when min &lt;= max; the out value is then max if maximum is set, else
         /// min. A max of 0 never triggers the prompt.
         /// </summary>
-        private bool TryGetMinMaxValue(ToolStripTextBox min, ToolStripTextBox max, bool maximum, out float value, ref MenuItemHolder holder)
+        private bool TryGetMinMaxValue(ToolStripTextBox min, ToolStripTextBox max, bool maximum, out float value, ref TextBoxHolder holder)
         {
             bool isValid = false;
 
@@ -82,16 +82,16 @@ namespace _norvoNo
             else if (maxValue != 0)
             {
                 // The user's reply becomes the holder's text box text and is checked in its turn.
-                string test = _publicFunctions.CustomMessageBox(false, "ERROR", $"Min value {minValue} is greater than max value {maxValue}. Please enter a new min value: ", true, new[] { new Button { Text = "Update" } });
+                string reply = _publicFunctions.CustomMessageBox(false, "ERROR", $"Min value {minValue} is greater than max value {maxValue}. Please enter a new min value: ", true, new[] { new Button { Text = "Update" } });
                 // Closing the prompt leaves the holder text unchanged.
-                if (test == "")
+                if (reply == "")
                 {
                     value = 0;
                     return false;
                 }
                 else
                 {
-                    holder.menuItem.Text = test;
+                    holder.textBox.Text = reply;
                     return TryGetMinMaxValue(min, max, maximum, out value, ref holder);
                 }
             }
@@ -106,9 +106,9 @@ namespace _norvoNo
             return false;
         }
 
-        private struct MenuItemHolder
+        private struct TextBoxHolder
         {
-            public ToolStripTextBox menuItem;
+            public ToolStripTextBox textBox;
         }
 
         /// <summary>
