@@ -633,7 +633,7 @@ namespace _norvoNo
             {
                 return;
             }
-            if (!_gcInclMap.TryGetValue(menuGCDisregards, out GameController.GcVal gc))
+            if (!_gcInclMap.TryGetValue(menuGCDisregards, out GameController.GcVal gcVal))
             {
                 return;
             }
@@ -674,11 +674,11 @@ namespace _norvoNo
             // include value, even after relabelling.
             newMenuItem.CheckedChanged += (s, e) =>
             {
-                if (s is ToolStripMenuItem menuItem && _gcInclMap.TryGetValue(parentMenu, out GameController.GcVal gc))
+                if (s is ToolStripMenuItem menuItem && _gcInclMap.TryGetValue(parentMenu, out GameController.GcVal gcVal))
                 {
-                    int incl = gc.incl;
+                    int incl = gcVal.incl;
                     incl = _publicFunctions.GetInt(incl, index, menuItem.Checked);
-                    gc.incl = incl;
+                    gcVal.incl = incl;
                     UpdateGameControllers(_gc);
                     // The parent stays checked while any position remains set.
                     parentMenu.Checked = incl != 0;
