@@ -124,7 +124,7 @@ namespace _norvoNo
             origRectckboxHardwareE2 = ckboxHardwareE2.Bounds; origFontSizeckboxHardwareE2 = ckboxHardwareE2.Font.Size;
             origRectckboxHardwareE3 = ckboxHardwareE3.Bounds; origFontSizeckboxHardwareE3 = ckboxHardwareE3.Font.Size;
             origRectckboxHardwareE4 = ckboxHardwareE4.Bounds; origFontSizeckboxHardwareE4 = ckboxHardwareE4.Font.Size;
-            origRectgraphTimeChart = chnlSensChart.Bounds; origFontSizegraphTimeChart = chnlSensChart.Font.Size;
+            origRectchnlSensChart = chnlSensChart.Bounds; origFontSizechnlSensChart = chnlSensChart.Font.Size;
             origRectgpboxAxisOrientation = gpboxAxisOrientation.Bounds; origFontSizegpboxAxisOrientation = gpboxAxisOrientation.Font.Size;
             origRectgpboxChnlSens = gpboxChnlSens.Bounds; origFontSizegpboxChnlSens = gpboxChnlSens.Font.Size;
             origRectgpboxComPort = gpboxComPort.Bounds; origFontSizegpboxComPort = gpboxComPort.Font.Size;
@@ -198,7 +198,7 @@ namespace _norvoNo
             ResizeControl(ckboxHardwareE2, origRectckboxHardwareE2, origFontSizeckboxHardwareE2);
             ResizeControl(ckboxHardwareE3, origRectckboxHardwareE3, origFontSizeckboxHardwareE3);
             ResizeControl(ckboxHardwareE4, origRectckboxHardwareE4, origFontSizeckboxHardwareE4);
-            ResizeControl(chnlSensChart, origRectgraphTimeChart, origFontSizegraphTimeChart);
+            ResizeControl(chnlSensChart, origRectchnlSensChart, origFontSizechnlSensChart);
             ResizeControl(gpboxAxisOrientation, origRectgpboxAxisOrientation, origFontSizegpboxAxisOrientation);
             ResizeControl(gpboxChnlSens, origRectgpboxChnlSens, origFontSizegpboxChnlSens);
             ResizeControl(gpboxComPort, origRectgpboxComPort, origFontSizegpboxComPort);

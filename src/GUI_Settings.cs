@@ -124,7 +124,7 @@ namespace _norvoNo
         private Rectangle origRectckboxHardwareE2;
         private Rectangle origRectckboxHardwareE3;
         private Rectangle origRectckboxHardwareE4;
-        private Rectangle origRectgraphTimeChart;
+        private Rectangle origRectchnlSensChart;
         private Rectangle origRectgpboxAxisOrientation;
         private Rectangle origRectgpboxChnlSens;
         private Rectangle origRectgpboxComPort;
@@ -178,7 +178,7 @@ namespace _norvoNo
         private float origFontSizeckboxHardwareE2;
         private float origFontSizeckboxHardwareE3;
         private float origFontSizeckboxHardwareE4;
-        private float origFontSizegraphTimeChart;
+        private float origFontSizechnlSensChart;
         private float origFontSizegpboxAxisOrientation;
         private float origFontSizegpboxChnlSens;
         private float origFontSizegpboxComPort;
