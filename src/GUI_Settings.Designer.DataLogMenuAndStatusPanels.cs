@@ -598,8 +598,8 @@ namespace _norvoNo
             // menuGraphics
             // 
             menuGraphics.DropDownItems.AddRange(new ToolStripItem[] {
-        menuSettings2DModels,
-        menuSettings3Dmodels,
+        menuSettingsPlane3DModel,
+        menuSettingsHead3DModel,
         tlsrpModels,
         menuSettingsShowArrows,
         menuSettingsShowCurrentVals,
@@ -610,19 +610,19 @@ namespace _norvoNo
             menuGraphics.Size = new Size(67, 20);
             menuGraphics.Text = "Graphics";
             // 
-            // menuSettings2DModels
+            // menuSettingsPlane3DModel
             // 
-            menuSettings2DModels.Name = "menuSettings2DModels";
-            menuSettings2DModels.Size = new Size(198, 22);
-            menuSettings2DModels.Text = "plane 3D model";
-            menuSettings2DModels.Click += new EventHandler(menuSettings2DModels_Click);
+            menuSettingsPlane3DModel.Name = "menuSettingsPlane3DModel";
+            menuSettingsPlane3DModel.Size = new Size(198, 22);
+            menuSettingsPlane3DModel.Text = "plane 3D model";
+            menuSettingsPlane3DModel.Click += new EventHandler(menuSettingsPlane3DModel_Click);
             // 
-            // menuSettings3Dmodels
+            // menuSettingsHead3DModel
             // 
-            menuSettings3Dmodels.Name = "menuSettings3Dmodels";
-            menuSettings3Dmodels.Size = new Size(198, 22);
-            menuSettings3Dmodels.Text = "head 3D model";
-            menuSettings3Dmodels.Click += new EventHandler(menuSettings3Dmodels_Click);
+            menuSettingsHead3DModel.Name = "menuSettingsHead3DModel";
+            menuSettingsHead3DModel.Size = new Size(198, 22);
+            menuSettingsHead3DModel.Text = "head 3D model";
+            menuSettingsHead3DModel.Click += new EventHandler(menuSettingsHead3DModel_Click);
             // 
             // tlsrpModels
             // 

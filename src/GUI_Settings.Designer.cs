@@ -598,8 +598,8 @@ namespace _norvoNo
             menuDataLogIncludeElectrodesE4 = new System.Windows.Forms.ToolStripMenuItem();
             menuDataLogIncludeStimCommands = new System.Windows.Forms.ToolStripMenuItem();
             menuGraphics = new System.Windows.Forms.ToolStripMenuItem();
-            menuSettings2DModels = new System.Windows.Forms.ToolStripMenuItem();
-            menuSettings3Dmodels = new System.Windows.Forms.ToolStripMenuItem();
+            menuSettingsPlane3DModel = new System.Windows.Forms.ToolStripMenuItem();
+            menuSettingsHead3DModel = new System.Windows.Forms.ToolStripMenuItem();
             tlsrpModels = new System.Windows.Forms.ToolStripSeparator();
             menuSettingsShowArrows = new System.Windows.Forms.ToolStripMenuItem();
             menuSettingsShowCurrentVals = new System.Windows.Forms.ToolStripMenuItem();

@@ -186,37 +186,37 @@ namespace _norvoNo
 
         public void UpdateGraphicsChecks()
         {
-            menuSettings2DModels.Checked = _currentSettings.graphics.plane3D;
-            menuSettings3Dmodels.Checked = _currentSettings.graphics.head3D;
+            menuSettingsPlane3DModel.Checked = _currentSettings.graphics.plane3D;
+            menuSettingsHead3DModel.Checked = _currentSettings.graphics.head3D;
             menuSettingsShowArrows.Checked = _currentSettings.graphics.showArrows;
             menuSettingsShowCurrentVals.Checked = _currentSettings.graphics.showCurrentValues;
             menuSettingsShowElectrodeVals.Checked = _currentSettings.graphics.showElectrodeValues;
             sizeChangeToolStripMenuItem.Checked = _currentSettings.graphics.changeSize;
         }
 
-        void menuSettings2DModels_Click(object sender, EventArgs e)
+        void menuSettingsPlane3DModel_Click(object sender, EventArgs e)
         {
             // updatedManually is false while the checks are being set by code, so those changes do
             // not flip the setting a second time.
             if (updatedManually)
             {
-                menuSettings2DModels.Checked = !menuSettings2DModels.Checked;
-                _currentSettings.graphics.plane3D = menuSettings2DModels.Checked;
+                menuSettingsPlane3DModel.Checked = !menuSettingsPlane3DModel.Checked;
+                _currentSettings.graphics.plane3D = menuSettingsPlane3DModel.Checked;
                 // The two model toggles report a settings change with 2. The show toggles below
                 // change _currentSettings.graphics only and report nothing.
                 UpdateSettingsProfile(2);
-                OpenMenuSpot(menuSettings2DModels);
+                OpenMenuSpot(menuSettingsPlane3DModel);
             }
         }
 
-        void menuSettings3Dmodels_Click(object sender, EventArgs e)
+        void menuSettingsHead3DModel_Click(object sender, EventArgs e)
         {
             if (updatedManually)
             {
-                menuSettings3Dmodels.Checked = !menuSettings3Dmodels.Checked;
-                _currentSettings.graphics.head3D = menuSettings3Dmodels.Checked;
+                menuSettingsHead3DModel.Checked = !menuSettingsHead3DModel.Checked;
+                _currentSettings.graphics.head3D = menuSettingsHead3DModel.Checked;
                 UpdateSettingsProfile(2);
-                OpenMenuSpot(menuSettings3Dmodels);
+                OpenMenuSpot(menuSettingsHead3DModel);
             }
         }
 

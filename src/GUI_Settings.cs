@@ -897,8 +897,8 @@ namespace _norvoNo
         private RadioButton rdbtnChnlSensRoll;
         private RadioButton rdbtnChnlSensPitch;
         private RadioButton rdbtnChnlSensYaw;
-        private ToolStripMenuItem menuSettings2DModels;
-        private ToolStripMenuItem menuSettings3Dmodels;
+        private ToolStripMenuItem menuSettingsPlane3DModel;
+        private ToolStripMenuItem menuSettingsHead3DModel;
         private ToolStripSeparator tlsrpModels;
         private ToolStripMenuItem menuSettingsShowArrows;
         private ToolStripMenuItem menuSettingsShowCurrentVals;
