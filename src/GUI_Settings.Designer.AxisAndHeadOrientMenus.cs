@@ -310,7 +310,7 @@ namespace _norvoNo
             // 
             this.menuInputAxisOrder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 this.menuInputAxisOrientYawEndByteHeader,
-this.menucmboxInputAxisOrder,
+this.menucmboxInputAxisDataType,
 this.tlstrpAxisOrderType,
 this.menuInputAxisOrientYawHeader,
 this.menucmboxInputAxisOrientYaw,
@@ -337,9 +337,9 @@ this.menutxtboxInputAxisOrientRollStartByte});
             this.menuInputAxisOrientYawEndByteHeader.Size = new System.Drawing.Size(195, 22);
             this.menuInputAxisOrientYawEndByteHeader.Text = "Type";
             // 
-            // menucmboxInputAxisOrder
+            // menucmboxInputAxisDataType
             // 
-            this.menucmboxInputAxisOrder.Items.AddRange(new object[] {
+            this.menucmboxInputAxisDataType.Items.AddRange(new object[] {
 "not included",
 "Int16 (short): 2 bytes",
 "UInt16 (ushort): 2 bytes",
@@ -349,9 +349,9 @@ this.menutxtboxInputAxisOrientRollStartByte});
 "Int64 (long): 8 bytes",
 "UInt64 (ulong): 8 bytes",
 "Double (double): 8 bytes"});
-            this.menucmboxInputAxisOrder.Name = "menucmboxInputAxisOrder";
-            this.menucmboxInputAxisOrder.Size = new System.Drawing.Size(135, 23);
-            this.menucmboxInputAxisOrder.SelectedIndexChanged += new System.EventHandler(this.menucmboxInputAxisOrder_SelectedIndexChanged);
+            this.menucmboxInputAxisDataType.Name = "menucmboxInputAxisDataType";
+            this.menucmboxInputAxisDataType.Size = new System.Drawing.Size(135, 23);
+            this.menucmboxInputAxisDataType.SelectedIndexChanged += new System.EventHandler(this.menucmboxInputAxisDataType_SelectedIndexChanged);
             // 
             // tlstrpAxisOrderType
             // 
@@ -1298,7 +1298,7 @@ this.menutxtboxInputAxisOrientRollStartByte});
             // 
             this.menuInputHeadOrientOrder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 this.menuInputHeadOrientOrderYawEndByteHeader,
-this.menucmboxInputHeadOrientOrder,
+this.menucmboxInputHeadOrientDataType,
 this.tlstrpInputHeadOrientOrder,
 this.menuInputHeadOrientOrderYawHeader,
 this.menucmboxInputHeadOrientOrderYaw,
@@ -1325,9 +1325,9 @@ this.menutxtboxInputHeadOrientOrderRollStartByte});
             this.menuInputHeadOrientOrderYawEndByteHeader.Size = new System.Drawing.Size(195, 22);
             this.menuInputHeadOrientOrderYawEndByteHeader.Text = "Type";
             // 
-            // menucmboxInputHeadOrientOrder
+            // menucmboxInputHeadOrientDataType
             // 
-            this.menucmboxInputHeadOrientOrder.Items.AddRange(new object[] {
+            this.menucmboxInputHeadOrientDataType.Items.AddRange(new object[] {
 "not included",
 "Int16 (short): 2 bytes",
 "UInt16 (ushort): 2 bytes",
@@ -1337,9 +1337,9 @@ this.menutxtboxInputHeadOrientOrderRollStartByte});
 "Int64 (long): 8 bytes",
 "UInt64 (ulong): 8 bytes",
 "Double (double): 8 bytes"});
-            this.menucmboxInputHeadOrientOrder.Name = "menucmboxInputHeadOrientOrder";
-            this.menucmboxInputHeadOrientOrder.Size = new System.Drawing.Size(135, 23);
-            this.menucmboxInputHeadOrientOrder.SelectedIndexChanged += new System.EventHandler(this.menucmboxInputHeadOrientOrder_SelectedIndexChanged);
+            this.menucmboxInputHeadOrientDataType.Name = "menucmboxInputHeadOrientDataType";
+            this.menucmboxInputHeadOrientDataType.Size = new System.Drawing.Size(135, 23);
+            this.menucmboxInputHeadOrientDataType.SelectedIndexChanged += new System.EventHandler(this.menucmboxInputHeadOrientDataType_SelectedIndexChanged);
             // 
             // tlstrpInputHeadOrientOrder
             // 

@@ -218,7 +218,7 @@ namespace _norvoNo
             menuInputAxisOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputAxisOrder = new System.Windows.Forms.ToolStripMenuItem();
             menuInputAxisOrientYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
-            menucmboxInputAxisOrder = new System.Windows.Forms.ToolStripComboBox();
+            menucmboxInputAxisDataType = new System.Windows.Forms.ToolStripComboBox();
             tlstrpAxisOrderType = new System.Windows.Forms.ToolStripSeparator();
             menuInputAxisOrientYawHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputAxisOrientYaw = new System.Windows.Forms.ToolStripComboBox();
@@ -336,7 +336,7 @@ namespace _norvoNo
             menuInputHeadOrientOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputHeadOrientOrder = new System.Windows.Forms.ToolStripMenuItem();
             menuInputHeadOrientOrderYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
-            menucmboxInputHeadOrientOrder = new System.Windows.Forms.ToolStripComboBox();
+            menucmboxInputHeadOrientDataType = new System.Windows.Forms.ToolStripComboBox();
             tlstrpInputHeadOrientOrder = new System.Windows.Forms.ToolStripSeparator();
             menuInputHeadOrientOrderYawHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputHeadOrientOrderYaw = new System.Windows.Forms.ToolStripComboBox();

@@ -369,11 +369,11 @@ namespace _norvoNo
             menucmboxInputAxisOrientPitch.Visible = !bin;
             menucmboxInputAxisOrientRoll.Visible = !bin;
             menuInputAxisOrientYawEndByteHeader.Visible = bin;
-            menucmboxInputAxisOrder.Visible = bin;
+            menucmboxInputAxisDataType.Visible = bin;
             tlstrpAxisOrderType.Visible = bin;
             // Only yaw's type is shown because the shared combo box always writes the same type
             // into all three axes.
-            menucmboxInputAxisOrder.SelectedIndex = (int)_currentInputProfile.dataPlane.yawPos.type;
+            menucmboxInputAxisDataType.SelectedIndex = (int)_currentInputProfile.dataPlane.yawPos.type;
             menutxtboxInputAxisOrientYawStartByte.Text = _currentInputProfile.dataPlane.yawPos.start.ToString();
             menutxtboxInputAxisOrientPitchStartByte.Text = _currentInputProfile.dataPlane.pitchPos.start.ToString();
             menutxtboxInputAxisOrientRollStartByte.Text = _currentInputProfile.dataPlane.rollPos.start.ToString();
@@ -430,9 +430,9 @@ namespace _norvoNo
             menucmboxInputHeadOrientOrderPitch.Visible = !bin;
             menucmboxInputHeadOrientOrderRoll.Visible = !bin;
             menuInputHeadOrientOrderYawEndByteHeader.Visible = bin;
-            menucmboxInputHeadOrientOrder.Visible = bin;
+            menucmboxInputHeadOrientDataType.Visible = bin;
             tlstrpInputHeadOrientOrder.Visible = bin;
-            menucmboxInputHeadOrientOrder.SelectedIndex = (int)_currentInputProfile.dataHMD.yawPos.type;
+            menucmboxInputHeadOrientDataType.SelectedIndex = (int)_currentInputProfile.dataHMD.yawPos.type;
             menutxtboxInputHeadOrientOrderYawStartByte.Text = _currentInputProfile.dataHMD.yawPos.start.ToString();
             menutxtboxInputHeadOrientOrderPitchStartByte.Text = _currentInputProfile.dataHMD.pitchPos.start.ToString();
             menutxtboxInputHeadOrientOrderRollStartByte.Text = _currentInputProfile.dataHMD.rollPos.start.ToString();
@@ -551,22 +551,22 @@ namespace _norvoNo
         /// <summary>
         /// Head orientation also shares one binary data type across yaw, pitch and roll.
         /// </summary>
-        private void menucmboxInputHeadOrientOrder_SelectedIndexChanged(object sender, EventArgs e)
+        private void menucmboxInputHeadOrientDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _currentInputProfile.dataHMD.yawPos.type = (DataType)menucmboxInputHeadOrientOrder.SelectedIndex;
-            _currentInputProfile.dataHMD.pitchPos.type = (DataType)menucmboxInputHeadOrientOrder.SelectedIndex;
-            _currentInputProfile.dataHMD.rollPos.type = (DataType)menucmboxInputHeadOrientOrder.SelectedIndex;
+            _currentInputProfile.dataHMD.yawPos.type = (DataType)menucmboxInputHeadOrientDataType.SelectedIndex;
+            _currentInputProfile.dataHMD.pitchPos.type = (DataType)menucmboxInputHeadOrientDataType.SelectedIndex;
+            _currentInputProfile.dataHMD.rollPos.type = (DataType)menucmboxInputHeadOrientDataType.SelectedIndex;
             UpdateInputProfile();
         }
         /// <summary>
         /// Binary input uses one data type for all three plane axes, so the single combo box writes
         /// the same type into yaw, pitch and roll.
         /// </summary>
-        private void menucmboxInputAxisOrder_SelectedIndexChanged(object sender, EventArgs e)
+        private void menucmboxInputAxisDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _currentInputProfile.dataPlane.yawPos.type = (DataType)menucmboxInputAxisOrder.SelectedIndex;
-            _currentInputProfile.dataPlane.pitchPos.type = (DataType)menucmboxInputAxisOrder.SelectedIndex;
-            _currentInputProfile.dataPlane.rollPos.type = (DataType)menucmboxInputAxisOrder.SelectedIndex;
+            _currentInputProfile.dataPlane.yawPos.type = (DataType)menucmboxInputAxisDataType.SelectedIndex;
+            _currentInputProfile.dataPlane.pitchPos.type = (DataType)menucmboxInputAxisDataType.SelectedIndex;
+            _currentInputProfile.dataPlane.rollPos.type = (DataType)menucmboxInputAxisDataType.SelectedIndex;
             UpdateInputProfile();
         }
         private void menucmboxInputAxisOrientYaw_SelectedIndexChanged(object sender, EventArgs e)

@@ -676,12 +676,12 @@ namespace _norvoNo
         private ToolTip tltpAutoscroll;
         private ToolTip tltpInputName;
         private ToolTip tltpTimestamps;
-        private ToolStripComboBox menucmboxInputAxisOrder;
+        private ToolStripComboBox menucmboxInputAxisDataType;
         private ToolStripComboBox menucmboxInputAxisOrientPitch;
         private ToolStripComboBox menucmboxInputAxisOrientRoll;
         private ToolStripComboBox menucmboxInputAxisOrientYaw;
         private ToolStripComboBox menucmboxInputFramesType;
-        private ToolStripComboBox menucmboxInputHeadOrientOrder;
+        private ToolStripComboBox menucmboxInputHeadOrientDataType;
         private ToolStripComboBox menucmboxInputHeadOrientOrderYaw;
         private ToolStripComboBox menucmboxInputResponseType;
         private ToolStripComboBox menucmboxInputStartInputType;
