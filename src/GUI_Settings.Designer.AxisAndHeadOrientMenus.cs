@@ -30,12 +30,12 @@ namespace _norvoNo
             this.menutxtboxInputFramesStartByte.KeyDown += new System.Windows.Forms.KeyEventHandler(this.menutxtboxInputFramesStartByte_KeyDown);
             this.menutxtboxInputFramesStartByte.TextChanged += new System.EventHandler(this.menutxtboxInputFramesStartByte_TextChanged);
             // 
-            // menuInputFramesEndByteHeader
+            // menuInputFramesTypeHeader
             // 
-            this.menuInputFramesEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.menuInputFramesEndByteHeader.Name = "menuInputFramesEndByteHeader";
-            this.menuInputFramesEndByteHeader.Size = new System.Drawing.Size(195, 22);
-            this.menuInputFramesEndByteHeader.Text = "Type";
+            this.menuInputFramesTypeHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.menuInputFramesTypeHeader.Name = "menuInputFramesTypeHeader";
+            this.menuInputFramesTypeHeader.Size = new System.Drawing.Size(195, 22);
+            this.menuInputFramesTypeHeader.Text = "Type";
             // 
             // menucmboxInputFramesType
             // 
@@ -309,7 +309,7 @@ namespace _norvoNo
             // menuInputAxisOrder
             // 
             this.menuInputAxisOrder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-this.menuInputAxisOrientYawEndByteHeader,
+this.menuInputAxisOrientYawTypeHeader,
 this.menucmboxInputAxisDataType,
 this.tlstrpAxisOrderType,
 this.menuInputAxisOrientYawHeader,
@@ -330,12 +330,12 @@ this.menutxtboxInputAxisOrientRollStartByte});
             this.menuInputAxisOrder.Size = new System.Drawing.Size(212, 22);
             this.menuInputAxisOrder.Text = "Axis Order";
             // 
-            // menuInputAxisOrientYawEndByteHeader
+            // menuInputAxisOrientYawTypeHeader
             // 
-            this.menuInputAxisOrientYawEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.menuInputAxisOrientYawEndByteHeader.Name = "menuInputAxisOrientYawEndByteHeader";
-            this.menuInputAxisOrientYawEndByteHeader.Size = new System.Drawing.Size(195, 22);
-            this.menuInputAxisOrientYawEndByteHeader.Text = "Type";
+            this.menuInputAxisOrientYawTypeHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.menuInputAxisOrientYawTypeHeader.Name = "menuInputAxisOrientYawTypeHeader";
+            this.menuInputAxisOrientYawTypeHeader.Size = new System.Drawing.Size(195, 22);
+            this.menuInputAxisOrientYawTypeHeader.Text = "Type";
             // 
             // menucmboxInputAxisDataType
             // 
@@ -1297,7 +1297,7 @@ this.menutxtboxInputAxisOrientRollStartByte});
             // menuInputHeadOrientOrder
             // 
             this.menuInputHeadOrientOrder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-this.menuInputHeadOrientOrderYawEndByteHeader,
+this.menuInputHeadOrientOrderYawTypeHeader,
 this.menucmboxInputHeadOrientDataType,
 this.tlstrpInputHeadOrientOrder,
 this.menuInputHeadOrientOrderYawHeader,
@@ -1318,12 +1318,12 @@ this.menutxtboxInputHeadOrientOrderRollStartByte});
             this.menuInputHeadOrientOrder.Size = new System.Drawing.Size(212, 22);
             this.menuInputHeadOrientOrder.Text = "Axis Order";
             // 
-            // menuInputHeadOrientOrderYawEndByteHeader
+            // menuInputHeadOrientOrderYawTypeHeader
             // 
-            this.menuInputHeadOrientOrderYawEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-            this.menuInputHeadOrientOrderYawEndByteHeader.Name = "menuInputHeadOrientOrderYawEndByteHeader";
-            this.menuInputHeadOrientOrderYawEndByteHeader.Size = new System.Drawing.Size(195, 22);
-            this.menuInputHeadOrientOrderYawEndByteHeader.Text = "Type";
+            this.menuInputHeadOrientOrderYawTypeHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.menuInputHeadOrientOrderYawTypeHeader.Name = "menuInputHeadOrientOrderYawTypeHeader";
+            this.menuInputHeadOrientOrderYawTypeHeader.Size = new System.Drawing.Size(195, 22);
+            this.menuInputHeadOrientOrderYawTypeHeader.Text = "Type";
             // 
             // menucmboxInputHeadOrientDataType
             // 

@@ -836,7 +836,7 @@ namespace _norvoNo
                 this.tlstrpInputTimecodes,
                 this.menuInputTimecodesStartByteHeader,
                 this.menutxtboxInputTimecodesStartByte,
-                this.menuInputTimecodesEndByteHeader,
+                this.menuInputTimecodesTypeHeader,
                 this.menucmboxInputTimecodeType
             });
             this.menuInputTimecodes.Name = "menuInputTimecodes";
@@ -1224,12 +1224,12 @@ namespace _norvoNo
             this.menutxtboxInputTimecodesStartByte.KeyDown += new System.Windows.Forms.KeyEventHandler(this.menutxtboxInputTimecodesStartByte_KeyDown);
             this.menutxtboxInputTimecodesStartByte.TextChanged += new System.EventHandler(this.menutxtboxInputTimecodesStartByte_TextChanged);
             // 
-            // menuInputTimecodesEndByteHeader
+            // menuInputTimecodesTypeHeader
             // 
-            this.menuInputTimecodesEndByteHeader.ForeColor = SystemColors.ControlDarkDark;
-            this.menuInputTimecodesEndByteHeader.Name = "menuInputTimecodesEndByteHeader";
-            this.menuInputTimecodesEndByteHeader.Size = new Size(195, 22);
-            this.menuInputTimecodesEndByteHeader.Text = "Type";
+            this.menuInputTimecodesTypeHeader.ForeColor = SystemColors.ControlDarkDark;
+            this.menuInputTimecodesTypeHeader.Name = "menuInputTimecodesTypeHeader";
+            this.menuInputTimecodesTypeHeader.Size = new Size(195, 22);
+            this.menuInputTimecodesTypeHeader.Text = "Type";
             // 
             // menucmboxInputTimecodeType
             // 
@@ -1259,7 +1259,7 @@ namespace _norvoNo
                 this.tlstrpFramePos,
                 this.menuInputFramesStartByteHeader,
                 this.menutxtboxInputFramesStartByte,
-                this.menuInputFramesEndByteHeader,
+                this.menuInputFramesTypeHeader,
                 this.menucmboxInputFramesType
             });
             this.menuInputFrames.Name = "menuInputFrames";

@@ -158,7 +158,7 @@ namespace _norvoNo
             tlstrpInputTimecodes = new System.Windows.Forms.ToolStripSeparator();
             menuInputTimecodesStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
             menutxtboxInputTimecodesStartByte = new System.Windows.Forms.ToolStripTextBox();
-            menuInputTimecodesEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            menuInputTimecodesTypeHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputTimecodeType = new System.Windows.Forms.ToolStripComboBox();
             menuInputFrames = new System.Windows.Forms.ToolStripMenuItem();
             menuInputFramesNone = new System.Windows.Forms.ToolStripMenuItem();
@@ -183,7 +183,7 @@ namespace _norvoNo
             tlstrpFramePos = new System.Windows.Forms.ToolStripSeparator();
             menuInputFramesStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
             menutxtboxInputFramesStartByte = new System.Windows.Forms.ToolStripTextBox();
-            menuInputFramesEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            menuInputFramesTypeHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputFramesType = new System.Windows.Forms.ToolStripComboBox();
             menuInputResponse = new System.Windows.Forms.ToolStripMenuItem();
             menuInputResponseNone = new System.Windows.Forms.ToolStripMenuItem();
@@ -217,7 +217,7 @@ namespace _norvoNo
             menuInputAxisOrientRollRightPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputAxisOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputAxisOrder = new System.Windows.Forms.ToolStripMenuItem();
-            menuInputAxisOrientYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            menuInputAxisOrientYawTypeHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputAxisDataType = new System.Windows.Forms.ToolStripComboBox();
             tlstrpAxisOrderType = new System.Windows.Forms.ToolStripSeparator();
             menuInputAxisOrientYawHeader = new System.Windows.Forms.ToolStripMenuItem();
@@ -335,7 +335,7 @@ namespace _norvoNo
             menuInputHeadOrientOrientRollRightPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputHeadOrientOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
             menuInputHeadOrientOrder = new System.Windows.Forms.ToolStripMenuItem();
-            menuInputHeadOrientOrderYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            menuInputHeadOrientOrderYawTypeHeader = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputHeadOrientDataType = new System.Windows.Forms.ToolStripComboBox();
             tlstrpInputHeadOrientOrder = new System.Windows.Forms.ToolStripSeparator();
             menuInputHeadOrientOrderYawHeader = new System.Windows.Forms.ToolStripMenuItem();

@@ -368,7 +368,7 @@ namespace _norvoNo
             menucmboxInputAxisOrientYaw.Visible = !bin;
             menucmboxInputAxisOrientPitch.Visible = !bin;
             menucmboxInputAxisOrientRoll.Visible = !bin;
-            menuInputAxisOrientYawEndByteHeader.Visible = bin;
+            menuInputAxisOrientYawTypeHeader.Visible = bin;
             menucmboxInputAxisDataType.Visible = bin;
             tlstrpAxisOrderType.Visible = bin;
             // Only yaw's type is shown because the shared combo box always writes the same type
@@ -378,7 +378,7 @@ namespace _norvoNo
             menutxtboxInputAxisOrientPitchStartByte.Text = _currentInputProfile.dataPlane.pitchPos.start.ToString();
             menutxtboxInputAxisOrientRollStartByte.Text = _currentInputProfile.dataPlane.rollPos.start.ToString();
             menuInputAxisOrientYawStartByteHeader.Visible = bin;
-            menuInputAxisOrientYawEndByteHeader.Visible = bin;
+            menuInputAxisOrientYawTypeHeader.Visible = bin;
             menutxtboxInputAxisOrientYawStartByte.Visible = bin;
             menuInputAxisOrientPitchStartByteHeader.Visible = bin;
             menutxtboxInputAxisOrientPitchStartByte.Visible = bin;
@@ -429,7 +429,7 @@ namespace _norvoNo
             menucmboxInputHeadOrientOrderYaw.Visible = !bin;
             menucmboxInputHeadOrientOrderPitch.Visible = !bin;
             menucmboxInputHeadOrientOrderRoll.Visible = !bin;
-            menuInputHeadOrientOrderYawEndByteHeader.Visible = bin;
+            menuInputHeadOrientOrderYawTypeHeader.Visible = bin;
             menucmboxInputHeadOrientDataType.Visible = bin;
             tlstrpInputHeadOrientOrder.Visible = bin;
             menucmboxInputHeadOrientDataType.SelectedIndex = (int)_currentInputProfile.dataHMD.yawPos.type;
@@ -437,7 +437,7 @@ namespace _norvoNo
             menutxtboxInputHeadOrientOrderPitchStartByte.Text = _currentInputProfile.dataHMD.pitchPos.start.ToString();
             menutxtboxInputHeadOrientOrderRollStartByte.Text = _currentInputProfile.dataHMD.rollPos.start.ToString();
             menuInputHeadOrientOrderYawStartByteHeader.Visible = bin;
-            menuInputHeadOrientOrderYawEndByteHeader.Visible = bin;
+            menuInputHeadOrientOrderYawTypeHeader.Visible = bin;
             menutxtboxInputHeadOrientOrderYawStartByte.Visible = bin;
             menuInputHeadOrientOrderPitchStartByteHeader.Visible = bin;
             menutxtboxInputHeadOrientOrderPitchStartByte.Visible = bin;

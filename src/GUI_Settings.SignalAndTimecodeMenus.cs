@@ -501,7 +501,7 @@ namespace _norvoNo
             bool isBinary = (_currentInputProfile.dataPlane.dataFormat == Input.DataFormat.Binary);
             tlstrpInputTimecodes.Visible = (allFrames && isBinary);
             menuInputTimecodesStartByteHeader.Visible = (allFrames && isBinary);
-            menuInputTimecodesEndByteHeader.Visible = (allFrames && isBinary);
+            menuInputTimecodesTypeHeader.Visible = (allFrames && isBinary);
             menutxtboxInputTimecodesStartByte.Visible = (allFrames && isBinary);
             menucmboxInputTimecodeType.Visible = (allFrames && isBinary);
             menutxtboxInputTimecodesStartByte.Text = _currentInputProfile.dataPlane.timecodePos.start.ToString();            
@@ -514,7 +514,7 @@ namespace _norvoNo
             // carried inside the timecode, they share the timecode's byte position.
             tlstrpFramePos.Visible = (isBinary && menuInputFramesOwn.Checked);
             menuInputFramesStartByteHeader.Visible = (isBinary && menuInputFramesOwn.Checked);
-            menuInputFramesEndByteHeader.Visible = (isBinary && menuInputFramesOwn.Checked);
+            menuInputFramesTypeHeader.Visible = (isBinary && menuInputFramesOwn.Checked);
             menutxtboxInputFramesStartByte.Visible = (isBinary && menuInputFramesOwn.Checked);
             menucmboxInputFramesType.Visible = (isBinary && menuInputFramesOwn.Checked);
             menutxtboxInputFramesStartByte.Text = _currentInputProfile.dataPlane.framePos.start.ToString();

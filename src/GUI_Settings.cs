@@ -348,7 +348,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuInputHeadOrientOrderPitchStartByteHeader;
         private ToolStripMenuItem menuInputHeadOrientOrderRollHeader;
         private ToolStripMenuItem menuInputHeadOrientOrderRollStartByteHeader;
-        private ToolStripMenuItem menuInputHeadOrientOrderYawEndByteHeader;
+        private ToolStripMenuItem menuInputHeadOrientOrderYawTypeHeader;
         private ToolStripMenuItem menuInputHeadOrientOrderYawHeader;
         private ToolStripMenuItem menuInputHeadOrientOrient;
         private ToolStripMenuItem menuInputHeadOrientOrientPitchDownPos;
@@ -731,7 +731,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuInputAxisOrientPitchStartByteHeader;
         private ToolStripMenuItem menuInputAxisOrientRollHeader;
         private ToolStripMenuItem menuInputAxisOrientRollStartByteHeader;
-        private ToolStripMenuItem menuInputAxisOrientYawEndByteHeader;
+        private ToolStripMenuItem menuInputAxisOrientYawTypeHeader;
         private ToolStripMenuItem menuInputAxisOrientYawHeader;
         private ToolStripMenuItem menuInputAxisOrientYawStartByteHeader;
         /// <summary>
@@ -743,7 +743,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuInputDataPlaneBigEndian;
         private ToolStripMenuItem menuInputDataPlaneLittleEndian;
         private ToolStripMenuItem menuInputFrames;
-        private ToolStripMenuItem menuInputFramesEndByteHeader;
+        private ToolStripMenuItem menuInputFramesTypeHeader;
         private ToolStripMenuItem menuInputFramesNone;
         private ToolStripMenuItem menuInputFramesOwn;
         private ToolStripMenuItem menuInputFramesStartByteHeader;
@@ -799,7 +799,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuInputTimecodesDelimTimeTab;
         private ToolStripMenuItem menuInputTimecodesDelimTimeUnderscore;
         private ToolStripMenuItem menuInputTimecodesElapsedTime;
-        private ToolStripMenuItem menuInputTimecodesEndByteHeader;
+        private ToolStripMenuItem menuInputTimecodesTypeHeader;
         private ToolStripMenuItem menuInputTimecodesFormatHeader;
         private ToolStripMenuItem menuInputTimecodesHour;
         private ToolStripMenuItem menuInputTimecodesIncludes;
