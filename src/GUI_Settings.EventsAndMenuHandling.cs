@@ -94,7 +94,7 @@ namespace _norvoNo
         public void OpenMenuSpot(ToolStripItem menuItem)
         {
             // Recursive function to determine all of the subitems above this one
-            void InnerFunction(ToolStripMenuItem parentMenuItem)
+            void ShowDropDownChain(ToolStripMenuItem parentMenuItem)
             {
                 List<ToolStripMenuItem> listMenuItems = new List<ToolStripMenuItem>();
 
@@ -120,12 +120,12 @@ namespace _norvoNo
                 // See if this passed item is a menu item
                 if (menuItem is ToolStripMenuItem)
                 {
-                    InnerFunction(menuItem as ToolStripMenuItem);
+                    ShowDropDownChain(menuItem as ToolStripMenuItem);
                 }
                 else if (menuItem is ToolStripTextBox)
                 {
                     // A textbox is not a menu item, so the chain starts at its owner.
-                    InnerFunction(menuItem.OwnerItem as ToolStripMenuItem);
+                    ShowDropDownChain(menuItem.OwnerItem as ToolStripMenuItem);
 
                     // Pass focus back into the textbox
                     ToolStripTextBox menutxtbox = menuItem as ToolStripTextBox;
@@ -655,7 +655,7 @@ namespace _norvoNo
                         // settings, so the settings profile and its listeners agree.
                         PassAppliedKinState?.Invoke((Input.KinematicState)index);
                         _currentSettings.appliedKinState = (Input.KinematicState)index;
-                        UpdateAppliedKinIndex();
+                        UpdateAppliedKinLabels();
                         CheckKinematicRelationship();
                         UpdateSettingsProfile(1);
                     }

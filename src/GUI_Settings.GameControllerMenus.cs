@@ -87,11 +87,11 @@ namespace _norvoNo
         /// <summary>
         /// Both check marks are set from one flag, so they always stay opposite.
         /// </summary>
-        public void UpdateUdpSendReceive(bool condition)
+        public void UpdateUdpSendReceive(bool allowWrite)
         {
-            menuUdpRO.Checked = !condition;
-            menuUdpRW.Checked = condition;
-            lblUdpAllowWrite.Text = condition ? "ON" : "OFF";
+            menuUdpRO.Checked = !allowWrite;
+            menuUdpRW.Checked = allowWrite;
+            lblUdpAllowWrite.Text = allowWrite ? "ON" : "OFF";
             OpenMenuSpot(menuUdpRW);
             UpdateInputProfile();
         }
@@ -392,7 +392,7 @@ namespace _norvoNo
         /// The name comes from the combo box when several controllers are listed, or from the fixed
         /// label otherwise.
         /// </summary>
-        private void ClearAndApplyGC(bool registry)
+        private void ClearAndApplyGC(bool reloadFromRegistry)
         {
             string controller;
             if (menucmbxGC.Available)
@@ -421,7 +421,7 @@ namespace _norvoNo
                 }
             }
             menuGC.HideDropDown();
-            PassGCName?.Invoke(controller, registry);
+            PassGCName?.Invoke(controller, reloadFromRegistry);
         }
         /// <summary>
         /// The shown controller name is remembered so the combo box can select it again after the

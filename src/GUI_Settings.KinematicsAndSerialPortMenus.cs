@@ -362,12 +362,12 @@ namespace _norvoNo
                 // Keep this order if a handler compares the new value against _currentSettings.
                 PassAppliedKinState?.Invoke(Input.KinematicState.Velocity);
                 _currentSettings.appliedKinState = Input.KinematicState.Velocity;
-                UpdateAppliedKinIndex();
+                UpdateAppliedKinLabels();
             }
 
         }
 
-        private void UpdateAppliedKinIndex()
+        private void UpdateAppliedKinLabels()
         {
             // The first index of unitLabels is fixed at 2 and the second follows the applied
             // state, so the applied state's numeric value must stay inside that table's second
@@ -884,11 +884,11 @@ namespace _norvoNo
         /// <summary>
         /// Sets both items from one value, so RO and RW can never be checked together.
         /// </summary>
-        public void UpdateComSendReceive(bool condition)
+        public void UpdateComSendReceive(bool allowWrite)
         {
-            menuSerialRO.Checked = !condition;
-            menuSerialRW.Checked = condition;
-            lblComAllowWrite.Text = condition ? "ON" : "OFF";
+            menuSerialRO.Checked = !allowWrite;
+            menuSerialRW.Checked = allowWrite;
+            lblComAllowWrite.Text = allowWrite ? "ON" : "OFF";
             OpenMenuSpot(menuSerialRW);
             UpdateInputProfile();
         }

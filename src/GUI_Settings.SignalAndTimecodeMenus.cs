@@ -336,28 +336,28 @@ namespace _norvoNo
         }
 
         //IE. Toggled to Value from Message, Update all accordingly
-        public void UpdateStartStopValues(int num, string val)
+        public void UpdateStartStopValues(int boxIndex, string text)
         {
             // Saves the flag and clears it while the boxes are written, so it reads false during
             // the TextChanged events these assignments raise. It then restores the saved value
             // rather than forcing true, which keeps the caller's state intact.
             bool savedManualUpdateText = manualUpdateText;
             manualUpdateText = false;
-            // num picks the box: 0 is input start, 1 is input stop, 2 is stim start, 3 is stim
+            // boxIndex picks the box: 0 is input start, 1 is input stop, 2 is stim start, 3 is stim
             // stop. Any other value changes nothing.
-            switch(num)
+            switch(boxIndex)
             {
                 case 0:
-                    menutxtboxInputStartInputStartMessage.Text = val;
+                    menutxtboxInputStartInputStartMessage.Text = text;
                     break;
                 case 1:
-                    menutxtboxInputStartInputStopMessage.Text = val;
+                    menutxtboxInputStartInputStopMessage.Text = text;
                     break;
                 case 2:
-                    menutxtboxInputStartStimStartMessage.Text = val;
+                    menutxtboxInputStartStimStartMessage.Text = text;
                     break;
                 case 3:
-                    menutxtboxInputStartStimStopMessage.Text = val;
+                    menutxtboxInputStartStimStopMessage.Text = text;
                     break;
                 default:
                     break;
@@ -420,22 +420,22 @@ namespace _norvoNo
             menuInputFramesWithTimecode.Checked = _currentInputProfile.dataPlane.frameAddition == Input.FrameAddition.WithTimecode;
             menuInputFramesOwn.Checked = _currentInputProfile.dataPlane.frameAddition == Input.FrameAddition.Solo;
             // Only hours, minutes and seconds are counted here; milliseconds are left out, so
-            // milliseconds alone give displayCount 0. For example, hours and seconds checked gives
+            // milliseconds alone give timeFieldCount 0. For example, hours and seconds checked gives
             // 2, which shows the time delimiter menu.
-            int displayCount = (new bool[] { menuInputTimecodesHour.Checked, menuInputTimecodesMinute.Checked, menuInputTimecodesSeconds.Checked }).Count(x => x);
+            int timeFieldCount = (new bool[] { menuInputTimecodesHour.Checked, menuInputTimecodesMinute.Checked, menuInputTimecodesSeconds.Checked }).Count(x => x);
             // True when at least one of H/M/S is on, or frames ride with the timecode. A
             // milliseconds-only or frames-own setup leaves it false, which hides the format box
             // and the timecode byte fields and disables the Timestamp response below.
-            bool allFrames = displayCount > 0 || menuInputFramesWithTimecode.Checked; //for full string.
+            bool hasTimecodeString = timeFieldCount > 0 || menuInputFramesWithTimecode.Checked; //for full string.
             // A delimiter between time fields only matters once two or more of H/M/S are present.
-            menuInputTimecodesTimeDelim.Visible = (displayCount > 1);
+            menuInputTimecodesTimeDelim.Visible = (timeFieldCount > 1);
             // The milliseconds delimiter is offered only when milliseconds are on and some other
             // part of the full string exists for it to separate from.
-            menuInputTimecodesMillisDelim.Visible = (allFrames && menuInputTimecodesMilliseconds.Checked);
-            tlstrpTimeSeparator.Visible = (displayCount > 1) || (allFrames && menuInputTimecodesMilliseconds.Checked);
-            tlstrpFormatSeparator.Visible = allFrames;
-            menuInputTimecodesFormatHeader.Visible = allFrames;
-            menutxtboxInputTimecodesFormat.Visible = allFrames;
+            menuInputTimecodesMillisDelim.Visible = (hasTimecodeString && menuInputTimecodesMilliseconds.Checked);
+            tlstrpTimeSeparator.Visible = (timeFieldCount > 1) || (hasTimecodeString && menuInputTimecodesMilliseconds.Checked);
+            tlstrpFormatSeparator.Visible = hasTimecodeString;
+            menuInputTimecodesFormatHeader.Visible = hasTimecodeString;
+            menutxtboxInputTimecodesFormat.Visible = hasTimecodeString;
             tlstrpTimecodeSeparator.Visible = menuInputFramesWithTimecode.Checked;
             menuInputFramesTimeDelim.Visible = menuInputFramesWithTimecode.Checked;
             // The time delimiter enum is cast straight to an index into delimiterChars, so the
@@ -499,11 +499,11 @@ namespace _norvoNo
             // The byte-position controls below apply only to binary streams. Text formats are
             // located by the delimiters instead.
             bool isBinary = (_currentInputProfile.dataPlane.dataFormat == Input.DataFormat.Binary);
-            tlstrpInputTimecodes.Visible = (allFrames && isBinary);
-            menuInputTimecodesStartByteHeader.Visible = (allFrames && isBinary);
-            menuInputTimecodesTypeHeader.Visible = (allFrames && isBinary);
-            menutxtboxInputTimecodesStartByte.Visible = (allFrames && isBinary);
-            menucmboxInputTimecodeType.Visible = (allFrames && isBinary);
+            tlstrpInputTimecodes.Visible = (hasTimecodeString && isBinary);
+            menuInputTimecodesStartByteHeader.Visible = (hasTimecodeString && isBinary);
+            menuInputTimecodesTypeHeader.Visible = (hasTimecodeString && isBinary);
+            menutxtboxInputTimecodesStartByte.Visible = (hasTimecodeString && isBinary);
+            menucmboxInputTimecodeType.Visible = (hasTimecodeString && isBinary);
             menutxtboxInputTimecodesStartByte.Text = _currentInputProfile.dataPlane.timecodePos.start.ToString();            
             // The enum value is used as the combo index, so the combo's item order must match
             // Input.DataType. Setting it can raise SelectedIndexChanged, which writes the same
@@ -523,7 +523,7 @@ namespace _norvoNo
 			// With no H/M/S and no frames-with-timecode there is no timestamp to respond with, so
 			// that response item is disabled. A profile replying with it is set to no reply and
 			// the response menu is rebuilt.
-			if (allFrames == false)
+			if (hasTimecodeString == false)
 			{
 				_publicFunctions.DisableToolStripItem(menuInputResponseTimestamp);
 				if (_currentInputProfile.dataPlane.responseType == Input.ResponseType.Timestamp)

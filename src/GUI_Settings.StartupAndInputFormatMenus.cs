@@ -242,7 +242,7 @@ namespace _norvoNo
             menutxtboxSerialStopMessage.Text = _currentInputProfile.com.stopMessage;
             UpdateTxtfileInterval(_currentInputProfile.txt.intervalPeriod, false);
             UpdateDataLogSelections();
-            UpdateAppliedKinIndex();
+            UpdateAppliedKinLabels();
             UpdateGraphicsChecks();
             CheckMenuItemByIndex(menuSettingsSensitivityModelType, (int)(_currentSettings?.sensitivityModel ?? _defaultSettings.sensitivityModel));
             UpdateDataPlaneVals();
