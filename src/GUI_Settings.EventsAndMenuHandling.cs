@@ -335,97 +335,97 @@ namespace _norvoNo
                     _currentDataLog.includeRawData = val;
                     UpdateDataLog();
                     break;
-                // Parent item: all three axes are set from the same value, and ThreeAxisCheck then
+                // Parent item: all three axes are set from the same value, and SyncParentCheck then
                 // copies the parent's check onto the child items. The parent's state is not stored
                 // on its own; it is derived from the axes.
                 case "menuDataLogIncludeAngAccelPer":
                     _currentDataLog.includeAngularVelPer.yaw = val;
                     _currentDataLog.includeAngularVelPer.pitch = val;
                     _currentDataLog.includeAngularVelPer.roll = val;
-                    ThreeAxisCheck(true, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
+                    SyncParentCheck(true, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeAngAccelPerYaw":
                     // Child item: only this axis changes in the log settings, and the parent check
                     // is recomputed from all three children.
                     _currentDataLog.includeAngularVelPer.yaw = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeAngAccelPerPitch":
                     _currentDataLog.includeAngularVelPer.pitch = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeAngAccelPerRoll":
                     _currentDataLog.includeAngularVelPer.roll = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludeAngAccelPer, menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeHeadPosDeg":
                     _currentDataLog.includeHeadOrientDeg.yaw = val;
                     _currentDataLog.includeHeadOrientDeg.pitch = val;
                     _currentDataLog.includeHeadOrientDeg.roll = val;
-                    ThreeAxisCheck(true, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
+                    SyncParentCheck(true, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeHeadPosDegYaw":
                     _currentDataLog.includeHeadOrientDeg.yaw = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
+                    SyncParentCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeHeadPosDegPitch":
                     _currentDataLog.includeHeadOrientDeg.pitch = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
+                    SyncParentCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeHeadPosDegRoll":
                     _currentDataLog.includeHeadOrientDeg.roll = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
+                    SyncParentCheck(false, menuDataLogIncludeHeadPosDeg, menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludePerceivedAngAccelPer":
                     _currentDataLog.includePerceivedVelPer.yaw = val;
                     _currentDataLog.includePerceivedVelPer.pitch = val;
                     _currentDataLog.includePerceivedVelPer.roll = val;
-                    ThreeAxisCheck(true, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
+                    SyncParentCheck(true, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludePerceivedAngAccelPerYaw":
                     _currentDataLog.includePerceivedVelPer.yaw = val;
-                    ThreeAxisCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludePerceivedAngAccelPerPitch":
                     _currentDataLog.includePerceivedVelPer.pitch = val;
-                    ThreeAxisCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludePerceivedAngAccelPerRoll":
                     _currentDataLog.includePerceivedVelPer.roll = val;
-                    ThreeAxisCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
+                    SyncParentCheck(false, menuDataLogIncludePerceivedAngAccelPer, menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeStimCurrents":
                     _currentDataLog.includeCurrent.yaw = val;
                     _currentDataLog.includeCurrent.pitch = val;
                     _currentDataLog.includeCurrent.roll = val;
-                    ThreeAxisCheck(true, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
+                    SyncParentCheck(true, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeStimCurrentsYaw":
                     _currentDataLog.includeCurrent.yaw = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
+                    SyncParentCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeStimCurrentsPitch":
                     _currentDataLog.includeCurrent.pitch = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
+                    SyncParentCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeStimCurrentsRoll":
                     _currentDataLog.includeCurrent.roll = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
+                    SyncParentCheck(false, menuDataLogIncludeStimCurrents, menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeElectrodes":
@@ -434,28 +434,28 @@ namespace _norvoNo
                     _currentDataLog.includeElectrodeThree = val;
                     _currentDataLog.includeElectrodeFour = val;
                     // params takes any number of children, so the four electrode items are passed
-                    // even though the method is named for three axes.
-                    ThreeAxisCheck(true, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
+                    // as well.
+                    SyncParentCheck(true, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeElectrodesE1":
                     _currentDataLog.includeElectrodeOne = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
+                    SyncParentCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
                     UpdateDataLog();
                     break;
                  case "menuDataLogIncludeElectrodesE2":
                     _currentDataLog.includeElectrodeTwo = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
+                    SyncParentCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeElectrodesE3":
                     _currentDataLog.includeElectrodeThree = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
+                    SyncParentCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
                     UpdateDataLog();
                     break;
                 case "menuDataLogIncludeElectrodesE4":
                     _currentDataLog.includeElectrodeFour = val;
-                    ThreeAxisCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
+                    SyncParentCheck(false, menuDataLogIncludeElectrodes, menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4);
                     UpdateDataLog();
                     break;
                  case "menuDataLogIncludeStimCommands":
@@ -475,7 +475,7 @@ namespace _norvoNo
         /// example, yaw on with pitch and roll off leaves the parent checked, and then turning yaw
         /// off unchecks it. With no children, a child-side call unchecks the parent.
         /// </summary>
-        public void ThreeAxisCheck(bool fromParent, ToolStripMenuItem parentItem, params ToolStripMenuItem[] items)
+        public void SyncParentCheck(bool fromParent, ToolStripMenuItem parentItem, params ToolStripMenuItem[] items)
         {
             if (fromParent)
             {

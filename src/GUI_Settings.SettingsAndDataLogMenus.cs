@@ -446,13 +446,13 @@ namespace _norvoNo
             menuDataLogIncludeElectrodesE4.Checked = _currentDataLog.includeElectrodeFour;
             menuDataLogIncludeStimCommands.Checked = _currentDataLog.includeStimCommands;
 
-            // The per-axis and per-electrode items are set above before ThreeAxisCheck runs, so it
+            // The per-axis and per-electrode items are set above before SyncParentCheck runs, so it
             // works on the values just loaded. The electrode group passes four items, not three.
-            ThreeAxisCheck(false, menuDataLogIncludeAngAccelPer, new ToolStripMenuItem[3] { menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll });
-            ThreeAxisCheck(false, menuDataLogIncludeHeadPosDeg, new ToolStripMenuItem[3] { menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll });
-            ThreeAxisCheck(false, menuDataLogIncludePerceivedAngAccelPer, new ToolStripMenuItem[3] { menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll });
-            ThreeAxisCheck(false, menuDataLogIncludeStimCurrents, new ToolStripMenuItem[3] { menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll });
-            ThreeAxisCheck(false, menuDataLogIncludeElectrodes, new ToolStripMenuItem[4] { menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4 });
+            SyncParentCheck(false, menuDataLogIncludeAngAccelPer, new ToolStripMenuItem[3] { menuDataLogIncludeAngAccelPerYaw, menuDataLogIncludeAngAccelPerPitch, menuDataLogIncludeAngAccelPerRoll });
+            SyncParentCheck(false, menuDataLogIncludeHeadPosDeg, new ToolStripMenuItem[3] { menuDataLogIncludeHeadPosDegYaw, menuDataLogIncludeHeadPosDegPitch, menuDataLogIncludeHeadPosDegRoll });
+            SyncParentCheck(false, menuDataLogIncludePerceivedAngAccelPer, new ToolStripMenuItem[3] { menuDataLogIncludePerceivedAngAccelPerYaw, menuDataLogIncludePerceivedAngAccelPerPitch, menuDataLogIncludePerceivedAngAccelPerRoll });
+            SyncParentCheck(false, menuDataLogIncludeStimCurrents, new ToolStripMenuItem[3] { menuDataLogIncludeStimCurrentsYaw, menuDataLogIncludeStimCurrentsPitch, menuDataLogIncludeStimCurrentsRoll });
+            SyncParentCheck(false, menuDataLogIncludeElectrodes, new ToolStripMenuItem[4] { menuDataLogIncludeElectrodesE1, menuDataLogIncludeElectrodesE2, menuDataLogIncludeElectrodesE3, menuDataLogIncludeElectrodesE4 });
         }
 
         void menuDataLogLog_Click(object sender, EventArgs e)
