@@ -605,7 +605,7 @@ namespace _norvoNo
         menuSettingsShowCurrentVals,
         menuSettingsShowElectrodeVals,
         tlsrpShowValues,
-        sizeChangeToolStripMenuItem});
+        menuSettingsChangeSize});
             menuGraphics.Name = "menuGraphics";
             menuGraphics.Size = new Size(67, 20);
             menuGraphics.Text = "Graphics";
@@ -655,12 +655,12 @@ namespace _norvoNo
             tlsrpShowValues.Name = "tlsrpShowValues";
             tlsrpShowValues.Size = new Size(195, 6);
             // 
-            // sizeChangeToolStripMenuItem
+            // menuSettingsChangeSize
             // 
-            sizeChangeToolStripMenuItem.Name = "sizeChangeToolStripMenuItem";
-            sizeChangeToolStripMenuItem.Size = new Size(198, 22);
-            sizeChangeToolStripMenuItem.Text = "size change";
-            sizeChangeToolStripMenuItem.Click += new EventHandler(sizeChangeToolStripMenuItem_Click);
+            menuSettingsChangeSize.Name = "menuSettingsChangeSize";
+            menuSettingsChangeSize.Size = new Size(198, 22);
+            menuSettingsChangeSize.Text = "size change";
+            menuSettingsChangeSize.Click += new EventHandler(menuSettingsChangeSize_Click);
             // 
             // menuSettings
             // 

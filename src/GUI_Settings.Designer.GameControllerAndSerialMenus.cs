@@ -945,7 +945,7 @@ namespace _norvoNo
             menuSerialParityBits,
             menuSerialFlowControl,
             menuSerialLineEndings,
-            tlrtlpRead,
+            tlstrpSerialReadWrite,
             menuSerialRO,
             menuSerialRW,
             menuSerialStartSignal,
@@ -1318,10 +1318,10 @@ namespace _norvoNo
             menuLineEndingsCarriage.Text = "carriage return";
             menuLineEndingsCarriage.Click += new System.EventHandler(menuLineEndingsCarriage_Click);
             // 
-            // tlrtlpRead
+            // tlstrpSerialReadWrite
             // 
-            tlrtlpRead.Name = "tlrtlpRead";
-            tlrtlpRead.Size = new System.Drawing.Size(204, 6);
+            tlstrpSerialReadWrite.Name = "tlstrpSerialReadWrite";
+            tlstrpSerialReadWrite.Size = new System.Drawing.Size(204, 6);
             // 
             // menuSerialRO
             // 

@@ -499,7 +499,7 @@ namespace _norvoNo
             toolStripSeparator22 = new System.Windows.Forms.ToolStripSeparator();
             menuLineEndingsNew = new System.Windows.Forms.ToolStripMenuItem();
             menuLineEndingsCarriage = new System.Windows.Forms.ToolStripMenuItem();
-            tlrtlpRead = new System.Windows.Forms.ToolStripSeparator();
+            tlstrpSerialReadWrite = new System.Windows.Forms.ToolStripSeparator();
             menuSerialRO = new System.Windows.Forms.ToolStripMenuItem();
             menuSerialRW = new System.Windows.Forms.ToolStripMenuItem();
             menuSerialStartSignal = new System.Windows.Forms.ToolStripMenuItem();
@@ -605,7 +605,7 @@ namespace _norvoNo
             menuSettingsShowCurrentVals = new System.Windows.Forms.ToolStripMenuItem();
             menuSettingsShowElectrodeVals = new System.Windows.Forms.ToolStripMenuItem();
             tlsrpShowValues = new System.Windows.Forms.ToolStripSeparator();
-            sizeChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            menuSettingsChangeSize = new System.Windows.Forms.ToolStripMenuItem();
             menuSettings = new System.Windows.Forms.ToolStripMenuItem();
             menuSettingsProfile = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxSettingsProfile = new System.Windows.Forms.ToolStripComboBox();

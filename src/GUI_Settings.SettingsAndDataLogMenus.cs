@@ -191,7 +191,7 @@ namespace _norvoNo
             menuSettingsShowArrows.Checked = _currentSettings.graphics.showArrows;
             menuSettingsShowCurrentVals.Checked = _currentSettings.graphics.showCurrentValues;
             menuSettingsShowElectrodeVals.Checked = _currentSettings.graphics.showElectrodeValues;
-            sizeChangeToolStripMenuItem.Checked = _currentSettings.graphics.changeSize;
+            menuSettingsChangeSize.Checked = _currentSettings.graphics.changeSize;
         }
 
         void menuSettingsPlane3DModel_Click(object sender, EventArgs e)
@@ -250,13 +250,13 @@ namespace _norvoNo
             }
         }
 
-        private void sizeChangeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void menuSettingsChangeSize_Click(object sender, EventArgs e)
         {
             if (updatedManually)
             {
-                sizeChangeToolStripMenuItem.Checked = !sizeChangeToolStripMenuItem.Checked;
-                _currentSettings.graphics.changeSize = sizeChangeToolStripMenuItem.Checked;
-                OpenMenuSpot(sizeChangeToolStripMenuItem);
+                menuSettingsChangeSize.Checked = !menuSettingsChangeSize.Checked;
+                _currentSettings.graphics.changeSize = menuSettingsChangeSize.Checked;
+                OpenMenuSpot(menuSettingsChangeSize);
             }
         }
 

@@ -580,7 +580,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuValMinRoll;
         private ToolStripMenuItem menuValMinYaw;
         private ToolStripMenuItem menuValueType;
-        private ToolStripSeparator tlrtlpRead;
+        private ToolStripSeparator tlstrpSerialReadWrite;
         private ToolStripSeparator tlstrpAxisOrientRoll;
         private ToolStripSeparator tlstrpAxisOrientYaw;
         private ToolStripSeparator tlstrpDataPlaneType;
@@ -904,7 +904,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuSettingsShowCurrentVals;
         private ToolStripMenuItem menuSettingsShowElectrodeVals;
         private ToolStripSeparator tlsrpShowValues;
-        private ToolStripMenuItem sizeChangeToolStripMenuItem;
+        private ToolStripMenuItem menuSettingsChangeSize;
         private ToolStripMenuItem menuSettingsStimRate;
         private ToolStripSeparator toolStripSeparator50;
         private ToolStripMenuItem menuGCHotKeys;
