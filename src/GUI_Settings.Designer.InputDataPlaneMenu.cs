@@ -818,7 +818,7 @@ namespace _norvoNo
             // menuInputTimecodes
             // 
             this.menuInputTimecodes.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.typeToolStripMenuItem,
+                this.menuInputTimecodesTimeTypeHeader,
                 this.menuInputTimecodesRunTime,
                 this.menuInputTimecodesElapsedTime,
                 this.toolStripSeparator36,
@@ -843,12 +843,12 @@ namespace _norvoNo
             this.menuInputTimecodes.Size = new Size(212, 22);
             this.menuInputTimecodes.Text = "Timecodes";
             // 
-            // typeToolStripMenuItem
+            // menuInputTimecodesTimeTypeHeader
             // 
-            this.typeToolStripMenuItem.ForeColor = SystemColors.ControlDarkDark;
-            this.typeToolStripMenuItem.Name = "typeToolStripMenuItem";
-            this.typeToolStripMenuItem.Size = new Size(195, 22);
-            this.typeToolStripMenuItem.Text = "Type";
+            this.menuInputTimecodesTimeTypeHeader.ForeColor = SystemColors.ControlDarkDark;
+            this.menuInputTimecodesTimeTypeHeader.Name = "menuInputTimecodesTimeTypeHeader";
+            this.menuInputTimecodesTimeTypeHeader.Size = new Size(195, 22);
+            this.menuInputTimecodesTimeTypeHeader.Text = "Type";
             // 
             // menuInputTimecodesRunTime
             // 

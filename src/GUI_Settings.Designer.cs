@@ -112,7 +112,7 @@ namespace _norvoNo
             menuInputStartStimType = new System.Windows.Forms.ToolStripMenuItem();
             menucmboxInputStartStimType = new System.Windows.Forms.ToolStripComboBox();
             menuInputTimecodes = new System.Windows.Forms.ToolStripMenuItem();
-            typeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            menuInputTimecodesTimeTypeHeader = new System.Windows.Forms.ToolStripMenuItem();
             menuInputTimecodesRunTime = new System.Windows.Forms.ToolStripMenuItem();
             menuInputTimecodesElapsedTime = new System.Windows.Forms.ToolStripMenuItem();
             toolStripSeparator36 = new System.Windows.Forms.ToolStripSeparator();

@@ -818,7 +818,7 @@ namespace _norvoNo
         private ToolStripMenuItem menuSettingsSensitivityModelLinear;
         private ToolStripMenuItem menuSettingsSensitivityModelLogarithmic;
         private ToolStripMenuItem menuSettingsSensitivityModelType;
-        private ToolStripMenuItem typeToolStripMenuItem;
+        private ToolStripMenuItem menuInputTimecodesTimeTypeHeader;
         private ToolStripMenuItem menuHeadOrientRotationYZX;
         private ToolStripSeparator tlsrpMenuGCSelection;
         private ToolStripSeparator tlsrpSensModels;
