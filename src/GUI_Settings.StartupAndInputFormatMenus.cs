@@ -577,7 +577,7 @@ namespace _norvoNo
             // The byte item's new check state sets the format. Checked gives enum value 0 and
             // unchecked gives 1. The string handler below uses the reverse mapping, so the two
             // items always select opposite formats.
-            _currentInputProfile.dataPlane.dataFormat = (DataFormat)(menuInputTypeByte.Checked ? 0 : 1);
+            _currentInputProfile.dataPlane.dataFormat = menuInputTypeByte.Checked ? DataFormat.Binary : DataFormat.String;
             UpdateInputProfile();
             // The whole menu is rebuilt because the data format decides which items are visible.
             // Delimiters apply only to text; endianness and the start signals apply only to
@@ -588,7 +588,7 @@ namespace _norvoNo
 
         private void menuInputTypeString_Click(object sender, EventArgs e)
         {
-            _currentInputProfile.dataPlane.dataFormat = (DataFormat)(menuInputTypeString.Checked ? 1 : 0);
+            _currentInputProfile.dataPlane.dataFormat = menuInputTypeString.Checked ? DataFormat.String : DataFormat.Binary;
             UpdateInputProfile();
             UpdateMenu();
             OpenMenuSpot(menuInputTypeString);
@@ -609,7 +609,7 @@ namespace _norvoNo
 
         private void menuInputHeadOrientTypeByte_Click(object sender, EventArgs e)
         {
-            _currentInputProfile.dataHMD.dataFormat = (DataFormat)(menuInputHeadOrientTypeByte.Checked ? 0 : 1);
+            _currentInputProfile.dataHMD.dataFormat = menuInputHeadOrientTypeByte.Checked ? DataFormat.Binary : DataFormat.String;
             UpdateInputProfile();
             UpdateMenu();
             OpenMenuSpot(menuInputHeadOrientTypeByte);
@@ -617,7 +617,7 @@ namespace _norvoNo
 
         private void menuInputHeadOrientTypeString_Click(object sender, EventArgs e)
         {
-            _currentInputProfile.dataHMD.dataFormat = (DataFormat)(menuInputHeadOrientTypeString.Checked ? 1 : 0);
+            _currentInputProfile.dataHMD.dataFormat = menuInputHeadOrientTypeString.Checked ? DataFormat.String : DataFormat.Binary;
             UpdateInputProfile();
             UpdateMenu();
             OpenMenuSpot(menuInputHeadOrientTypeString);
