@@ -726,18 +726,18 @@ namespace _norvoNo
                         PassSensModel?.Invoke((SensitivityModel)index);
 
                         // Update the name of the groupbox
-                        switch (index)
+                        switch ((SensitivityModel)index)
                         {
-                            case 0:
+                            case SensitivityModel.Linear:
                                 gpboxChnlSens.Text = "Linear Sensitivity Model";
                                 break;
-                            case 1:
+                            case SensitivityModel.Cubic:
                                 gpboxChnlSens.Text = "Cubic Sensitivity Model";
                                 break;
-                            case 2:
+                            case SensitivityModel.Logarithmic:
                                 gpboxChnlSens.Text = "Logarithmic Sensitivity Model";
                                 break;
-                            case 3:
+                            case SensitivityModel.Hill:
                                 gpboxChnlSens.Text = "Hill Sensitivity Model";
                                 break;
                             default:
