@@ -504,15 +504,15 @@ namespace _norvoNo
                 // Writing SelectedIndex here raises that combo box's own SelectedIndexChanged
                 // handler, so the reset axis is written into the profile and the menu is rebuilt
                 // by that nested call before this method returns.
-                menucmboxInputAxisOrientYaw.SelectedIndex = 0;
+                menucmboxInputAxisOrientYaw.SelectedIndex = (int)Order.NotIncluded;
             }
             if (order == pitchOrder && comboBox != menucmboxInputAxisOrientPitch)
             {
-                menucmboxInputAxisOrientPitch.SelectedIndex = 0;
+                menucmboxInputAxisOrientPitch.SelectedIndex = (int)Order.NotIncluded;
             }
             if (order == rollOrder && comboBox != menucmboxInputAxisOrientRoll)
             {
-                menucmboxInputAxisOrientRoll.SelectedIndex = 0;
+                menucmboxInputAxisOrientRoll.SelectedIndex = (int)Order.NotIncluded;
             }
             return order;
         }
@@ -536,15 +536,15 @@ namespace _norvoNo
             // that box's handler, which stores the cleared axis in dataHMD.
             if (order == yawOrder && comboBox != menucmboxInputHeadOrientOrderYaw)
             {
-                menucmboxInputHeadOrientOrderYaw.SelectedIndex = 0;
+                menucmboxInputHeadOrientOrderYaw.SelectedIndex = (int)Order.NotIncluded;
             }
             if (order == pitchOrder && comboBox != menucmboxInputHeadOrientOrderPitch)
             {
-                menucmboxInputHeadOrientOrderPitch.SelectedIndex = 0;
+                menucmboxInputHeadOrientOrderPitch.SelectedIndex = (int)Order.NotIncluded;
             }
             if (order == rollOrder && comboBox != menucmboxInputHeadOrientOrderRoll)
             {
-                menucmboxInputHeadOrientOrderRoll.SelectedIndex = 0;
+                menucmboxInputHeadOrientOrderRoll.SelectedIndex = (int)Order.NotIncluded;
             }
             return order;
         }
