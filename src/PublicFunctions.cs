@@ -761,7 +761,7 @@ namespace _norvoNo
                 comboBox.Items.Clear();
                 foreach (T item in itemsList)
                 {
-                    IRegistryItem curItm = (IRegistryItem)item;
+                    IRegistryItem curItm = item;
                     if (curItm != null)
                     {
                         if (!string.IsNullOrEmpty(curItm.name))
@@ -2733,7 +2733,7 @@ namespace _norvoNo
                                 ParseBoolValue(key.GetValue("Game_Controller_Enabled"), false),
                                 null,
                                 null,
-                                (RawGameController)null,
+                                null,
                                 new GcVal(key.GetValue("Game_Controller_Yaw_Axis") as int? ?? default, null),
                                 new GcVal(key.GetValue("Game_Controller_Pitch_Axis") as int? ?? default, null),
                                 new GcVal(key.GetValue("Game_Controller_Roll_Axis") as int? ?? default, null),
