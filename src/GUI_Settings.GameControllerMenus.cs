@@ -367,7 +367,7 @@ namespace _norvoNo
                 updatedManually = false;
                 InitializeInclMappings(gc);
                 PassInitGCArray?.Invoke();
-                menuGCUse.Checked = gc.enabled ? true : false;
+                menuGCUse.Checked = gc.enabled;
                 updatedManually = true;
             }
         }

@@ -24,8 +24,8 @@ namespace _norvoNo
             menuInputResponseMessage.Checked = _currentInputProfile.dataPlane.responseType == ResponseType.Message;
 
             menutxtboxInputResponseMessage.Text = _currentInputProfile.dataPlane.responseMsg;
-            menutxtboxInputResponseSOM.Text = _currentInputProfile.dataPlane.responseSOM.ToString();
-            menutxtboxInputResponseEOM.Text = _currentInputProfile.dataPlane.responseEOM.ToString();
+            menutxtboxInputResponseSOM.Text = _currentInputProfile.dataPlane.responseSOM;
+            menutxtboxInputResponseEOM.Text = _currentInputProfile.dataPlane.responseEOM;
 
             tlstrpResponseMessage.Visible = menuInputResponseMessage.Checked;
             menuInputResponseMessageHeader.Visible = menuInputResponseMessage.Checked;
