@@ -327,8 +327,7 @@ public partial class ConvertRawText : Form
         IntPtr ptr = ConvertInsta360txt(ogTxtName, newTxtName, txtboxTimeStart.Text, txtboxTimeEnd.Text, txtboxAngularStart.Text, txtboxAngularEnd.Text, includeTimecodes);
         // The native string is copied into a managed string here. A zero pointer gives null, which
         // leaves the box empty.
-        string result = Marshal.PtrToStringAnsi(ptr);
-        txtboxResult.Text = result;
+        txtboxResult.Text = Marshal.PtrToStringAnsi(ptr);
         pgrsbarConversion.Value = 100;
         _publicFunctions.EnableButton(btnOpenNewFile, true);
 
@@ -393,8 +392,7 @@ public partial class ConvertRawText : Form
         // control keeps its old font.
         if (newFontSize > 0)
         {
-            Font newFont = new Font(control.Font.FontFamily, newFontSize, control.Font.Style);
-            control.Font = newFont;
+            control.Font = new Font(control.Font.FontFamily, newFontSize, control.Font.Style);
 
         }
 

@@ -486,9 +486,7 @@ namespace _norvoNo
             }
             else
             {
-                bool newVal = items.Any(item => item.Checked);
-
-                parentItem.Checked = newVal;
+                parentItem.Checked = items.Any(item => item.Checked);
             }
         }
         /// <summary>

@@ -664,10 +664,9 @@ namespace _norvoNo
         /// </summary>
         private void AddGameControllerSubMenu(ToolStripMenuItem parentMenu, string name, int state, int index)
         {
-            bool initialState = _publicFunctions.GetState(state, index);
             var newMenuItem = new ToolStripMenuItem(name)
             {
-                Checked = initialState,
+                Checked = _publicFunctions.GetState(state, index),
                 CheckOnClick = true
             };
             // The closure captures index, so each item always updates its own position in the

@@ -731,8 +731,7 @@ namespace _norvoNo
                     modelViewer.ambient, modelViewer.diffuse, modelViewer.specular);
             }
 
-            T clone = new T { name = source.name };
-            return clone;
+            return new T { name = source.name };
         }
 
         /// <summary>
@@ -1333,16 +1332,14 @@ namespace _norvoNo
         public void FillComboboxWithPorts(ComboBox comboBox, List<string> unavailablePorts)
         {
             comboBox.Items.Clear();
-            List<string> availablePorts = GetAvailablePorts(unavailablePorts);
-            comboBox.Items.AddRange(availablePorts.ToArray());
+            comboBox.Items.AddRange(GetAvailablePorts(unavailablePorts).ToArray());
         }
 
         // Get com ports in use by other processes
         public List<string> GetAvailablePorts(List<string> unavailablePorts)
         {
             // GetPortNames can list a port more than once, hence the Distinct below.
-            string[] portArray = SerialPort.GetPortNames();
-            List<string> ports = portArray.ToList();
+            List<string> ports = SerialPort.GetPortNames().ToList();
 
             // Remove ports already taken for other interventions or processes
             ports.RemoveAll(port => unavailablePorts.Contains(port));
