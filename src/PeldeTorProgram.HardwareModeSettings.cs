@@ -450,7 +450,7 @@ namespace _norvoNo
 			this.currentHardwareMode.numOfPhases = this.cmboxHardwarePhases.SelectedIndex;
 		}
 
-		private void UpdateUIasdfaSerialHardware()
+		private void UpdateSerialHardwareUI()
 		{
 			bool serialPortOpen = this.serialPortHardware.IsOpen;
 			if (serialPortOpen)
