@@ -320,9 +320,9 @@ namespace _norvoNo
 
                     _guiSettingsForm.PassGetHardwareVer             += () =>                            { GetHardwareStatus(); };
                     _guiSettingsForm.PassShowOnset                  += () =>                            
-                    { float stimonsethardBits = _CppDLL.ConvertFloatToByte(stimOnsetSens, 0f, 5f);
-                      float stimonsetHardBits = _CppDLL.ConvertFloatToByte(stimOnsetHardware, 0f, 5f);
-                      string message = $"\nStimulation Onset Rate Limiters per write: {Environment.NewLine}Hardware: {stimOnsetHardware,6:0.000} mA  | Sens: {stimOnsetSens,6:0.000} mA{Environment.NewLine}Hardware: {stimonsetHardBits,6:0} bits    | Sens: {stimonsethardBits,6:0} bits{Environment.NewLine}"; 
+                    { float sensOnsetBits = _CppDLL.ConvertFloatToByte(stimOnsetSens, 0f, 5f);
+                      float hardwareOnsetBits = _CppDLL.ConvertFloatToByte(stimOnsetHardware, 0f, 5f);
+                      string message = $"\nStimulation Onset Rate Limiters per write: {Environment.NewLine}Hardware: {stimOnsetHardware,6:0.000} mA  | Sens: {stimOnsetSens,6:0.000} mA{Environment.NewLine}Hardware: {hardwareOnsetBits,6:0} bits    | Sens: {sensOnsetBits,6:0} bits{Environment.NewLine}"; 
                       LogMessageMonitor("valtaLin Hardware", message, true); };
                     // Only the state flag is set here. The form object is kept, and GuiSettings
                     // rebuilds it once it is disposed.
