@@ -344,10 +344,10 @@ namespace _norvoNo
 			}
 			case "UDP Start/Stop Send":
 			{
-				bool startstopSend2;
-				if (bool.TryParse(value, out startstopSend2))
+				bool udpStartstopSend;
+				if (bool.TryParse(value, out udpStartstopSend))
 				{
-					inputProfile.udp.startstopSend = startstopSend2;
+					inputProfile.udp.startstopSend = udpStartstopSend;
 					return;
 				}
 				break;
@@ -368,70 +368,70 @@ namespace _norvoNo
 				return;
 			case "DataPlane Include COM":
 			{
-				bool com;
-				if (bool.TryParse(value, out com))
+				bool dataPlaneInclCom;
+				if (bool.TryParse(value, out dataPlaneInclCom))
 				{
-					inputProfile.dataPlane.incl.com = com;
+					inputProfile.dataPlane.incl.com = dataPlaneInclCom;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include UDP":
 			{
-				bool udp;
-				if (bool.TryParse(value, out udp))
+				bool dataPlaneInclUdp;
+				if (bool.TryParse(value, out dataPlaneInclUdp))
 				{
-					inputProfile.dataPlane.incl.udp = udp;
+					inputProfile.dataPlane.incl.udp = dataPlaneInclUdp;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include TXT":
 			{
-				bool txtfile;
-				if (bool.TryParse(value, out txtfile))
+				bool dataPlaneInclTxtfile;
+				if (bool.TryParse(value, out dataPlaneInclTxtfile))
 				{
-					inputProfile.dataPlane.incl.txtfile = txtfile;
+					inputProfile.dataPlane.incl.txtfile = dataPlaneInclTxtfile;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include GC1":
 			{
-				bool gc;
-				if (bool.TryParse(value, out gc))
+				bool dataPlaneInclGc1;
+				if (bool.TryParse(value, out dataPlaneInclGc1))
 				{
-					inputProfile.dataPlane.incl.gc1 = gc;
+					inputProfile.dataPlane.incl.gc1 = dataPlaneInclGc1;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include GC2":
 			{
-				bool gc2;
-				if (bool.TryParse(value, out gc2))
+				bool dataPlaneInclGc2;
+				if (bool.TryParse(value, out dataPlaneInclGc2))
 				{
-					inputProfile.dataPlane.incl.gc2 = gc2;
+					inputProfile.dataPlane.incl.gc2 = dataPlaneInclGc2;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include SteamVR":
 			{
-				bool steamVR;
-				if (bool.TryParse(value, out steamVR))
+				bool dataPlaneInclSteamVR;
+				if (bool.TryParse(value, out dataPlaneInclSteamVR))
 				{
-					inputProfile.dataPlane.incl.steamVR = steamVR;
+					inputProfile.dataPlane.incl.steamVR = dataPlaneInclSteamVR;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Include Manual":
 			{
-				bool manual;
-				if (bool.TryParse(value, out manual))
+				bool dataPlaneInclManual;
+				if (bool.TryParse(value, out dataPlaneInclManual))
 				{
-					inputProfile.dataPlane.incl.manual = manual;
+					inputProfile.dataPlane.incl.manual = dataPlaneInclManual;
 					return;
 				}
 				break;
@@ -539,10 +539,10 @@ namespace _norvoNo
 			}
 			case "DataPlane Value Timecode Position Start":
 			{
-				int start;
-				if (int.TryParse(value, out start))
+				int timecodePosStart;
+				if (int.TryParse(value, out timecodePosStart))
 				{
-					inputProfile.dataPlane.timecodePos.start = start;
+					inputProfile.dataPlane.timecodePos.start = timecodePosStart;
 					return;
 				}
 				break;
@@ -580,10 +580,10 @@ namespace _norvoNo
 			}
 			case "DataPlane Value Frame Position Start":
 			{
-				int start2;
-				if (int.TryParse(value, out start2))
+				int framePosStart;
+				if (int.TryParse(value, out framePosStart))
 				{
-					inputProfile.dataPlane.framePos.start = start2;
+					inputProfile.dataPlane.framePos.start = framePosStart;
 					return;
 				}
 				break;
@@ -693,10 +693,10 @@ namespace _norvoNo
 			}
 			case "DataPlane Yaw Pos Start":
 			{
-				int start3;
-				if (int.TryParse(value, out start3))
+				int yawPosStart;
+				if (int.TryParse(value, out yawPosStart))
 				{
-					inputProfile.dataPlane.yawPos.start = start3;
+					inputProfile.dataPlane.yawPos.start = yawPosStart;
 					return;
 				}
 				break;
@@ -723,10 +723,10 @@ namespace _norvoNo
 			}
 			case "DataPlane Pitch Pos Start":
 			{
-				int start4;
-				if (int.TryParse(value, out start4))
+				int pitchPosStart;
+				if (int.TryParse(value, out pitchPosStart))
 				{
-					inputProfile.dataPlane.pitchPos.start = start4;
+					inputProfile.dataPlane.pitchPos.start = pitchPosStart;
 					return;
 				}
 				break;
@@ -753,10 +753,10 @@ namespace _norvoNo
 			}
 			case "DataPlane Roll Pos Start":
 			{
-				int start5;
-				if (int.TryParse(value, out start5))
+				int rollPosStart;
+				if (int.TryParse(value, out rollPosStart))
 				{
-					inputProfile.dataPlane.rollPos.start = start5;
+					inputProfile.dataPlane.rollPos.start = rollPosStart;
 					return;
 				}
 				break;
@@ -776,60 +776,60 @@ namespace _norvoNo
 			// applied last decides the stored value.
 			case "DataPlane Value Min Yaw":
 			{
-				float yaw;
-				if (float.TryParse(value, out yaw))
+				float valuesMinYaw;
+				if (float.TryParse(value, out valuesMinYaw))
 				{
-					inputProfile.dataPlane.valuesMin.yaw = yaw;
+					inputProfile.dataPlane.valuesMin.yaw = valuesMinYaw;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Value Min Pitch":
 			{
-				float pitch;
-				if (float.TryParse(value, out pitch))
+				float valuesMinPitch;
+				if (float.TryParse(value, out valuesMinPitch))
 				{
-					inputProfile.dataPlane.valuesMin.pitch = pitch;
+					inputProfile.dataPlane.valuesMin.pitch = valuesMinPitch;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Value Min Roll":
 			{
-				float roll;
-				if (float.TryParse(value, out roll))
+				float valuesMinRoll;
+				if (float.TryParse(value, out valuesMinRoll))
 				{
-					inputProfile.dataPlane.valuesMin.roll = roll;
+					inputProfile.dataPlane.valuesMin.roll = valuesMinRoll;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Value Max Yaw":
 			{
-				float yaw2;
-				if (float.TryParse(value, out yaw2))
+				float valuesMaxYaw;
+				if (float.TryParse(value, out valuesMaxYaw))
 				{
-					inputProfile.dataPlane.valuesMax.yaw = yaw2;
+					inputProfile.dataPlane.valuesMax.yaw = valuesMaxYaw;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Value Max Pitch":
 			{
-				float pitch2;
-				if (float.TryParse(value, out pitch2))
+				float valuesMaxPitch;
+				if (float.TryParse(value, out valuesMaxPitch))
 				{
-					inputProfile.dataPlane.valuesMax.pitch = pitch2;
+					inputProfile.dataPlane.valuesMax.pitch = valuesMaxPitch;
 					return;
 				}
 				break;
 			}
 			case "DataPlane Value Max Roll":
 			{
-				float roll2;
-				if (float.TryParse(value, out roll2))
+				float valuesMaxRoll;
+				if (float.TryParse(value, out valuesMaxRoll))
 				{
-					inputProfile.dataPlane.valuesMax.roll = roll2;
+					inputProfile.dataPlane.valuesMax.roll = valuesMaxRoll;
 					return;
 				}
 				break;
@@ -848,60 +848,60 @@ namespace _norvoNo
 			// here without the other would split values that are currently shared.
 			case "Stimulation Settings Angular Acceleration Minimum Yaw":
 			{
-				float yaw3;
-				if (float.TryParse(value, out yaw3))
+				float valuesMinYaw;
+				if (float.TryParse(value, out valuesMinYaw))
 				{
-					inputProfile.dataPlane.valuesMin.yaw = yaw3;
+					inputProfile.dataPlane.valuesMin.yaw = valuesMinYaw;
 					return;
 				}
 				break;
 			}
 			case "Stimulation Settings Angular Acceleration Minimum Pitch":
 			{
-				float pitch3;
-				if (float.TryParse(value, out pitch3))
+				float valuesMinPitch;
+				if (float.TryParse(value, out valuesMinPitch))
 				{
-					inputProfile.dataPlane.valuesMin.pitch = pitch3;
+					inputProfile.dataPlane.valuesMin.pitch = valuesMinPitch;
 					return;
 				}
 				break;
 			}
 			case "Stimulation Settings Angular Acceleration Minimum Roll":
 			{
-				float roll3;
-				if (float.TryParse(value, out roll3))
+				float valuesMinRoll;
+				if (float.TryParse(value, out valuesMinRoll))
 				{
-					inputProfile.dataPlane.valuesMin.roll = roll3;
+					inputProfile.dataPlane.valuesMin.roll = valuesMinRoll;
 					return;
 				}
 				break;
 			}
 			case "Stimulation Settings Angular Acceleration Maximum Yaw":
 			{
-				float yaw4;
-				if (float.TryParse(value, out yaw4))
+				float valuesMaxYaw;
+				if (float.TryParse(value, out valuesMaxYaw))
 				{
-					inputProfile.dataPlane.valuesMax.yaw = yaw4;
+					inputProfile.dataPlane.valuesMax.yaw = valuesMaxYaw;
 					return;
 				}
 				break;
 			}
 			case "Stimulation Settings Angular Acceleration Maximum Pitch":
 			{
-				float pitch4;
-				if (float.TryParse(value, out pitch4))
+				float valuesMaxPitch;
+				if (float.TryParse(value, out valuesMaxPitch))
 				{
-					inputProfile.dataPlane.valuesMax.pitch = pitch4;
+					inputProfile.dataPlane.valuesMax.pitch = valuesMaxPitch;
 					return;
 				}
 				break;
 			}
 			case "Stimulation Settings Angular Acceleration Maximum Roll":
 			{
-				float roll4;
-				if (float.TryParse(value, out roll4))
+				float valuesMaxRoll;
+				if (float.TryParse(value, out valuesMaxRoll))
 				{
-					inputProfile.dataPlane.valuesMax.roll = roll4;
+					inputProfile.dataPlane.valuesMax.roll = valuesMaxRoll;
 					return;
 				}
 				break;
@@ -920,30 +920,30 @@ namespace _norvoNo
 			// follow.
 			case "Data Kinematic Half Yaw":
 			{
-				bool yaw5;
-				if (bool.TryParse(value, out yaw5))
+				bool kinHalfValsYaw;
+				if (bool.TryParse(value, out kinHalfValsYaw))
 				{
-					inputProfile.dataPlane.kinHalfVals.yaw = yaw5;
+					inputProfile.dataPlane.kinHalfVals.yaw = kinHalfValsYaw;
 					return;
 				}
 				break;
 			}
 			case "Data Kinematic Half Pitch":
 			{
-				bool pitch5;
-				if (bool.TryParse(value, out pitch5))
+				bool kinHalfValsPitch;
+				if (bool.TryParse(value, out kinHalfValsPitch))
 				{
-					inputProfile.dataPlane.kinHalfVals.pitch = pitch5;
+					inputProfile.dataPlane.kinHalfVals.pitch = kinHalfValsPitch;
 					return;
 				}
 				break;
 			}
 			case "Data Kinematic Half Roll":
 			{
-				bool roll5;
-				if (bool.TryParse(value, out roll5))
+				bool kinHalfValsRoll;
+				if (bool.TryParse(value, out kinHalfValsRoll))
 				{
-					inputProfile.dataPlane.kinHalfVals.roll = roll5;
+					inputProfile.dataPlane.kinHalfVals.roll = kinHalfValsRoll;
 					return;
 				}
 				break;
@@ -962,160 +962,160 @@ namespace _norvoNo
 			}
 			case "HMD Include COM":
 			{
-				bool com2;
-				if (bool.TryParse(value, out com2))
+				bool hmdInclCom;
+				if (bool.TryParse(value, out hmdInclCom))
 				{
-					inputProfile.dataHMD.incl.com = com2;
+					inputProfile.dataHMD.incl.com = hmdInclCom;
 					return;
 				}
 				break;
 			}
 			case "HMD Include UDP":
 			{
-				bool udp2;
-				if (bool.TryParse(value, out udp2))
+				bool hmdInclUdp;
+				if (bool.TryParse(value, out hmdInclUdp))
 				{
-					inputProfile.dataHMD.incl.udp = udp2;
+					inputProfile.dataHMD.incl.udp = hmdInclUdp;
 					return;
 				}
 				break;
 			}
 			case "HMD Include TXT":
 			{
-				bool txtfile2;
-				if (bool.TryParse(value, out txtfile2))
+				bool hmdInclTxtfile;
+				if (bool.TryParse(value, out hmdInclTxtfile))
 				{
-					inputProfile.dataHMD.incl.txtfile = txtfile2;
+					inputProfile.dataHMD.incl.txtfile = hmdInclTxtfile;
 					return;
 				}
 				break;
 			}
 			case "HMD Include GC1":
 			{
-				bool gc3;
-				if (bool.TryParse(value, out gc3))
+				bool hmdInclGc1;
+				if (bool.TryParse(value, out hmdInclGc1))
 				{
-					inputProfile.dataHMD.incl.gc1 = gc3;
+					inputProfile.dataHMD.incl.gc1 = hmdInclGc1;
 					return;
 				}
 				break;
 			}
 			case "HMD Include GC2":
 			{
-				bool gc4;
-				if (bool.TryParse(value, out gc4))
+				bool hmdInclGc2;
+				if (bool.TryParse(value, out hmdInclGc2))
 				{
-					inputProfile.dataHMD.incl.gc2 = gc4;
+					inputProfile.dataHMD.incl.gc2 = hmdInclGc2;
 					return;
 				}
 				break;
 			}
 			case "HMD Include SteamVR":
 			{
-				bool steamVR2;
-				if (bool.TryParse(value, out steamVR2))
+				bool hmdInclSteamVR;
+				if (bool.TryParse(value, out hmdInclSteamVR))
 				{
-					inputProfile.dataHMD.incl.steamVR = steamVR2;
+					inputProfile.dataHMD.incl.steamVR = hmdInclSteamVR;
 					return;
 				}
 				break;
 			}
 			case "HMD Include Manual":
 			{
-				bool manual2;
-				if (bool.TryParse(value, out manual2))
+				bool hmdInclManual;
+				if (bool.TryParse(value, out hmdInclManual))
 				{
-					inputProfile.dataHMD.incl.manual = manual2;
+					inputProfile.dataHMD.incl.manual = hmdInclManual;
 					return;
 				}
 				break;
 			}
 			case "HMD Input Type":
 			{
-				int dataFormat2;
-				if (int.TryParse(value, out dataFormat2))
+				int hmdDataFormat;
+				if (int.TryParse(value, out hmdDataFormat))
 				{
-					inputProfile.dataHMD.dataFormat = (Input.DataFormat)dataFormat2;
+					inputProfile.dataHMD.dataFormat = (Input.DataFormat)hmdDataFormat;
 					return;
 				}
 				break;
 			}
 			case "HMD Line Delimiter Index":
 			{
-				int lineDelim2;
-				if (int.TryParse(value, out lineDelim2))
+				int hmdLineDelim;
+				if (int.TryParse(value, out hmdLineDelim))
 				{
-					inputProfile.dataHMD.lineDelim = (Input.Delimiter)lineDelim2;
+					inputProfile.dataHMD.lineDelim = (Input.Delimiter)hmdLineDelim;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Delimiter Index":
 			{
-				int valDelim2;
-				if (int.TryParse(value, out valDelim2))
+				int hmdValDelim;
+				if (int.TryParse(value, out hmdValDelim))
 				{
-					inputProfile.dataHMD.valDelim = (Input.Delimiter)valDelim2;
+					inputProfile.dataHMD.valDelim = (Input.Delimiter)hmdValDelim;
 					return;
 				}
 				break;
 			}
 			case "HMD Unit Index":
 			{
-				int unit2;
-				if (int.TryParse(value, out unit2))
+				int hmdUnit;
+				if (int.TryParse(value, out hmdUnit))
 				{
-					inputProfile.dataHMD.unit = (PeldeTorProgram.Unit)unit2;
+					inputProfile.dataHMD.unit = (PeldeTorProgram.Unit)hmdUnit;
 					return;
 				}
 				break;
 			}
 			case "HMD Axis Orient YawRightPos":
 			{
-				bool axisOrientYawRightPos2;
-				if (bool.TryParse(value, out axisOrientYawRightPos2))
+				bool hmdAxisOrientYawRightPos;
+				if (bool.TryParse(value, out hmdAxisOrientYawRightPos))
 				{
-					inputProfile.dataHMD.axisOrientYawRightPos = axisOrientYawRightPos2;
+					inputProfile.dataHMD.axisOrientYawRightPos = hmdAxisOrientYawRightPos;
 					return;
 				}
 				break;
 			}
 			case "HMD Axis Orient PitchUpPos":
 			{
-				bool axisOrientPitchUpPos2;
-				if (bool.TryParse(value, out axisOrientPitchUpPos2))
+				bool hmdAxisOrientPitchUpPos;
+				if (bool.TryParse(value, out hmdAxisOrientPitchUpPos))
 				{
-					inputProfile.dataHMD.axisOrientPitchUpPos = axisOrientPitchUpPos2;
+					inputProfile.dataHMD.axisOrientPitchUpPos = hmdAxisOrientPitchUpPos;
 					return;
 				}
 				break;
 			}
 			case "HMD Axis Orient RollRightPos":
 			{
-				bool axisOrientRollRightPos2;
-				if (bool.TryParse(value, out axisOrientRollRightPos2))
+				bool hmdAxisOrientRollRightPos;
+				if (bool.TryParse(value, out hmdAxisOrientRollRightPos))
 				{
-					inputProfile.dataHMD.axisOrientRollRightPos = axisOrientRollRightPos2;
+					inputProfile.dataHMD.axisOrientRollRightPos = hmdAxisOrientRollRightPos;
 					return;
 				}
 				break;
 			}
 			case "HMD Axis Order YawIndex":
 			{
-				int axisOrderYaw2;
-				if (int.TryParse(value, out axisOrderYaw2))
+				int hmdAxisOrderYaw;
+				if (int.TryParse(value, out hmdAxisOrderYaw))
 				{
-					inputProfile.dataHMD.axisOrderYaw = (Input.Order)axisOrderYaw2;
+					inputProfile.dataHMD.axisOrderYaw = (Input.Order)hmdAxisOrderYaw;
 					return;
 				}
 				break;
 			}
 			case "HMD Yaw Pos Start":
 			{
-				int start6;
-				if (int.TryParse(value, out start6))
+				int hmdYawPosStart;
+				if (int.TryParse(value, out hmdYawPosStart))
 				{
-					inputProfile.dataHMD.yawPos.start = start6;
+					inputProfile.dataHMD.yawPos.start = hmdYawPosStart;
 					return;
 				}
 				break;
@@ -1132,20 +1132,20 @@ namespace _norvoNo
 			}
 			case "HMD Axis Order PitchIndex":
 			{
-				int axisOrderPitch2;
-				if (int.TryParse(value, out axisOrderPitch2))
+				int hmdAxisOrderPitch;
+				if (int.TryParse(value, out hmdAxisOrderPitch))
 				{
-					inputProfile.dataHMD.axisOrderPitch = (Input.Order)axisOrderPitch2;
+					inputProfile.dataHMD.axisOrderPitch = (Input.Order)hmdAxisOrderPitch;
 					return;
 				}
 				break;
 			}
 			case "HMD Pitch Pos Start":
 			{
-				int start7;
-				if (int.TryParse(value, out start7))
+				int hmdPitchPosStart;
+				if (int.TryParse(value, out hmdPitchPosStart))
 				{
-					inputProfile.dataHMD.pitchPos.start = start7;
+					inputProfile.dataHMD.pitchPos.start = hmdPitchPosStart;
 					return;
 				}
 				break;
@@ -1162,20 +1162,20 @@ namespace _norvoNo
 			}
 			case "HMD Axis Order RollIndex":
 			{
-				int axisOrderRoll2;
-				if (int.TryParse(value, out axisOrderRoll2))
+				int hmdAxisOrderRoll;
+				if (int.TryParse(value, out hmdAxisOrderRoll))
 				{
-					inputProfile.dataHMD.axisOrderRoll = (Input.Order)axisOrderRoll2;
+					inputProfile.dataHMD.axisOrderRoll = (Input.Order)hmdAxisOrderRoll;
 					return;
 				}
 				break;
 			}
 			case "HMD Roll Pos Start":
 			{
-				int start8;
-				if (int.TryParse(value, out start8))
+				int hmdRollPosStart;
+				if (int.TryParse(value, out hmdRollPosStart))
 				{
-					inputProfile.dataHMD.rollPos.start = start8;
+					inputProfile.dataHMD.rollPos.start = hmdRollPosStart;
 					return;
 				}
 				break;
@@ -1194,60 +1194,60 @@ namespace _norvoNo
 			// booleans.
 			case "HMD Value Limit Pos Yaw":
 			{
-				bool yaw6;
-				if (bool.TryParse(value, out yaw6))
+				bool hmdValueLimitPosYaw;
+				if (bool.TryParse(value, out hmdValueLimitPosYaw))
 				{
-					inputProfile.dataHMD.valueLimitPos.yaw = yaw6;
+					inputProfile.dataHMD.valueLimitPos.yaw = hmdValueLimitPosYaw;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Limit Pos Pitch":
 			{
-				bool pitch6;
-				if (bool.TryParse(value, out pitch6))
+				bool hmdValueLimitPosPitch;
+				if (bool.TryParse(value, out hmdValueLimitPosPitch))
 				{
-					inputProfile.dataHMD.valueLimitPos.pitch = pitch6;
+					inputProfile.dataHMD.valueLimitPos.pitch = hmdValueLimitPosPitch;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Limit Pos Roll":
 			{
-				bool roll6;
-				if (bool.TryParse(value, out roll6))
+				bool hmdValueLimitPosRoll;
+				if (bool.TryParse(value, out hmdValueLimitPosRoll))
 				{
-					inputProfile.dataHMD.valueLimitPos.roll = roll6;
+					inputProfile.dataHMD.valueLimitPos.roll = hmdValueLimitPosRoll;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Half Yaw":
 			{
-				bool yaw7;
-				if (bool.TryParse(value, out yaw7))
+				bool hmdValueHalfYaw;
+				if (bool.TryParse(value, out hmdValueHalfYaw))
 				{
-					inputProfile.dataHMD.valueHalf.yaw = yaw7;
+					inputProfile.dataHMD.valueHalf.yaw = hmdValueHalfYaw;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Half Pitch":
 			{
-				bool pitch7;
-				if (bool.TryParse(value, out pitch7))
+				bool hmdValueHalfPitch;
+				if (bool.TryParse(value, out hmdValueHalfPitch))
 				{
-					inputProfile.dataHMD.valueHalf.pitch = pitch7;
+					inputProfile.dataHMD.valueHalf.pitch = hmdValueHalfPitch;
 					return;
 				}
 				break;
 			}
 			case "HMD Value Half Roll":
 			{
-				bool roll7;
-				if (bool.TryParse(value, out roll7))
+				bool hmdValueHalfRoll;
+				if (bool.TryParse(value, out hmdValueHalfRoll))
 				{
-					inputProfile.dataHMD.valueHalf.roll = roll7;
+					inputProfile.dataHMD.valueHalf.roll = hmdValueHalfRoll;
 					return;
 				}
 				break;
@@ -1264,10 +1264,10 @@ namespace _norvoNo
 			}
 			case "HMD Little Endian":
 			{
-				bool littleEndian2;
-				if (bool.TryParse(value, out littleEndian2))
+				bool hmdLittleEndian;
+				if (bool.TryParse(value, out hmdLittleEndian))
 				{
-					inputProfile.dataHMD.littleEndian = littleEndian2;
+					inputProfile.dataHMD.littleEndian = hmdLittleEndian;
 					return;
 				}
 				break;
@@ -1276,10 +1276,10 @@ namespace _norvoNo
 			{
 				// Selects the hardware profile by name the same way the input profile is selected.
 				// The first match wins, and with no match the current hardware profile is kept.
-				HardwareMode hardwareMode2 = this.hardwareModesList.Find((HardwareMode i) => i.name == value);
-				if (hardwareMode2 != null)
+				HardwareMode selectedHardwareMode = this.hardwareModesList.Find((HardwareMode i) => i.name == value);
+				if (selectedHardwareMode != null)
 				{
-					hardwareMode = hardwareMode2;
+					hardwareMode = selectedHardwareMode;
 					return;
 				}
 				break;
@@ -1480,70 +1480,70 @@ namespace _norvoNo
 				return;
 			case "Hardware COM Baud Rate Index":
 			{
-				int baudRateIndex2;
-				if (int.TryParse(value, out baudRateIndex2))
+				int hardwareBaudRateIndex;
+				if (int.TryParse(value, out hardwareBaudRateIndex))
 				{
-					hardwareMode.com.baudRateIndex = baudRateIndex2;
+					hardwareMode.com.baudRateIndex = hardwareBaudRateIndex;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM Data Bits Index":
 			{
-				int dataBitsIndex2;
-				if (int.TryParse(value, out dataBitsIndex2))
+				int hardwareDataBitsIndex;
+				if (int.TryParse(value, out hardwareDataBitsIndex))
 				{
-					hardwareMode.com.dataBitsIndex = dataBitsIndex2;
+					hardwareMode.com.dataBitsIndex = hardwareDataBitsIndex;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM Stop Bits Index":
 			{
-				int stopBitsIndex2;
-				if (int.TryParse(value, out stopBitsIndex2))
+				int hardwareStopBitsIndex;
+				if (int.TryParse(value, out hardwareStopBitsIndex))
 				{
-					hardwareMode.com.stopBitsIndex = stopBitsIndex2;
+					hardwareMode.com.stopBitsIndex = hardwareStopBitsIndex;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM Parity Bits Index":
 			{
-				int parityBitsIndex2;
-				if (int.TryParse(value, out parityBitsIndex2))
+				int hardwareParityBitsIndex;
+				if (int.TryParse(value, out hardwareParityBitsIndex))
 				{
-					hardwareMode.com.parityBitsIndex = parityBitsIndex2;
+					hardwareMode.com.parityBitsIndex = hardwareParityBitsIndex;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM XON/XOFF Enable":
 			{
-				bool xOnXoff2;
-				if (bool.TryParse(value, out xOnXoff2))
+				bool hardwareXOnXoff;
+				if (bool.TryParse(value, out hardwareXOnXoff))
 				{
-					hardwareMode.com.xOnXoff = xOnXoff2;
+					hardwareMode.com.xOnXoff = hardwareXOnXoff;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM DTR Enable":
 			{
-				bool dtrEnable2;
-				if (bool.TryParse(value, out dtrEnable2))
+				bool hardwareDtrEnable;
+				if (bool.TryParse(value, out hardwareDtrEnable))
 				{
-					hardwareMode.com.dtrEnable = dtrEnable2;
+					hardwareMode.com.dtrEnable = hardwareDtrEnable;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM RTS Enable":
 			{
-				bool rtsEnable2;
-				if (bool.TryParse(value, out rtsEnable2))
+				bool hardwareRtsEnable;
+				if (bool.TryParse(value, out hardwareRtsEnable))
 				{
-					hardwareMode.com.rtsEnable = rtsEnable2;
+					hardwareMode.com.rtsEnable = hardwareRtsEnable;
 					return;
 				}
 				break;
@@ -1552,30 +1552,30 @@ namespace _norvoNo
 			// they still write to hardwareMode.com.
 			case "Hardware New Line Ending":
 			{
-				bool newLineEnding2;
-				if (bool.TryParse(value, out newLineEnding2))
+				bool hardwareNewLineEnding;
+				if (bool.TryParse(value, out hardwareNewLineEnding))
 				{
-					hardwareMode.com.newLineEnding = newLineEnding2;
+					hardwareMode.com.newLineEnding = hardwareNewLineEnding;
 					return;
 				}
 				break;
 			}
 			case "Hardware Carriage Return":
 			{
-				bool carriageReturn2;
-				if (bool.TryParse(value, out carriageReturn2))
+				bool hardwareCarriageReturn;
+				if (bool.TryParse(value, out hardwareCarriageReturn))
 				{
-					hardwareMode.com.carriageReturn = carriageReturn2;
+					hardwareMode.com.carriageReturn = hardwareCarriageReturn;
 					return;
 				}
 				break;
 			}
 			case "Hardware COM Start/Stop Send":
 			{
-				bool startstopSend3;
-				if (bool.TryParse(value, out startstopSend3))
+				bool hardwareStartstopSend;
+				if (bool.TryParse(value, out hardwareStartstopSend))
 				{
-					hardwareMode.com.startstopSend = startstopSend3;
+					hardwareMode.com.startstopSend = hardwareStartstopSend;
 					return;
 				}
 				break;
@@ -1594,90 +1594,90 @@ namespace _norvoNo
 			}
 			case "Yaw Stimulation Peak":
 			{
-				float yaw8;
-				if (float.TryParse(value, out yaw8))
+				float stimPeakYaw;
+				if (float.TryParse(value, out stimPeakYaw))
 				{
-					userProfile.stimPeak.yaw = yaw8;
+					userProfile.stimPeak.yaw = stimPeakYaw;
 					return;
 				}
 				break;
 			}
 			case "Pitch Stimulation Peak":
 			{
-				float pitch8;
-				if (float.TryParse(value, out pitch8))
+				float stimPeakPitch;
+				if (float.TryParse(value, out stimPeakPitch))
 				{
-					userProfile.stimPeak.pitch = pitch8;
+					userProfile.stimPeak.pitch = stimPeakPitch;
 					return;
 				}
 				break;
 			}
 			case "Roll Stimulation Peak":
 			{
-				float roll8;
-				if (float.TryParse(value, out roll8))
+				float stimPeakRoll;
+				if (float.TryParse(value, out stimPeakRoll))
 				{
-					userProfile.stimPeak.roll = roll8;
+					userProfile.stimPeak.roll = stimPeakRoll;
 					return;
 				}
 				break;
 			}
 			case "Yaw Channel Sensitivity":
 			{
-				float yaw9;
-				if (float.TryParse(value, out yaw9))
+				float chnlSensYaw;
+				if (float.TryParse(value, out chnlSensYaw))
 				{
-					userProfile.chnlSens.yaw = yaw9;
+					userProfile.chnlSens.yaw = chnlSensYaw;
 					return;
 				}
 				break;
 			}
 			case "Pitch Channel Sensitivity":
 			{
-				float pitch9;
-				if (float.TryParse(value, out pitch9))
+				float chnlSensPitch;
+				if (float.TryParse(value, out chnlSensPitch))
 				{
-					userProfile.chnlSens.pitch = pitch9;
+					userProfile.chnlSens.pitch = chnlSensPitch;
 					return;
 				}
 				break;
 			}
 			case "Roll Channel Sensitivity":
 			{
-				float roll9;
-				if (float.TryParse(value, out roll9))
+				float chnlSensRoll;
+				if (float.TryParse(value, out chnlSensRoll))
 				{
-					userProfile.chnlSens.roll = roll9;
+					userProfile.chnlSens.roll = chnlSensRoll;
 					return;
 				}
 				break;
 			}
 			case "Yaw Channel Smooth":
 			{
-				float yaw10;
-				if (float.TryParse(value, out yaw10))
+				float chnlSmoothYawValue;
+				if (float.TryParse(value, out chnlSmoothYawValue))
 				{
-					userProfile.chnlSmooth.yaw = yaw10;
+					userProfile.chnlSmooth.yaw = chnlSmoothYawValue;
 					return;
 				}
 				break;
 			}
 			case "Pitch Channel Smooth":
 			{
-				float pitch10;
-				if (float.TryParse(value, out pitch10))
+				float chnlSmoothPitchValue;
+				if (float.TryParse(value, out chnlSmoothPitchValue))
 				{
-					userProfile.chnlSmooth.pitch = pitch10;
+					userProfile.chnlSmooth.pitch = chnlSmoothPitchValue;
 					return;
 				}
 				break;
 			}
 			case "Roll Channel Smooth":
 			{
-				float roll10;
-				if (float.TryParse(value, out roll10))
+				float chnlSmoothRollValue;
+				if (float.TryParse(value, out chnlSmoothRollValue))
 				{
-					userProfile.chnlSmooth.roll = roll10;
+					userProfile.chnlSmooth.roll = chnlSmoothRollValue;
 					return;
 				}
 				break;
@@ -1718,30 +1718,30 @@ namespace _norvoNo
 			}
 			case "Yaw Impedance":
 			{
-				float yaw11;
-				if (float.TryParse(value, out yaw11))
+				float impedanceYaw;
+				if (float.TryParse(value, out impedanceYaw))
 				{
-					userProfile.impedance.yaw = yaw11;
+					userProfile.impedance.yaw = impedanceYaw;
 					return;
 				}
 				break;
 			}
 			case "Pitch Impedance":
 			{
-				float pitch11;
-				if (float.TryParse(value, out pitch11))
+				float impedancePitch;
+				if (float.TryParse(value, out impedancePitch))
 				{
-					userProfile.impedance.pitch = pitch11;
+					userProfile.impedance.pitch = impedancePitch;
 					return;
 				}
 				break;
 			}
 			case "Roll Impedance":
 			{
-				float roll11;
-				if (float.TryParse(value, out roll11))
+				float impedanceRoll;
+				if (float.TryParse(value, out impedanceRoll))
 				{
-					userProfile.impedance.roll = roll11;
+					userProfile.impedance.roll = impedanceRoll;
 					return;
 				}
 				break;
