@@ -232,42 +232,42 @@ namespace _norvoNo
             {
                 residualCurrentVals.GetAverage();
             }
-            ThreeAxis a = perceivedVals.average;
-            // b is a scaled percentage of the min/max current range. The arrow views and the
-            // continuous plane mode use b, while the time chart plots the raw values in a.
-            ThreeAxis b = ThreeAxis.ConvertToPer(a, currentSettings.stim.minCurrent, currentSettings.stim.maxCurrent);
-            float c = residualCurrentVals.average;
+            ThreeAxis perceived = perceivedVals.average;
+            // perceivedPercent is a scaled percentage of the min/max current range. The arrow views and the
+            // continuous plane mode use perceivedPercent, while the time chart plots the raw values in perceived.
+            ThreeAxis perceivedPercent = ThreeAxis.ConvertToPer(perceived, currentSettings.stim.minCurrent, currentSettings.stim.maxCurrent);
+            float residual = residualCurrentVals.average;
             if (!currentSettings.graphics.plane3D)
             {
-                UpdateTransformedVals(b);
+                UpdateTransformedVals(perceivedPercent);
             }
-            ThreeAxis d = new ThreeAxis(0);
-            ThreeAxis e2 = new ThreeAxis(0);
-            float f = 0;
-            float g = 0;
+            ThreeAxis stimOnVals = new ThreeAxis(0);
+            ThreeAxis stimOffVals = new ThreeAxis(0);
+            float residualStimOn = 0;
+            float residualStimOff = 0;
             // Routes the values to either the stimulation-on or stimulation-off series. The other
             // set is fed zeros, so only one trace pair moves at a time.
             if (stimState != StimState.Off)
             {
-                d = a;
-                f = c;
+                stimOnVals = perceived;
+                residualStimOn = residual;
             }
             else
             {
-                e2 = a;
-                g = c;
+                stimOffVals = perceived;
+                residualStimOff = residual;
             }
             // Each tick adds one point to every series, on-state and off-state alike, so all eight
             // series stay the same length and share x positions. The inactive set gets zero for
             // that tick.
-            this.graphTimeChart.Series["Yaw"].Points.AddY(d.yaw);
-            this.graphTimeChart.Series["Pitch"].Points.AddY(d.pitch);
-            this.graphTimeChart.Series["Roll"].Points.AddY(d.roll);
-            this.graphTimeChart.Series["Residual"].Points.AddY(f);
-            this.graphTimeChart.Series["Yaw_Stim_Off"].Points.AddY(e2.yaw);
-            this.graphTimeChart.Series["Pitch_Stim_Off"].Points.AddY(e2.pitch);
-            this.graphTimeChart.Series["Roll_Stim_Off"].Points.AddY(e2.roll);
-            this.graphTimeChart.Series["Residual_Stim_Off"].Points.AddY(g);
+            this.graphTimeChart.Series["Yaw"].Points.AddY(stimOnVals.yaw);
+            this.graphTimeChart.Series["Pitch"].Points.AddY(stimOnVals.pitch);
+            this.graphTimeChart.Series["Roll"].Points.AddY(stimOnVals.roll);
+            this.graphTimeChart.Series["Residual"].Points.AddY(residualStimOn);
+            this.graphTimeChart.Series["Yaw_Stim_Off"].Points.AddY(stimOffVals.yaw);
+            this.graphTimeChart.Series["Pitch_Stim_Off"].Points.AddY(stimOffVals.pitch);
+            this.graphTimeChart.Series["Roll_Stim_Off"].Points.AddY(stimOffVals.roll);
+            this.graphTimeChart.Series["Residual_Stim_Off"].Points.AddY(residualStimOff);
             // Past 100 points the oldest point is dropped from every series, giving a sliding
             // window. The axis labels below are only rebuilt while the window is still filling;
             // after that the same labels are reused.
@@ -298,7 +298,7 @@ namespace _norvoNo
                     // example, i = 0 gives "10s", i = 20 gives "8s" and i = 100 gives "0s".
                     // Integer division happens before the multiply, so i / 20 must stay a whole
                     // step.
-                    int i2 = 10 - i / sampleInterval * 2;
+                    int labelSeconds = 10 - i / sampleInterval * 2;
 
                     //The next two are the area of where the label is seen if it's x = 10 then it's between 9.5 and 10.5
                     //First defines the lower limit
@@ -308,7 +308,7 @@ namespace _norvoNo
                         //Subtract half the sample interval to start the label there
                         FromPosition = i - sampleInterval / 2,
                         ToPosition = i + (sampleInterval / 2),
-                        Text = string.Format("{0}s", i2)
+                        Text = string.Format("{0}s", labelSeconds)
                     };
 
                     this.graphTimeChart.ChartAreas[0].AxisX.CustomLabels.Add(customLabel);
@@ -327,18 +327,18 @@ namespace _norvoNo
                 }
                 else
                 {
-                    ThreeAxis c2 = b;
-                    c2.MultiplyBy(currentInputProfile.dataPlane.valuesMax);
-                    currentModelViewerPlane.AdjustOrientationContinuous(c2);
+                    ThreeAxis planeOrientation = perceivedPercent;
+                    planeOrientation.MultiplyBy(currentInputProfile.dataPlane.valuesMax);
+                    currentModelViewerPlane.AdjustOrientationContinuous(planeOrientation);
                 }
             }
             else
             {
                 // For phantomYawType values above 5, yaw and roll swap sources: the yaw arrow
                 // shows roll and the roll arrow shows yaw.
-                ResizePictureBox(newRectpcboxRotationYaw, pcboxRotationYaw, (phantomYawType > 5) ? b.roll : b.yaw, image_rotations_yaw_positive, image_rotations_yaw_negative);
-                ResizePictureBox(newRectpcboxRotationPitch, pcboxRotationPitch, b.pitch, image_rotations_pitch_positive, image_rotations_pitch_negative);
-                ResizePictureBox(newRectpcboxRotationRoll, pcboxRotationRoll, (phantomYawType > 5) ? b.yaw : b.roll, image_rotations_roll_positive, image_rotations_roll_negative);
+                ResizePictureBox(newRectpcboxRotationYaw, pcboxRotationYaw, (phantomYawType > 5) ? perceivedPercent.roll : perceivedPercent.yaw, image_rotations_yaw_positive, image_rotations_yaw_negative);
+                ResizePictureBox(newRectpcboxRotationPitch, pcboxRotationPitch, perceivedPercent.pitch, image_rotations_pitch_positive, image_rotations_pitch_negative);
+                ResizePictureBox(newRectpcboxRotationRoll, pcboxRotationRoll, (phantomYawType > 5) ? perceivedPercent.yaw : perceivedPercent.roll, image_rotations_roll_positive, image_rotations_roll_negative);
             }
             if (currentSettings.graphics.head3D)
             {
@@ -400,22 +400,22 @@ namespace _norvoNo
             if (glowActive)
             {
                 // determine which color to adjust
-                int r = glowColor.R;
-                int g2 = glowColor.G;
-                int b2 = glowColor.B + (glowIncreasing ? 10 : -10);
+                int red = glowColor.R;
+                int green = glowColor.G;
+                int blue = glowColor.B + (glowIncreasing ? 10 : -10);
 
                 // apply increment or decrement to the active color
                 if (glowRed)
                 {
-                    g2 += glowIncreasing ? 10 : -10;
+                    green += glowIncreasing ? 10 : -10;
                 }
                 else
                 {
-                    r += glowIncreasing ? 10 : -10;
+                    red += glowIncreasing ? 10 : -10;
                 }
 
                 // update the current glow color
-                glowColor = Color.FromArgb(r, g2, b2);
+                glowColor = Color.FromArgb(red, green, blue);
 
                 // increment the step counter
                 glowStep++;
