@@ -558,8 +558,8 @@ namespace _norvoNo
             this.pcboxUserSaveProfile.TabStop = false;
             this.tltpUserSaveProfile.SetToolTip(this.pcboxUserSaveProfile, "Save User Profile");
             this.pcboxUserSaveProfile.Click += new System.EventHandler(this.pcboxUserSaveProfile_Click);
-            this.pcboxUserSaveProfile.MouseLeave += new System.EventHandler(this.pcboxUserSaveProfile_MouseLeave_1);
-            this.pcboxUserSaveProfile.MouseHover += new System.EventHandler(this.pcboxUserSaveProfile_MouseHover_1);
+            this.pcboxUserSaveProfile.MouseLeave += new System.EventHandler(this.pcboxUserSaveProfile_MouseLeave);
+            this.pcboxUserSaveProfile.MouseHover += new System.EventHandler(this.pcboxUserSaveProfile_MouseHover);
             // 
             // gpboxStimPeak
             // 

@@ -759,7 +759,7 @@ namespace _norvoNo
             this.pcboxTxtfileDeleteTextfile.TabIndex = 78;
             this.pcboxTxtfileDeleteTextfile.TabStop = false;
             this.tltpInputDeleteProfile.SetToolTip(this.pcboxTxtfileDeleteTextfile, "Delete Txtfile from List");
-            this.pcboxTxtfileDeleteTextfile.Click += new System.EventHandler(this.pcboxTxtfileDeleteProfile_Click);
+            this.pcboxTxtfileDeleteTextfile.Click += new System.EventHandler(this.pcboxTxtfileDeleteTextfile_Click);
             this.pcboxTxtfileDeleteTextfile.MouseLeave += new System.EventHandler(this.pcboxTxtfileDeleteTextfile_MouseLeave);
             this.pcboxTxtfileDeleteTextfile.MouseHover += new System.EventHandler(this.pcboxTxtfileDeleteTextfile_MouseHover);
             // 
@@ -808,9 +808,9 @@ namespace _norvoNo
             this.pcboxInputSaveProfile.TabIndex = 79;
             this.pcboxInputSaveProfile.TabStop = false;
             this.tltpInputSaveProfile.SetToolTip(this.pcboxInputSaveProfile, "Save Input Profile");
-            this.pcboxInputSaveProfile.Click += new System.EventHandler(this.pcboxInputSaveProfile_Click_1);
-            this.pcboxInputSaveProfile.MouseLeave += new System.EventHandler(this.pcboxUserSaveProfile_MouseLeave);
-            this.pcboxInputSaveProfile.MouseHover += new System.EventHandler(this.pcboxUserSaveProfile_MouseHover);
+            this.pcboxInputSaveProfile.Click += new System.EventHandler(this.pcboxInputSaveProfile_Click);
+            this.pcboxInputSaveProfile.MouseLeave += new System.EventHandler(this.pcboxInputSaveProfile_MouseLeave);
+            this.pcboxInputSaveProfile.MouseHover += new System.EventHandler(this.pcboxInputSaveProfile_MouseHover);
             // 
             // lblInputProfile
             // 

@@ -537,7 +537,7 @@ namespace _norvoNo
 
         }
 
-        private void pcboxInputSaveProfile_Click_1(object sender, EventArgs e)
+        private void pcboxInputSaveProfile_Click(object sender, EventArgs e)
         {
             SaveInputProfile();
         }

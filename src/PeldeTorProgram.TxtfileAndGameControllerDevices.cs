@@ -224,7 +224,7 @@ namespace _norvoNo
             }
         }
 
-        private void pcboxTxtfileDeleteProfile_Click(object sender, EventArgs e)
+        private void pcboxTxtfileDeleteTextfile_Click(object sender, EventArgs e)
         {
             DeleteTxtfile();
         }

@@ -562,12 +562,12 @@ namespace _norvoNo
             CheckForUpdates();
         }
 
-        private void pcboxUserSaveProfile_MouseHover(object sender, EventArgs e)
+        private void pcboxInputSaveProfile_MouseHover(object sender, EventArgs e)
         {
             _publicFunctions.EngagePcbox(sender);
         }
 
-        private void pcboxUserSaveProfile_MouseLeave(object sender, EventArgs e)
+        private void pcboxInputSaveProfile_MouseLeave(object sender, EventArgs e)
         {
             _publicFunctions.DisengagePcbox(sender);
         }
@@ -592,12 +592,12 @@ namespace _norvoNo
             _publicFunctions.DisengagePcbox(sender);
         }
 
-        private void pcboxUserSaveProfile_MouseHover_1(object sender, EventArgs e)
+        private void pcboxUserSaveProfile_MouseHover(object sender, EventArgs e)
         {
             _publicFunctions.EngagePcbox(sender);
         }
 
-        private void pcboxUserSaveProfile_MouseLeave_1(object sender, EventArgs e)
+        private void pcboxUserSaveProfile_MouseLeave(object sender, EventArgs e)
         {
             _publicFunctions.DisengagePcbox(sender);
         }
