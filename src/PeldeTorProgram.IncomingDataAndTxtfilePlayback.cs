@@ -294,7 +294,7 @@ namespace _norvoNo
                     // Use actual elapsed time between messages
                     if (e.Time == null || e.Time < 0.0001) //not specified
                     {
-                        float elapsed = CalculateElapsedMillisDateTime(e.Timestamp ?? DateTime.Now);
+                        float elapsed = CalculateElapsedSeconds(e.Timestamp ?? DateTime.Now);
                         elapsedTimeAverage.AddValue(elapsed);
                         return Math.Max(elapsedTimeAverage.Average, 0.001f);
                     }

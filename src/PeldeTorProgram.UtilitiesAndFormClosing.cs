@@ -248,7 +248,7 @@ namespace _norvoNo
             return (int)(elapsedPerLoop / (double)TimeSpan.TicksPerMillisecond);
         }
 
-        private float CalculateElapsedMillisDateTime(DateTime timestamp)
+        private float CalculateElapsedSeconds(DateTime timestamp)
         {
             TimeSpan elapsedPerLoop = timestamp - previousTime;
 
