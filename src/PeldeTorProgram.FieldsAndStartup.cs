@@ -116,7 +116,7 @@ namespace _norvoNo
         /// <summary>
         /// This holds names of ports that are taken and must not be offered for a new connection.
         /// </summary>
-        readonly List<string> unavailablePorts = list; // Which ports are currently persistent and if available for use
+        readonly List<string> unavailablePorts = sharedUnavailablePorts; // Which ports are currently persistent and if available for use
 
         /// <summary>
         /// A connection baud rate is meant to be one of these values; for example 115200 is in the

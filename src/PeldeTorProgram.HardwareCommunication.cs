@@ -80,7 +80,7 @@ namespace _norvoNo
             try
             {
                 // Check if port exists
-                if (!_publicFunctions.GetAvailablePorts(list).Contains(portName))
+                if (!_publicFunctions.GetAvailablePorts(sharedUnavailablePorts).Contains(portName))
                 {
                     return false;
                 }

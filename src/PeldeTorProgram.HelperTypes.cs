@@ -43,22 +43,22 @@ namespace _norvoNo
                 pitch = pitch * (max - min) + min;
                 roll = roll * (max - min) + min;
             }
-            public static ThreeAxis ConvertToPer(ThreeAxis og, ThreeAxis min, ThreeAxis max)
+            public static ThreeAxis ConvertToPer(ThreeAxis values, ThreeAxis min, ThreeAxis max)
             {
                 // Unlike the instance overload, this divides by the span only and does not
                 // subtract min first. For example, 45 with a span of 180 gives 0.25.
-                og.yaw = og.yaw / (max.yaw - min.yaw);
-                og.pitch = og.pitch / (max.pitch - min.pitch);
-                og.roll = og.roll / (max.roll - min.roll);
-                return og;
+                values.yaw = values.yaw / (max.yaw - min.yaw);
+                values.pitch = values.pitch / (max.pitch - min.pitch);
+                values.roll = values.roll / (max.roll - min.roll);
+                return values;
             }
 
-            public static ThreeAxis ConvertToPer(ThreeAxis og, float min, float max)
+            public static ThreeAxis ConvertToPer(ThreeAxis values, float min, float max)
             {
-                og.yaw = og.yaw / (max - min);
-                og.pitch = og.pitch / (max - min);
-                og.roll = og.roll / (max - min);
-                return og;
+                values.yaw = values.yaw / (max - min);
+                values.pitch = values.pitch / (max - min);
+                values.roll = values.roll / (max - min);
+                return values;
             }
             public void ConvertToPerGC()
             {
@@ -97,12 +97,12 @@ namespace _norvoNo
                 roll *= other;
             }
 
-            public static ThreeAxis DivideBy(ThreeAxis og, ThreeAxis divisor)
+            public static ThreeAxis DivideBy(ThreeAxis values, ThreeAxis divisor)
             {
-                og.yaw /= divisor.yaw;
-                og.pitch /= divisor.pitch;
-                og.roll /= divisor.roll;
-                return og;
+                values.yaw /= divisor.yaw;
+                values.pitch /= divisor.pitch;
+                values.roll /= divisor.roll;
+                return values;
             }
             public void DivideBy(float other)
             {
@@ -847,7 +847,7 @@ namespace _norvoNo
             }
         }
         // Class-level variables
-        private static readonly List<string> list = new List<string>();
+        private static readonly List<string> sharedUnavailablePorts = new List<string>();
         static readonly ThreadingTimer stim_timer = new ThreadingTimer();
         static readonly ThreadingTimer controller_timer = new ThreadingTimer();
         static readonly ThreadingTimer txtfile_timer = new ThreadingTimer();
@@ -870,7 +870,7 @@ namespace _norvoNo
             public bool ShouldMonitorInput => IsOpen && Mode == GUIMode.Input && ShowReceive;
             public bool ShouldMonitorOutput => IsOpen && Mode == GUIMode.Hardware && ShowSend;
         }
-        private static bool isRunning = false;
+        private static bool isSimConnectPolling = false;
         /// <summary>
         /// UI changes are applied in this array's order. Port state comes before the controls that
         /// depend on it, and visual state comes last.

@@ -127,10 +127,10 @@ namespace _norvoNo
                 if (simConnectHandler.InitializationSuccessful)
                 {
                     RequestCheckboxUpdate(ckboxInputMsfsEnable, isChecked: true);
-                    // Signals the ready event before the polling thread starts; isRunning must be
+                    // Signals the ready event before the polling thread starts; isSimConnectPolling must be
                     // true before GetSDKValues or the thread is never created.
                     msfsReadyEvent.Set();
-                    isRunning = true;
+                    isSimConnectPolling = true;
                     GetSDKValues();
                     return true;
                 }
@@ -509,17 +509,17 @@ namespace _norvoNo
 
         private void GetSDKValues()
         {
-            if (isRunning)
+            if (isSimConnectPolling)
             {
                 // Polls at roughly 50 Hz: it receives messages, requests new data, and checks for
-                // a data timeout about once a second. The loop ends when isRunning is cleared, the
+                // a data timeout about once a second. The loop ends when isSimConnectPolling is cleared, the
                 // handler is nulled, the form is closing, or SimConnect throws.
                 simThread = new Thread(() =>
                 {
                     DateTime lastTimeoutCheck = DateTime.Now;
                     SimConnectInitResult lastStatus = null;
 
-                    while (isRunning)
+                    while (isSimConnectPolling)
                     {
                         try
                         {
@@ -579,14 +579,14 @@ namespace _norvoNo
                                     "Status: Lost connection to MSFS",
                                     false, StatusColor.Red);
                             }
-                            isRunning = false;
+                            isSimConnectPolling = false;
                         }
                         catch (Exception ex)
                         {
                             RequestStatusUpdate(rdbtnInputMsfsStatus,
                                 "Status: Error reading MSFS data",
                                 false, StatusColor.Red);
-                            isRunning = false;
+                            isSimConnectPolling = false;
                         }
                     }
 
@@ -618,9 +618,9 @@ namespace _norvoNo
 
         private void StopMsfsSDK()
         {
-            if (isRunning)
+            if (isSimConnectPolling)
             {
-                isRunning = false;
+                isSimConnectPolling = false;
                 
                 if (!formClosingEvent.IsSet)
                 {
