@@ -633,8 +633,7 @@ namespace _norvoNo
                 }
 
                 // Check if the application is already running
-                bool isRunning = IsApplicationRunning(applicationName);
-                applications[applicationName].IsRunning = isRunning;
+                applications[applicationName].IsRunning = IsApplicationRunning(applicationName);
             }
 
 
