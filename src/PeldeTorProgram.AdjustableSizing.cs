@@ -784,8 +784,8 @@ namespace _norvoNo
             // Screen.FromControl picks the monitor holding most of this form, which can differ
             // from the primary screen used for origRectForm's X. Bounds includes the taskbar area,
             // so the 1.2 divisor is what leaves room for it.
-            float formHeight = Screen.FromControl(this).Bounds.Height;
-            float formWidth = Screen.FromControl(this).Bounds.Width;
+            float screenHeight = Screen.FromControl(this).Bounds.Height;
+            float screenWidth = Screen.FromControl(this).Bounds.Width;
 
             // This ratio is taken from the design size of 810 x 875 and is about 0.9257. It ties
             // every scaled size back to that design, so changing origRectForm's Width or Height
@@ -797,13 +797,13 @@ namespace _norvoNo
             // The scale follows the shorter side of the screen, which keeps the window inside a
             // portrait screen as well as a landscape one. Dividing by 1.2 leaves about a sixth of
             // that side free. For example, on 1920 x 1080 the height is 1080 / 1.2 = 900.
-            if (formHeight < formWidth)
+            if (screenHeight < screenWidth)
             {
-                newHeight = formHeight / (float)1.2;
+                newHeight = screenHeight / (float)1.2;
             }
             else
             {
-                newHeight = formWidth / (float)1.2;
+                newHeight = screenWidth / (float)1.2;
             }
 
             // The width comes from the height and the original aspect ratio, so the layout is
