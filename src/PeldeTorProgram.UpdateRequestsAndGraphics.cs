@@ -812,8 +812,7 @@ namespace _norvoNo
             // A Font cannot take a non-positive size, so the font is left as it is in that case.
             if (newFontSize > 0)
             {
-                Font resizedFont = new Font(control.Font.FontFamily, newFontSize, control.Font.Style);
-                control.Font = resizedFont;
+                control.Font = new Font(control.Font.FontFamily, newFontSize, control.Font.Style);
             }
         }
         /// <summary>
