@@ -96,7 +96,7 @@ namespace _norvoNo
                 }
 
                 serialPortHardware.PortName = portName;
-                // These 500 ms timeouts also limit each ReadByte in ProcessIncomingData.
+                // These 500 ms timeouts also limit each ReadByte in ProcessHardwareResponse.
                 serialPortHardware.ReadTimeout = 500;
                 serialPortHardware.WriteTimeout = 500;
                 serialPortHardware.Open();
@@ -195,7 +195,7 @@ namespace _norvoNo
             hardwareDataBytesOut += bytesToSend.Length;
             RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, dataBytesOut: hardwareDataBytesOut);
         }
-        private void UpdateHardwareSettings(int settings)
+        private void UpdateHardwareSettings(int pendingUpdates)
         {
             if (serialPortHardware.IsOpen)
             {
@@ -210,30 +210,30 @@ namespace _norvoNo
                 // Each step takes two units and sends one rate command while more than one unit is
                 // left; a single leftover unit is used up with no message. So 2 sends one rate, 3
                 // sends one rate then drops the last unit, and 0 or less sends nothing.
-                while (settings > 0)
+                while (pendingUpdates > 0)
                 {
-                    if (settings > 1)
+                    if (pendingUpdates > 1)
                     {
-                        float mcSpeed = currentHardwareMode.multiStimSpeed;
+                        float multiStimSpeed = currentHardwareMode.multiStimSpeed;
                         // The rate typed into the text box is used only when the phase index is
                         // above 1. Otherwise the stored multiStimSpeed is resent unchanged.
                         if (cmboxHardwarePhases.SelectedIndex > 1)
                         {
-                            mcSpeed = _publicFunctions.CheckTextBoxforNumFloat(txtboxHardwareMcSpeed);
+                            multiStimSpeed = _publicFunctions.CheckTextBoxforNumFloat(txtboxHardwareMcSpeed);
                         }
                         // The device takes the rate scaled by 1000. For example, 1.5 becomes
                         // "<rate 1500>".
-                        string mcSpeedScaled = "<rate " + (mcSpeed * 1000).ToString() + ">";
-                        SendHardwareMessage(mcSpeedScaled, serialPortHardware.PortName);
+                        string rateCommand = "<rate " + (multiStimSpeed * 1000).ToString() + ">";
+                        SendHardwareMessage(rateCommand, serialPortHardware.PortName);
                         // The stored speed is updated right after the message is queued, without
                         // waiting for the device to answer.
-                        currentHardwareMode.multiStimSpeed = mcSpeed;
+                        currentHardwareMode.multiStimSpeed = multiStimSpeed;
 
-                        settings -= 2;
+                        pendingUpdates -= 2;
                     }
                     else
                     {
-                        settings--;
+                        pendingUpdates--;
                     }
                 }
                 UpdateMcSpeedChangeUI(false);
@@ -309,7 +309,7 @@ namespace _norvoNo
                     // Waited on, so that a read error (a device gone) reaches the catches below
                     Task.Run(() =>
                     {
-                        ProcessIncomingData();
+                        ProcessHardwareResponse();
                     }).GetAwaiter().GetResult();
                 }
             }
@@ -336,7 +336,7 @@ namespace _norvoNo
                 .Replace("\r", "\\r")  // Carriage return
                 .Replace("\n", "\\n"); // Line feed
         }
-        private void ProcessIncomingData()
+        private void ProcessHardwareResponse()
         {
             try
             {
@@ -514,12 +514,12 @@ namespace _norvoNo
                 string[] parts = message.Split(' ');
                 if (parts.Length > 1)
                 {
-                    if (int.TryParse(parts[1], out int mcSpeed))
+                    if (int.TryParse(parts[1], out int rate))
                     {
                         // updatedManually is lowered around the display refresh so that the change
                         // is not handled as user input. It is raised again afterwards.
                         updatedManually = false;
-                        currentHardwareMode.multiStimSpeed = mcSpeed / 1000f;
+                        currentHardwareMode.multiStimSpeed = rate / 1000f;
                         UpdateHardwareMcSpeedDisplay();
                         updatedManually = true;
                     }
