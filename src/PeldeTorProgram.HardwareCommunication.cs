@@ -168,11 +168,10 @@ namespace _norvoNo
             }
 
             byte[] bytesToSend = new byte[5];
-            byte cmd = (byte)(160
+            bytesToSend[0] = (byte)(160
             + ((stimState != StimState.Off) ? 16 : 0)
             + GetIncludeBits(electrodesPrimary)
             );
-            bytesToSend[0] = cmd;
 
             // The four magnitude bytes are filled only while stimulation is on or stopping. While
             // it is off they stay zero from the array allocation, and the frame is still five bytes long.
