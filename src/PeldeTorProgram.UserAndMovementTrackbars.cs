@@ -647,46 +647,46 @@ public partial class PeldeTorProgram : Form
             UpdateAngAccelVals(lastTrackbarStateMovement);
         }
     }
-    private void ProcessUpdateAngAccelTrackbars(ThreeAxis stimPercents) // A simple function which sets track values.
+    private void ProcessUpdateAngAccelTrackbars(ThreeAxis angAccelPercents) // A simple function which sets track values.
     {
         // The fraction is scaled to a trackbar position and clamped before assignment, because
         // setting Value outside Minimum..Maximum throws. For example, 0.25 with a maximum of 200
         // gives 50.
-        trkbarAlpha.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.yaw * trkbarAlpha.Maximum), trkbarAlpha.Minimum, trkbarAlpha.Maximum, true);
-        trkbarBeta.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.pitch * trkbarBeta.Maximum), trkbarBeta.Minimum, trkbarBeta.Maximum, true);
-        trkbarGamma.Value = _CppDLL.CheckRangeInt((int)Math.Round(stimPercents.roll * trkbarGamma.Maximum), trkbarGamma.Minimum, trkbarGamma.Maximum, true);
-        UpdateAngAccelVals(stimPercents);
+        trkbarAlpha.Value = _CppDLL.CheckRangeInt((int)Math.Round(angAccelPercents.yaw * trkbarAlpha.Maximum), trkbarAlpha.Minimum, trkbarAlpha.Maximum, true);
+        trkbarBeta.Value = _CppDLL.CheckRangeInt((int)Math.Round(angAccelPercents.pitch * trkbarBeta.Maximum), trkbarBeta.Minimum, trkbarBeta.Maximum, true);
+        trkbarGamma.Value = _CppDLL.CheckRangeInt((int)Math.Round(angAccelPercents.roll * trkbarGamma.Maximum), trkbarGamma.Minimum, trkbarGamma.Maximum, true);
+        UpdateAngAccelVals(angAccelPercents);
     }
     /// <summary>
     /// The value is converted from a fraction to the display unit only for the labels. Degrees are
     /// rounded to whole numbers, radians are shown with up to two decimals, and percent is fraction
     /// times 100, rounded. For example, 0.256 shows as "26".
     /// </summary>
-    private void UpdateAngAccelVals(ThreeAxis stimPercents) // Track bar Ang Accel labels update
+    private void UpdateAngAccelVals(ThreeAxis angAccelPercents) // Track bar Ang Accel labels update
     {
         // Depending on unit change (converting and operating on structs), update movement labels:
         if (movementUnit == Unit.Degrees)
         {
             // The fraction is mapped onto the data plane range valuesMin..valuesMax before it is
             // shown.
-            stimPercents.ConvertFromPer(currentInputProfile.dataPlane.valuesMin, currentInputProfile.dataPlane.valuesMax);
-            lblAlphaVal.Text = Math.Round(stimPercents.yaw).ToString("0.#");
-            lblBetaVal.Text = Math.Round(stimPercents.pitch).ToString("0.#");
-            lblGammaVal.Text = Math.Round(stimPercents.roll).ToString("0.#");
+            angAccelPercents.ConvertFromPer(currentInputProfile.dataPlane.valuesMin, currentInputProfile.dataPlane.valuesMax);
+            lblAlphaVal.Text = Math.Round(angAccelPercents.yaw).ToString("0.#");
+            lblBetaVal.Text = Math.Round(angAccelPercents.pitch).ToString("0.#");
+            lblGammaVal.Text = Math.Round(angAccelPercents.roll).ToString("0.#");
         }
         else if (movementUnit == Unit.Radians)
         {
-            stimPercents.ConvertFromPer(currentInputProfile.dataPlane.valuesMin, currentInputProfile.dataPlane.valuesMax);
-            lblAlphaVal.Text = _CppDLL.ConvertToRad(stimPercents.yaw).ToString("0.##");
-            lblBetaVal.Text = _CppDLL.ConvertToRad(stimPercents.pitch).ToString("0.##");
-            lblGammaVal.Text = _CppDLL.ConvertToRad(stimPercents.roll).ToString("0.##");
+            angAccelPercents.ConvertFromPer(currentInputProfile.dataPlane.valuesMin, currentInputProfile.dataPlane.valuesMax);
+            lblAlphaVal.Text = _CppDLL.ConvertToRad(angAccelPercents.yaw).ToString("0.##");
+            lblBetaVal.Text = _CppDLL.ConvertToRad(angAccelPercents.pitch).ToString("0.##");
+            lblGammaVal.Text = _CppDLL.ConvertToRad(angAccelPercents.roll).ToString("0.##");
         }
         else    // To percentages (%)
         {
-            stimPercents.MultiplyBy(100f);
-            lblAlphaVal.Text = Math.Round(stimPercents.yaw).ToString("0.#");
-            lblBetaVal.Text = Math.Round(stimPercents.pitch).ToString("0.#");
-            lblGammaVal.Text = Math.Round(stimPercents.roll).ToString("0.#");
+            angAccelPercents.MultiplyBy(100f);
+            lblAlphaVal.Text = Math.Round(angAccelPercents.yaw).ToString("0.#");
+            lblBetaVal.Text = Math.Round(angAccelPercents.pitch).ToString("0.#");
+            lblGammaVal.Text = Math.Round(angAccelPercents.roll).ToString("0.#");
         }
     }
     /// <summary>
