@@ -427,7 +427,7 @@ namespace _norvoNo
             {
                 if (txtfileRowCount < txtfileRowTotal)
                 {
-                    ThreeAxis outs = AccessMemArray();
+                    ThreeAxis outs = ReadNextTxtfileRow();
                     string dataString = $"yaw:{outs.yaw}, pitch:{outs.pitch}, roll:{outs.roll}";
                     string source = "TextFile";
                     DateTime receiveTime = DateTime.Now;
@@ -448,7 +448,7 @@ namespace _norvoNo
             }
             else
             {
-                MemAllocCheck();
+                ReleaseTxtfileMemory();
             }
         }
         private void TxtfileGUIUpdates(InputState state)

@@ -857,7 +857,7 @@ namespace _norvoNo
             // A file is chosen by its display name, so with duplicate names Find returns the first
             // match. If no match is found, currentTxtfile becomes null and the load button still
             // follows whether the text is non-empty.
-            MemAllocCheck();
+            ReleaseTxtfileMemory();
 
             string selectedTxtfileName = cmboxTxtfileSelection.Text;
             bool isValidSelection = !string.IsNullOrEmpty(selectedTxtfileName);

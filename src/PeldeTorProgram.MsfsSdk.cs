@@ -23,7 +23,7 @@ namespace _norvoNo
         private bool ShowError(int errorCode)
         {
             string message = null;
-            bool error = false;
+            bool offerClosePort = false;
             switch (errorCode)
             {
                 case 0: // file is opened and there are the right amount of rows
@@ -44,33 +44,33 @@ namespace _norvoNo
 
                 case 1:
                     message = "Generic error when stripping input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 2:
                     message = "Too few arguments in input data. Check if \"Timecode Addition\" should be \"none\"?";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 3:
                     message =
                         "Too many arguments in input data. Check that the line delimiters and value delimiters match the input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 4:
                     message = "Error with timecodeAddition index in input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 5:
                     message = "Error with axis order index in input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 6:
                     message = "Error with time code format";
-                    error = true;
+                    offerClosePort = true;
                     break;
             }
 
             string dialogResult;
-            if (error)
+            if (offerClosePort)
             {
                 dialogResult = _publicFunctions.CustomMessageBox(true, "ERROR", message, false,
                     new[] { new Button() { Text = "OK" }, new Button() { Text = "Close Port" } });
@@ -128,10 +128,10 @@ namespace _norvoNo
                 {
                     RequestCheckboxUpdate(ckboxInputMsfsEnable, isChecked: true);
                     // Signals the ready event before the polling thread starts; isSimConnectPolling must be
-                    // true before GetSDKValues or the thread is never created.
+                    // true before StartSimConnectPolling or the thread is never created.
                     msfsReadyEvent.Set();
                     isSimConnectPolling = true;
-                    GetSDKValues();
+                    StartSimConnectPolling();
                     return true;
                 }
                 
@@ -507,7 +507,7 @@ namespace _norvoNo
             }
         }
 
-        private void GetSDKValues()
+        private void StartSimConnectPolling()
         {
             if (isSimConnectPolling)
             {
@@ -639,7 +639,7 @@ namespace _norvoNo
         }
         // MSFS SDK
 
-        private unsafe ThreeAxis AccessMemArray() // Returns the value from pArray (represents text file data)
+        private unsafe ThreeAxis ReadNextTxtfileRow() // Returns the value from pArray (represents text file data)
         {
             ThreeAxis inputs = new ThreeAxis();
 
@@ -676,7 +676,7 @@ namespace _norvoNo
         /// Frees the native text-file buffer at most once: pArrayMemoryFree gates the free and is
         /// set afterwards. txtfileState ends as Ended whether or not a free happened.
         /// </summary>
-        private unsafe void MemAllocCheck() // Checks that text file memory allocation was deleted
+        private unsafe void ReleaseTxtfileMemory() // Checks that text file memory allocation was deleted
         {
             if (!pArrayMemoryFree)
             {

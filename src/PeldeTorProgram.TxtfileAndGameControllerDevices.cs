@@ -29,7 +29,7 @@ namespace _norvoNo
                     // The state returned by the timer is discarded here, and the native buffer is
                     // released after the timer stops.
                     TimerTxtStop();
-                    MemAllocCheck();
+                    ReleaseTxtfileMemory();
                     break;
                 case TxtfileCommands.Pause:
                     // A pause keeps the buffer and the row position, so Start resumes from the
@@ -51,7 +51,7 @@ namespace _norvoNo
                     }
                     break;
                 case TxtfileCommands.Release:
-                    MemAllocCheck();
+                    ReleaseTxtfileMemory();
                     break;
                 default:
                     break;
@@ -99,7 +99,7 @@ namespace _norvoNo
                     inputProfile.dataPlane.timeInclHours, inputProfile.dataPlane.timeInclMinutes, inputProfile.dataPlane.timeInclSeconds, inputProfile.dataPlane.timeInclMilliseconds,
                     out txtfileRowTotal, out double intervalPeriod, out int error);
                 // An error code of 0 means success, and from here the native buffer is owned until
-                // MemAllocCheck releases it.
+                // ReleaseTxtfileMemory releases it.
                 if (error == 0)
                 {
                     pArrayMemoryFree = false;
@@ -120,7 +120,7 @@ namespace _norvoNo
             // setting is restored afterwards.
             bool oldErrorValue = showErrors;
             showErrors = false;
-            MemAllocCheck();
+            ReleaseTxtfileMemory();
             showErrors = oldErrorValue;
             return false;
         }

@@ -277,7 +277,7 @@ namespace _norvoNo
             if (Registry.CurrentUser.OpenSubKey(registryLocation, true) != null)
             {
                 DeleteAllTxtFiles();
-                MemAllocCheck();
+                ReleaseTxtfileMemory();
                 // Closing saves the session to the registry, so the key is deleted after it and the new instance finds none of it
                 Application.Exit();
                 Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
@@ -305,7 +305,7 @@ namespace _norvoNo
                     if (_publicFunctions.CustomMessageBox(false, "Update", "valtaLin version " + updatedVersion + " is available. Would you like to install it now?", false, new Button[] { new Button() { Text = "Yes" }, new Button() { Text = "No" } }) == "Yes")
                     {
                         ad.Update();
-                        MemAllocCheck();
+                        ReleaseTxtfileMemory();
                         Process.Start(Application.ExecutablePath);
                         Application.Exit();
                     }
@@ -486,7 +486,7 @@ namespace _norvoNo
             stim_timer.Dispose();
             controller_timer.Dispose();
             txtfile_timer.Dispose();
-            MemAllocCheck();
+            ReleaseTxtfileMemory();
 
             //Save class settings automatically
             foreach (Txtfile updatedTxtfile in txtfilesList) //Update all txtfiles before closing
