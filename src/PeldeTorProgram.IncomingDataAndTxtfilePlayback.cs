@@ -38,8 +38,8 @@ namespace _norvoNo
                 // reply.
                 byte[] responseData = currentInputProfile.dataPlane.responseType switch
                 {
-                    Input.ResponseType.Timestamp => FloatToBitArray(DateTime.Now.Ticks, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
-                    Input.ResponseType.FrameNumber => FloatToBitArray(Environment.TickCount, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
+                    Input.ResponseType.Timestamp => ValueToBytes(DateTime.Now.Ticks, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
+                    Input.ResponseType.FrameNumber => ValueToBytes(Environment.TickCount, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
                     Input.ResponseType.Message => Encoding.UTF8.GetBytes(currentInputProfile.dataPlane.responseMsg),
                     _ => null
                 };

@@ -146,7 +146,7 @@ namespace _norvoNo
             _publicFunctions.WriteToRegistry(item, item.name);
         }
 
-        private byte[] FloatToBitArray(double value, Input.DataType type, bool littleEndian)
+        private byte[] ValueToBytes(double value, Input.DataType type, bool littleEndian)
         {
             byte[] bytes;
             switch (type)
@@ -171,7 +171,7 @@ namespace _norvoNo
         // Reads one value at pos from a binary packet; null when the field is not included or outside the packet
         private double? ReadBytePos(byte[] buffer, Input.BytePos pos, bool littleEndian)
         {
-            int size = FloatToBitArray(0, pos.type, true)?.Length ?? 0;
+            int size = ValueToBytes(0, pos.type, true)?.Length ?? 0;
             if (size == 0 || pos.start < 0 || pos.start + size > buffer.Length) return null;
 
             byte[] bytes = new byte[size];
