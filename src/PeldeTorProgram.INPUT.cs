@@ -235,8 +235,8 @@ namespace _norvoNo
                       // selected log settings.
                       NewDataLogFile(); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront();};
                     
-                    _guiSettingsForm.PassSavedDataLog               += (newDataLogFile) =>            
-                    { _publicFunctions.SaveProfile<DataLog>(newDataLogFile, dataLogsList, currentDataLog.name); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
+                    _guiSettingsForm.PassSavedDataLog               += (dataLog) =>            
+                    { _publicFunctions.SaveProfile<DataLog>(dataLog, dataLogsList, currentDataLog.name); _guiSettingsForm.UpdateProfile<DataLog>(dataLogsList, currentDataLog); _guiSettingsForm.BringToFront(); };
 
                     // The removed log stays as currentDataLog after removal, and that same object
                     // is passed to UpdateProfile.
@@ -260,7 +260,7 @@ namespace _norvoNo
 
                     // settingsGUI is replaced by the value passed from the settings window, so its
                     // open state and mode come from that window from here on.
-                    _guiSettingsForm.PassGUIStateChange             += (_settingsForm) =>       { settingsGUI = _settingsForm; _guiSettingsForm.BringToFront(); };
+                    _guiSettingsForm.PassGUIStateChange             += (newSettingsGUI) =>       { settingsGUI = newSettingsGUI; _guiSettingsForm.BringToFront(); };
 
 
 
@@ -299,8 +299,8 @@ namespace _norvoNo
                       }
                       _guiSettingsForm.BringToFront(); };
 
-                    _guiSettingsForm.PassSavedSettings              += (newSettingsFile) =>             
-                    { _publicFunctions.SaveProfile<Settings>(newSettingsFile, settingsList, currentSettings.name); UpdateMovementLabels(); UpdateKinematicConversion(); FlatOrSTLImages();
+                    _guiSettingsForm.PassSavedSettings              += (settings) =>             
+                    { _publicFunctions.SaveProfile<Settings>(settings, settingsList, currentSettings.name); UpdateMovementLabels(); UpdateKinematicConversion(); FlatOrSTLImages();
                       _guiSettingsForm.UpdateProfile<Settings>(settingsList, currentSettings); _guiSettingsForm.BringToFront(); };
 
                     _guiSettingsForm.PassDeleteSettings             += () =>                            
@@ -543,13 +543,13 @@ namespace _norvoNo
         }
 
         /// <summary>
-        /// p is found by the selected name and can be null when the typed name is new; SaveProfile
+        /// existingProfile is found by the selected name and can be null when the typed name is new; SaveProfile
         /// receives it together with the name. The txtfile period and the primary source are read
         /// from the UI before saving.
         /// </summary>
         private void SaveInputProfile()
         {
-            Input p = inputsList.Find(u => u.name == cmboxInputSelection.Text);
+            Input existingProfile = inputsList.Find(u => u.name == cmboxInputSelection.Text);
             string profileName = cmboxInputSelection.Text;
 
             //TXTFILE - Update
@@ -558,7 +558,7 @@ namespace _norvoNo
             currentInputProfile.primarySource = tbcntrInput.SelectedIndex;
 
             // Update and save profile to XML
-            _publicFunctions.SaveProfile<Input>(p, inputsList, profileName);
+            _publicFunctions.SaveProfile<Input>(existingProfile, inputsList, profileName);
 
             if (settingsGUI.IsOpen)
             {

@@ -616,9 +616,9 @@ namespace _norvoNo
         {
             // Text that does not parse as an IP address leaves the stored address unchanged, so
             // partly typed addresses are ignored.
-            if (_publicFunctions.TryConvertToIpAddress(txtboxUdpAddress.Text, out var ipadd))
+            if (_publicFunctions.TryConvertToIpAddress(txtboxUdpAddress.Text, out var ipAddress))
             {
-                currentInputProfile.udp.address = ipadd;
+                currentInputProfile.udp.address = ipAddress;
                 if (settingsGUI.IsOpen)
                 {
                     _guiSettingsForm.UpdateUdpAddress(currentInputProfile.udp.address, false);
