@@ -74,8 +74,7 @@ namespace _norvoNo
         private bool CheckSteamVRStart()
         {
             // The presence of a running vrmonitor process is taken to mean SteamVR is running.
-            Process[] processName = Process.GetProcessesByName("vrmonitor");
-            return processName.Any();
+            return Process.GetProcessesByName("vrmonitor").Any();
         }
 
         private void btnInputsMsfsLaunch_Click(object sender, EventArgs e)
