@@ -93,15 +93,15 @@ namespace _norvoNo
                 // The flag keeps the stop branch at the end of this tick from undoing the change.
                 if (gc1.enable.CheckSwitch(controllerReading1))
                 {
-                    bool gcUse = (gc1.use == (int)GameController.gcUse.active);
+                    bool isActive = (gc1.use == (int)GameController.gcUse.active);
                     updateGCEnableOnBtn = true;
-                    RequestGCStartStop(!gcUse, !gcUse, 1, true);
+                    RequestGCStartStop(!isActive, !isActive, 1, true);
                 }
                 if (gc2.enable.CheckSwitch(controllerReading2))
                 {
-                    bool gcUse = (gc2.use == (int)GameController.gcUse.active);
+                    bool isActive = (gc2.use == (int)GameController.gcUse.active);
                     updateGCEnableOnBtn = true;
-                    RequestGCStartStop(!gcUse, !gcUse, 2, true);
+                    RequestGCStartStop(!isActive, !isActive, 2, true);
                 }
                 #endregion
                 #region Collect Actions from GCs
