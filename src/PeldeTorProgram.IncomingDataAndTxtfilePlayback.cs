@@ -320,13 +320,10 @@ namespace _norvoNo
 
             try
             {
-                string valueOuts = BuildMonitorString(e, outs, headOuts);
-                string directionText = e.Source;
-
                 RequestMonitorUpdate(
                     e.GetFormattedTimestamp("HH:mm:ss.fff"),
-                    directionText,
-                    valueOuts,
+                    e.Source,
+                    BuildMonitorString(e, outs, headOuts),
                     GUIMode.Input,
                     MonitorDirection.Receive,
                     false);
