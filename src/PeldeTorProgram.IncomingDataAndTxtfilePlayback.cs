@@ -298,7 +298,7 @@ namespace _norvoNo
                         elapsedTimeAverage.AddValue(elapsed);
                         return Math.Max(elapsedTimeAverage.Average, 0.001f);
                     }
-                    return (float)CalculateElapsedMillisDouble(e.Time ?? 1);
+                    return CalculateElapsedMillisDouble(e.Time ?? 1);
                 }
                 else
                 {
