@@ -32,9 +32,9 @@ namespace _norvoNo
             origRectbtnTxtFileLoad = new Rectangle(7, 36, 55, 23);
             origRectbtnUdpCloseSocket = new Rectangle(281, 36, 80, 23);
             origRectbtnUdpOpenSocket = new Rectangle(8, 36, 80, 23);
-            origRectbutton1 = new Rectangle(6, 7, 90, 21);
-            origRectbutton2 = new Rectangle(6, 32, 90, 21);
-            origRectbutton3 = new Rectangle(6, 57, 90, 21);
+            origRectbtnRunStimulationOnce = new Rectangle(6, 7, 90, 21);
+            origRectbtnShowElectrodePaths = new Rectangle(6, 32, 90, 21);
+            origRectbtnDebugSpare = new Rectangle(6, 57, 90, 21);
             origRectckboxAdjustSliders = new Rectangle(565, 16, 125, 25);
             origRectckboxChnlHop = new Rectangle(64, 1, 10, 10);
             origRectckboxChnlSensSync = new Rectangle(325, 0, 67, 23);
@@ -82,7 +82,7 @@ namespace _norvoNo
             origRectgpboxTwoPath = new Rectangle(171, 53, 93, 46);
             origRectgpboxUserSettings = new Rectangle(5, 245, 790, 182);
             origRectscrlbrTxtfile = new Rectangle(68, 52, 246, 8);
-            origRectlabel1 = new Rectangle(210, 13, 24, 22);
+            origRectlblHardwareImpedanceUnitResidual = new Rectangle(210, 13, 24, 22);
             origRectlblAlpha = new Rectangle(3, 30, 43, 22);
             origRectlblAlphaLeft = new Rectangle(43, 26, 32, 20);
             origRectlblAlphaRight = new Rectangle(215, 26, 44, 20);
@@ -274,7 +274,7 @@ namespace _norvoNo
             origRecttbpageInputUDP = new Rectangle(4, 24, 367, 96);
             origRecttbpageMSFS = new Rectangle(4, 24, 367, 96);
             origRecttbpageTesting = new Rectangle(4, 24, 267, 96);
-            origRecttextBox1 = new Rectangle(102, 0, 166, 96);
+            origRecttxtboxDebugOutput = new Rectangle(102, 0, 166, 96);
             origRecttxtboxHardwareImpedancePitch = new Rectangle(52, 37, 33, 27);
             origRecttxtboxHardwareImpedanceResidual = new Rectangle(176, 10, 33, 27);
             origRecttxtboxHardwareImpedanceRoll = new Rectangle(52, 66, 33, 27);
@@ -320,9 +320,9 @@ namespace _norvoNo
             origFontSizebtnTxtFileLoad = 8f;
             origFontSizebtnUdpCloseSocket = 8.0f;
             origFontSizebtnUdpOpenSocket = 8.0f;
-            origFontSizebutton1 = 8.0f;
-            origFontSizebutton2 = 8.0f;
-            origFontSizebutton3 = 8.0f;
+            origFontSizebtnRunStimulationOnce = 8.0f;
+            origFontSizebtnShowElectrodePaths = 8.0f;
+            origFontSizebtnDebugSpare = 8.0f;
             origFontSizeckboxAdjustSliders = 8.0f;
             // Points of 5.0 sit under checkboxes that are only 10 x 10. After the DPI ratio and a
             // shrinking screen scale, these become the smallest text on the form.
@@ -372,7 +372,7 @@ namespace _norvoNo
             origFontSizegpboxTwoPath = 6.75f;
             origFontSizegpboxUserSettings = 9.75f;
             origFontSizescrlbrTxtfile = 9.0f;
-            origFontSizelabel1 = 8.249999f;
+            origFontSizelblHardwareImpedanceUnitResidual = 8.249999f;
             origFontSizelblAlpha = 8.5f;
             origFontSizelblAlphaLeft = 8.0f;
             origFontSizelblAlphaRight = 8.0f;
@@ -562,7 +562,7 @@ namespace _norvoNo
             origFontSizetbpageInputUDP = 8.0f;
             origFontSizetbpageMSFS = 8.0f;
             origFontSizetbpageTesting = 8.0f;
-            origFontSizetextBox1 = 6.749999f;
+            origFontSizetxtboxDebugOutput = 6.749999f;
             origFontSizetxtboxHardwareImpedancePitch = 8.249999f;
             origFontSizetxtboxHardwareImpedanceResidual = 8.249999f;
             origFontSizetxtboxHardwareImpedanceRoll = 8.249999f;
@@ -763,7 +763,7 @@ namespace _norvoNo
             steamVRRectlblResidualCutOffVal = new Rectangle(227, 26, 35, 15);
             // This textbox also widens by exactly 100, keeping its right edge 101 + 266 inside the
             // widened 367-pixel page.
-            steamVRRecttextbox1 = new Rectangle(102, 0, 266, 96);
+            steamVRRecttxtboxDebugOutput = new Rectangle(102, 0, 266, 96);
             steamVRRectpnlPhantomYaw = new Rectangle(3, 0, 168, 14);
 
             // When the steamVR box is shown, the hardware group shrinks from 118 to 75. The

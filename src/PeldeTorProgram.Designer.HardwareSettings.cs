@@ -589,11 +589,11 @@ namespace _norvoNo
             // tbpageTesting
             // 
             this.tbpageTesting.BackColor = System.Drawing.Color.LightSlateGray;
-            this.tbpageTesting.Controls.Add(this.button3);
-            this.tbpageTesting.Controls.Add(this.button2);
+            this.tbpageTesting.Controls.Add(this.btnDebugSpare);
+            this.tbpageTesting.Controls.Add(this.btnShowElectrodePaths);
             this.tbpageTesting.Controls.Add(this.ckboxSettingsShowMessages);
-            this.tbpageTesting.Controls.Add(this.button1);
-            this.tbpageTesting.Controls.Add(this.textBox1);
+            this.tbpageTesting.Controls.Add(this.btnRunStimulationOnce);
+            this.tbpageTesting.Controls.Add(this.txtboxDebugOutput);
             this.tbpageTesting.Location = new System.Drawing.Point(4, 26);
             this.tbpageTesting.Name = "tbpageTesting";
             this.tbpageTesting.Padding = new System.Windows.Forms.Padding(3);
@@ -601,27 +601,27 @@ namespace _norvoNo
             this.tbpageTesting.TabIndex = 4;
             this.tbpageTesting.Text = "Testing";
             // 
-            // button3
+            // btnDebugSpare
             // 
-            this.button3.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.button3.Location = new System.Drawing.Point(6, 57);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(90, 21);
-            this.button3.TabIndex = 6;
-            this.button3.Text = "button3";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnDebugSpare.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnDebugSpare.Location = new System.Drawing.Point(6, 57);
+            this.btnDebugSpare.Name = "btnDebugSpare";
+            this.btnDebugSpare.Size = new System.Drawing.Size(90, 21);
+            this.btnDebugSpare.TabIndex = 6;
+            this.btnDebugSpare.Text = "button3";
+            this.btnDebugSpare.UseVisualStyleBackColor = true;
+            this.btnDebugSpare.Click += new System.EventHandler(this.btnDebugSpare_Click);
             // 
-            // button2
+            // btnShowElectrodePaths
             // 
-            this.button2.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.button2.Location = new System.Drawing.Point(6, 32);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(90, 21);
-            this.button2.TabIndex = 5;
-            this.button2.Text = "button2";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnShowElectrodePaths.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnShowElectrodePaths.Location = new System.Drawing.Point(6, 32);
+            this.btnShowElectrodePaths.Name = "btnShowElectrodePaths";
+            this.btnShowElectrodePaths.Size = new System.Drawing.Size(90, 21);
+            this.btnShowElectrodePaths.TabIndex = 5;
+            this.btnShowElectrodePaths.Text = "button2";
+            this.btnShowElectrodePaths.UseVisualStyleBackColor = true;
+            this.btnShowElectrodePaths.Click += new System.EventHandler(this.btnShowElectrodePaths_Click);
             // 
             // ckboxSettingsShowMessages
             // 
@@ -635,30 +635,30 @@ namespace _norvoNo
             this.ckboxSettingsShowMessages.UseVisualStyleBackColor = true;
             this.ckboxSettingsShowMessages.CheckedChanged += new System.EventHandler(this.ckboxSettingsShowMessages_CheckedChanged);
             // 
-            // button1
+            // btnRunStimulationOnce
             // 
-            this.button1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.button1.Location = new System.Drawing.Point(6, 7);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(90, 21);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnRunStimulationOnce.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.btnRunStimulationOnce.Location = new System.Drawing.Point(6, 7);
+            this.btnRunStimulationOnce.Name = "btnRunStimulationOnce";
+            this.btnRunStimulationOnce.Size = new System.Drawing.Size(90, 21);
+            this.btnRunStimulationOnce.TabIndex = 1;
+            this.btnRunStimulationOnce.Text = "button1";
+            this.btnRunStimulationOnce.UseVisualStyleBackColor = true;
+            this.btnRunStimulationOnce.Click += new System.EventHandler(this.btnRunStimulationOnce_Click);
             // 
-            // textBox1
+            // txtboxDebugOutput
             // 
-            this.textBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBox1.Location = new System.Drawing.Point(102, 0);
-            this.textBox1.Multiline = true;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(166, 96);
-            this.textBox1.TabIndex = 0;
+            this.txtboxDebugOutput.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtboxDebugOutput.Location = new System.Drawing.Point(102, 0);
+            this.txtboxDebugOutput.Multiline = true;
+            this.txtboxDebugOutput.Name = "txtboxDebugOutput";
+            this.txtboxDebugOutput.Size = new System.Drawing.Size(166, 96);
+            this.txtboxDebugOutput.TabIndex = 0;
             // 
             // tbpageHardwareImpedance
             // 
             this.tbpageHardwareImpedance.BackColor = System.Drawing.Color.LightSlateGray;
-            this.tbpageHardwareImpedance.Controls.Add(this.label1);
+            this.tbpageHardwareImpedance.Controls.Add(this.lblHardwareImpedanceUnitResidual);
             this.tbpageHardwareImpedance.Controls.Add(this.txtboxHardwareImpedanceResidual);
             this.tbpageHardwareImpedance.Controls.Add(this.txtboxHardwareImpedanceRoll);
             this.tbpageHardwareImpedance.Controls.Add(this.txtboxHardwareImpedancePitch);
@@ -678,15 +678,15 @@ namespace _norvoNo
             this.tbpageHardwareImpedance.TabIndex = 3;
             this.tbpageHardwareImpedance.Text = "Impedance";
             // 
-            // label1
+            // lblHardwareImpedanceUnitResidual
             // 
-            this.label1.AutoSize = true;
-            this.label1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.label1.Location = new System.Drawing.Point(210, 13);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(19, 18);
-            this.label1.TabIndex = 11;
-            this.label1.Text = "Ω";
+            this.lblHardwareImpedanceUnitResidual.AutoSize = true;
+            this.lblHardwareImpedanceUnitResidual.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblHardwareImpedanceUnitResidual.Location = new System.Drawing.Point(210, 13);
+            this.lblHardwareImpedanceUnitResidual.Name = "lblHardwareImpedanceUnitResidual";
+            this.lblHardwareImpedanceUnitResidual.Size = new System.Drawing.Size(19, 18);
+            this.lblHardwareImpedanceUnitResidual.TabIndex = 11;
+            this.lblHardwareImpedanceUnitResidual.Text = "Ω";
             // 
             // txtboxHardwareImpedanceResidual
             // 

@@ -40,9 +40,9 @@ namespace _norvoNo
         ResizeControl(btnTxtFileLoad, origRectbtnTxtFileLoad, origFontSizebtnTxtFileLoad);
         ResizeControl(btnUdpCloseSocket, origRectbtnUdpCloseSocket, origFontSizebtnUdpCloseSocket);
         ResizeControl(btnUdpOpenSocket, origRectbtnUdpOpenSocket, origFontSizebtnUdpOpenSocket);
-        ResizeControl(button1, origRectbutton1, origFontSizebutton1);
-        ResizeControl(button2, origRectbutton2, origFontSizebutton2);
-        ResizeControl(button3, origRectbutton3, origFontSizebutton3);
+        ResizeControl(btnRunStimulationOnce, origRectbtnRunStimulationOnce, origFontSizebtnRunStimulationOnce);
+        ResizeControl(btnShowElectrodePaths, origRectbtnShowElectrodePaths, origFontSizebtnShowElectrodePaths);
+        ResizeControl(btnDebugSpare, origRectbtnDebugSpare, origFontSizebtnDebugSpare);
         ResizeControl(ckboxAdjustSliders, origRectckboxAdjustSliders, origFontSizeckboxAdjustSliders);
         ResizeControl(ckboxChnlHop, origRectckboxChnlHop, origFontSizeckboxChnlHop);
         ResizeControl(ckboxChnlSensSync, origRectckboxChnlSensSync, origFontSizeckboxChnlSensSync);
@@ -96,7 +96,7 @@ namespace _norvoNo
         ResizeControl(gpboxTwoPath, origRectgpboxTwoPath, origFontSizegpboxTwoPath);
         ResizeControl(gpboxUserSettings, origRectgpboxUserSettings, origFontSizegpboxUserSettings);
         ResizeControl(scrlbrTxtfile, origRectscrlbrTxtfile, origFontSizescrlbrTxtfile);
-        ResizeControl(label1, origRectlabel1, origFontSizelabel1);
+        ResizeControl(lblHardwareImpedanceUnitResidual, origRectlblHardwareImpedanceUnitResidual, origFontSizelblHardwareImpedanceUnitResidual);
         ResizeControl(lblAlpha, origRectlblAlpha, origFontSizelblAlpha);
         ResizeControl(lblAlphaLeft, origRectlblAlphaLeft, origFontSizelblAlphaLeft);
         ResizeControl(lblAlphaRight, origRectlblAlphaRight, origFontSizelblAlphaRight);
@@ -291,7 +291,7 @@ namespace _norvoNo
         ResizeControl(tbpageInputUDP, origRecttbpageInputUDP, origFontSizetbpageInputUDP);
         ResizeControl(tbpageMSFS, origRecttbpageMSFS, origFontSizetbpageMSFS);
         ResizeControl(tbpageTesting, origRecttbpageTesting, origFontSizetbpageTesting);
-        ResizeControl(textBox1, origRecttextBox1, origFontSizetextBox1);
+        ResizeControl(txtboxDebugOutput, origRecttxtboxDebugOutput, origFontSizetxtboxDebugOutput);
         ResizeControl(txtboxHardwareImpedancePitch, origRecttxtboxHardwareImpedancePitch, origFontSizetxtboxHardwareImpedancePitch);
         ResizeControl(txtboxHardwareImpedanceResidual, origRecttxtboxHardwareImpedanceResidual, origFontSizetxtboxHardwareImpedanceResidual);
         ResizeControl(txtboxHardwareImpedanceRoll, origRecttxtboxHardwareImpedanceRoll, origFontSizetxtboxHardwareImpedanceRoll);
@@ -395,10 +395,7 @@ namespace _norvoNo
                 ResizeControl(trkbarResidualCutoff, steamVRRecttrkbarResidualCutoff, origFontSizetrkbarResidualCutoff);
                 ResizeControl(lblSingleChnlThreshVal, steamVRRectlblSingleChnlThreshVal, origFontSizelblSingleChnlThreshVal);
                 ResizeControl(lblResidualCutOffVal, steamVRRectlblResidualCutOffVal, origFontSizelblResidualCutOffVal);
-                // The rectangle field for textBox1 is spelled steamVRRecttextbox1, with a
-                // lower-case b, unlike the textBox1 control and its orig fields. Any search or
-                // rename across these field sets has to allow for that spelling.
-                ResizeControl(textBox1, steamVRRecttextbox1, origFontSizetextBox1);
+                ResizeControl(txtboxDebugOutput, steamVRRecttxtboxDebugOutput, origFontSizetxtboxDebugOutput);
                 // pnlPhantomYaw is the last control given a steamVR rectangle. Controls not listed
                 // in this block keep their base-pass layout while showSteamVR is false.
                 ResizeControl(pnlPhantomYaw, steamVRRectpnlPhantomYaw, origFontSizepnlPhantomYaw);

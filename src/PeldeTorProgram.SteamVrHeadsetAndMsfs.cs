@@ -37,7 +37,7 @@ namespace _norvoNo
                 // always written.
                 if (adminUnlock > 1)
                 {
-                    textBox1.Text = $"{hardwareInfo}";
+                    txtboxDebugOutput.Text = $"{hardwareInfo}";
                 }
 
                 LogMessageMonitor("3Waves Hardware", $"{hardwareInfo}", true);

@@ -556,17 +556,17 @@ namespace _norvoNo
         {
         }
 
-        private async void button1_Click(object sender, EventArgs e)
+        private async void btnRunStimulationOnce_Click(object sender, EventArgs e)
         {
             await Task.Run(() => RunStimulation());
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnShowElectrodePaths_Click(object sender, EventArgs e)
         {
-            textBox1.Text = String.Format("Yaw: {0}, PitchLeft: {1}, PitchRight: {2}, RollLeft: {3}, RollRight: {4}", electrodesPrimary.yaw.incl, electrodesPrimary.pitchLeft.incl, electrodesPrimary.pitchRight.incl, electrodesPrimary.rollLeft.incl, electrodesPrimary.rollRight.incl);
+            txtboxDebugOutput.Text = String.Format("Yaw: {0}, PitchLeft: {1}, PitchRight: {2}, RollLeft: {3}, RollRight: {4}", electrodesPrimary.yaw.incl, electrodesPrimary.pitchLeft.incl, electrodesPrimary.pitchRight.incl, electrodesPrimary.rollLeft.incl, electrodesPrimary.rollRight.incl);
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnDebugSpare_Click(object sender, EventArgs e)
         {
 
         }

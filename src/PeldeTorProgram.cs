@@ -398,9 +398,9 @@ namespace _norvoNo
         private Rectangle origRectbtnTxtFileLoad;
         private Rectangle origRectbtnUdpCloseSocket;
         private Rectangle origRectbtnUdpOpenSocket;
-        private Rectangle origRectbutton1;
-        private Rectangle origRectbutton2;
-        private Rectangle origRectbutton3;
+        private Rectangle origRectbtnRunStimulationOnce;
+        private Rectangle origRectbtnShowElectrodePaths;
+        private Rectangle origRectbtnDebugSpare;
 
         private Rectangle origRectckboxAdjustSliders;
         private Rectangle origRectckboxChnlHop;
@@ -454,7 +454,7 @@ namespace _norvoNo
 
         private Rectangle origRectscrlbrTxtfile;
 
-        private Rectangle origRectlabel1;
+        private Rectangle origRectlblHardwareImpedanceUnitResidual;
         private Rectangle origRectlblAlpha;
         private Rectangle origRectlblAlphaLeft;
         private Rectangle origRectlblAlphaRight;
@@ -651,7 +651,7 @@ namespace _norvoNo
         private Rectangle origRecttbpageMSFS;
         private Rectangle origRecttbpageTesting;
 
-        private Rectangle origRecttextBox1;
+        private Rectangle origRecttxtboxDebugOutput;
         private Rectangle origRecttxtboxHardwareImpedancePitch;
         private Rectangle origRecttxtboxHardwareImpedanceResidual;
         private Rectangle origRecttxtboxHardwareImpedanceRoll;
@@ -701,9 +701,9 @@ namespace _norvoNo
         private float origFontSizebtnTxtFileLoad;
         private float origFontSizebtnUdpCloseSocket;
         private float origFontSizebtnUdpOpenSocket;
-        private float origFontSizebutton1;
-        private float origFontSizebutton2;
-        private float origFontSizebutton3;
+        private float origFontSizebtnRunStimulationOnce;
+        private float origFontSizebtnShowElectrodePaths;
+        private float origFontSizebtnDebugSpare;
 
         private float origFontSizeckboxAdjustSliders;
         private float origFontSizeckboxChnlHop;
@@ -757,7 +757,7 @@ namespace _norvoNo
 
         private float origFontSizescrlbrTxtfile;
 
-        private float origFontSizelabel1;
+        private float origFontSizelblHardwareImpedanceUnitResidual;
         private float origFontSizelblAlpha;
         private float origFontSizelblAlphaLeft;
         private float origFontSizelblAlphaRight;
@@ -962,7 +962,7 @@ namespace _norvoNo
         private readonly float origFontSizetbpageSteamVR;
         private float origFontSizetbpageTesting;
 
-        private float origFontSizetextBox1;
+        private float origFontSizetxtboxDebugOutput;
         private float origFontSizetxtboxHardwareImpedancePitch;
         private float origFontSizetxtboxHardwareImpedanceResidual;
         private float origFontSizetxtboxHardwareImpedanceRoll;
@@ -1157,7 +1157,7 @@ namespace _norvoNo
         private System.Drawing.Rectangle steamVRRectlblSingleChnlThreshVal;
         private System.Drawing.Rectangle steamVRRectlblResidualCutOffVal;
 
-        private System.Drawing.Rectangle steamVRRecttextbox1;
+        private System.Drawing.Rectangle steamVRRecttxtboxDebugOutput;
 
         private System.Drawing.Rectangle steamVRRectpnlPhantomYaw;
 
@@ -1516,13 +1516,13 @@ namespace _norvoNo
         private TrackBar trkbarChnlWeightYaw;
         private Label lblChnlWeightRoll;
         private TabPage tbpageTesting;
-        private Button button3;
-        private Button button2;
+        private Button btnDebugSpare;
+        private Button btnShowElectrodePaths;
         private CheckBox ckboxSettingsShowMessages;
-        private Button button1;
-        private TextBox textBox1;
+        private Button btnRunStimulationOnce;
+        private TextBox txtboxDebugOutput;
         private TabPage tbpageHardwareImpedance;
-        private Label label1;
+        private Label lblHardwareImpedanceUnitResidual;
         private TextBox txtboxHardwareImpedanceResidual;
         private TextBox txtboxHardwareImpedanceRoll;
         private TextBox txtboxHardwareImpedancePitch;
