@@ -760,13 +760,13 @@ namespace _norvoNo
 			}
 		}
 
-		private void SelectChannelHop(int index)
+		private void SelectChannelHop(int hopType)
 		{
 			this.rdbtnChnlHopAbsVals.Checked = false;
 			this.rdbtnChnlHopSquares.Checked = false;
 			// Values other than 1 or 2, including 0, leave both buttons unchecked and chnlHopType
 			// unchanged.
-			switch (Math.Abs(index))
+			switch (Math.Abs(hopType))
 			{
 			case 1:
 				this.rdbtnChnlHopAbsVals.Checked = true;
@@ -871,26 +871,26 @@ namespace _norvoNo
 			this.gpboxPhantomYaw.Text = "Phantom Roll";
 		}
 
-		private void SelectPhantomYaw(int index)
+		private void SelectPhantomYaw(int yawType)
 		{
 			// A roll value is folded back to 1 to 5 to pick the button. The roll offset is added
 			// again below from the group caption.
-			if (index > 5)
+			if (yawType > 5)
 			{
-				index -= 5;
+				yawType -= 5;
 			}
-			else if (index < -5)
+			else if (yawType < -5)
 			{
-				index += 5;
+				yawType += 5;
 			}
 			this.rdbtnYawPhantomPlus.Checked = false;
 			this.rdbtnYawPhantomGreater.Checked = false;
 			this.rdbtnYawPhantomYaw.Checked = false;
 			this.rdbtnYawPhantomAvg.Checked = false;
 			this.rdbtnYawPhantomSwitch.Checked = false;
-			// An index with no matching case leaves no button checked and phantomYawType
+			// A yawType with no matching case leaves no button checked and phantomYawType
 			// unchanged.
-			switch (Math.Abs(index))
+			switch (Math.Abs(yawType))
 			{
 			case 1:
 				this.rdbtnYawPhantomPlus.Checked = true;
