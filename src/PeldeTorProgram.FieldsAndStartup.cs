@@ -360,13 +360,13 @@ namespace _norvoNo
             // from the registry.
             isTxtfileCurrentTab = tbcntrInput.SelectedTab == tbpageInputTxtFile;
 
-            var show = _publicFunctions.ReadFromRegistry<bool>("Monitor_Show_Full");
-            var send = _publicFunctions.ReadFromRegistry<int>("Monitor_Send_Receive_Index");
+            var showFullData = _publicFunctions.ReadFromRegistry<bool>("Monitor_Show_Full");
+            var monitorDirectionIndex = _publicFunctions.ReadFromRegistry<int>("Monitor_Send_Receive_Index");
 
-            settingsGUI.DataDisplay = show ? DataDisplayMode.Full : DataDisplayMode.Stripped;
+            settingsGUI.DataDisplay = showFullData ? DataDisplayMode.Full : DataDisplayMode.Stripped;
             // Stored index 1 means Receive and 2 means Send; 3, 0 and any other value all fall
             // back to Both.
-            settingsGUI.MonitorDirection = (send == 1) ? MonitorDirection.Receive : (send == 2) ? MonitorDirection.Send : (send == 3) ? MonitorDirection.Both : MonitorDirection.Both;
+            settingsGUI.MonitorDirection = (monitorDirectionIndex == 1) ? MonitorDirection.Receive : (monitorDirectionIndex == 2) ? MonitorDirection.Send : (monitorDirectionIndex == 3) ? MonitorDirection.Both : MonitorDirection.Both;
 
             _publicFunctions.ReadAllFromRegistry(hardwareModesList, Defaults.defaultHardwareMode);
             _publicFunctions.PopulateComboBox(hardwareModesList, cmboxHardwareModeSelection);
