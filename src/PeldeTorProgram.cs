@@ -26,7 +26,7 @@ namespace _norvoNo
 
         //Imports the Windows DLL file for hot key assignment
         [DllImport("user32.dll")]
-        public static extern bool RegisterHotKey(IntPtr hWnd, int id, int fsModifiers, int vlc);
+        public static extern bool RegisterHotKey(IntPtr hWnd, int id, int fsModifiers, int vk);
 
         /// <summary>
         /// UnregisterHotKey must get the same window handle and id that RegisterHotKey was given,
