@@ -55,7 +55,7 @@ namespace _norvoNo
             {
                 // Only hotkey id 1 is handled, and only while the hotkey checkbox is ticked; the
                 // message still reaches base.WndProc either way.
-                if (m.WParam.ToInt32() == 1 && ckboxEnableHotKey.Checked)
+                if (m.WParam.ToInt32() == MYACTION_HOTKEY_ID && ckboxEnableHotKey.Checked)
                 {
                     RequestStimulationAction(StimulationAction.Toggle);
                 }

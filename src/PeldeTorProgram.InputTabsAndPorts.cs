@@ -24,7 +24,7 @@ namespace _norvoNo
         {
             // Hotkey id 1 with no modifiers, using virtual key 0x20, which is the space bar. The
             // registration is tied to this window's handle.
-            RegisterHotKey(this.Handle, 1, 0x0000, 0x20);
+            RegisterHotKey(this.Handle, MYACTION_HOTKEY_ID, 0x0000, 0x20);
         }
 
         // Enable headset tracking

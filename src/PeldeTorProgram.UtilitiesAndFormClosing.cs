@@ -474,7 +474,7 @@ namespace _norvoNo
             // Cancel the communication search if it's still running
             commSearchCancellation?.Cancel();
             showErrors = false;
-            UnregisterHotKey(this.Handle, 1);
+            UnregisterHotKey(this.Handle, MYACTION_HOTKEY_ID);
             uiTimer.Stop();
             graphicsTimer.Stop();
             controller_timer.Stop();
