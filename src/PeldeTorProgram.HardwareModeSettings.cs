@@ -540,7 +540,7 @@ namespace _norvoNo
 			{
 				return;
 			}
-			float newSpeed = (float)this._publicFunctions.CheckTextBoxforNumFloat(this.txtboxHardwareMcSpeed);
+			float newSpeed = this._publicFunctions.CheckTextBoxforNumFloat(this.txtboxHardwareMcSpeed);
 			// A result of 0 is ignored, so clearing the box never stores a zero speed.
 			if (newSpeed == 0f)
 			{

@@ -486,7 +486,7 @@ namespace _norvoNo
             // The port settings come from index lookups into the arrays, so every stored index
             // must lie inside the bounds of its array or an exception is thrown here, before the
             // try block.
-            serialPortIn.StopBits = (StopBits)(int)stopBitsArray[currentInputProfile.com.stopBitsIndex];
+            serialPortIn.StopBits = stopBitsArray[currentInputProfile.com.stopBitsIndex];
             // The parity entry must be the exact name of a Parity member such as "None" or "Even",
             // otherwise Enum.Parse throws.
             serialPortIn.Parity = (Parity)System.Enum.Parse(typeof(Parity), parityBitsArray[currentInputProfile.com.parityBitsIndex]);

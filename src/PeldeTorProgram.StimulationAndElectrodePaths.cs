@@ -718,7 +718,7 @@ namespace _norvoNo
             // Each index must lie within its array, or an IndexOutOfRangeException is thrown.
             serialPortHardware.BaudRate = baudRateArray[currentHardwareMode.com.baudRateIndex];
             serialPortHardware.DataBits = dataBitsArray[currentHardwareMode.com.dataBitsIndex];
-            serialPortHardware.StopBits = (StopBits)stopBitsArray[currentHardwareMode.com.stopBitsIndex];
+            serialPortHardware.StopBits = stopBitsArray[currentHardwareMode.com.stopBitsIndex];
             // The parity string must match a Parity member name exactly, case included, or
             // Enum.Parse throws an ArgumentException.
             serialPortHardware.Parity = (Parity)Enum.Parse(typeof(Parity), parityBitsArray[currentHardwareMode.com.parityBitsIndex]);
@@ -737,7 +737,7 @@ namespace _norvoNo
                 serialPortHardware.PortName = currentHardwareMode.com.port;
                 serialPortHardware.BaudRate = baudRateArray[currentHardwareMode.com.baudRateIndex];
                 serialPortHardware.DataBits = dataBitsArray[currentHardwareMode.com.dataBitsIndex];
-                serialPortHardware.StopBits = (StopBits)stopBitsArray[currentHardwareMode.com.stopBitsIndex];
+                serialPortHardware.StopBits = stopBitsArray[currentHardwareMode.com.stopBitsIndex];
                 serialPortHardware.Parity = (Parity)Enum.Parse(typeof(Parity), parityBitsArray[currentHardwareMode.com.parityBitsIndex]);
                 serialPortHardware.DtrEnable = currentHardwareMode.com.dtrEnable;
                 serialPortHardware.RtsEnable = currentHardwareMode.com.rtsEnable;
