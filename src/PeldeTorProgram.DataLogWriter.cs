@@ -271,15 +271,15 @@ namespace _norvoNo
                             // applied kinematic state at the moment the file is created. The
                             // header is written only once, so if that state changes later, the
                             // rows keep coming but the labels are not rewritten.
-                            if (currentDataLog.includeAngularVelPer.yaw) file.Write(string.Format("Angular {0} Yaw ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
-                            if (currentDataLog.includeAngularVelPer.pitch) file.Write(string.Format("Angular {0} Pitch ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
-                            if (currentDataLog.includeAngularVelPer.roll) file.Write(string.Format("Angular {0} Roll ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includeAngularVelPer.yaw) file.Write(string.Format("Angular {0} Yaw ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includeAngularVelPer.pitch) file.Write(string.Format("Angular {0} Pitch ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includeAngularVelPer.roll) file.Write(string.Format("Angular {0} Roll ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
                             if (currentDataLog.includeHeadOrientDeg.yaw) file.Write(string.Format("Head Orientation Yaw (deg){0}", '\u0009'));
                             if (currentDataLog.includeHeadOrientDeg.pitch) file.Write(string.Format("Head Orientation Pitch (deg){0}", '\u0009'));
                             if (currentDataLog.includeHeadOrientDeg.roll) file.Write(string.Format("Head Orientation Roll (deg){0}", '\u0009'));
-                            if (currentDataLog.includePerceivedVelPer.yaw) file.Write(string.Format("Perceived {0} Yaw ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
-                            if (currentDataLog.includePerceivedVelPer.pitch) file.Write(string.Format("Perceived {0} Pitch ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
-                            if (currentDataLog.includePerceivedVelPer.roll) file.Write(string.Format("Perceived {0} Roll ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, 2], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includePerceivedVelPer.yaw) file.Write(string.Format("Perceived {0} Yaw ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includePerceivedVelPer.pitch) file.Write(string.Format("Perceived {0} Pitch ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
+                            if (currentDataLog.includePerceivedVelPer.roll) file.Write(string.Format("Perceived {0} Roll ({1}{2}){3}", unitLabels[2, (int)currentSettings.appliedKinState], unitLabels[0, (int)Unit.Percentage], unitLabels[1, (int)currentSettings.appliedKinState], '\u0009'));
                             // The current and electrode columns exist only at admin level 1 or
                             // higher, and the stim command column only at level 2 or higher. The
                             // rows check adminUnlock again on every call, so rows match this
