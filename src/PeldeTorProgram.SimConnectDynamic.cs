@@ -534,9 +534,7 @@ namespace _norvoNo
                             }
 
                             // Check if we're receiving the same data repeatedly (flight is paused)
-                            bool identicalData = IsDataIdentical(rotationData);
-
-                            if (identicalData)
+                            if (IsDataIdentical(rotationData))
                             {
                                 // Keeps counting for as long as the data stays the same, so the
                                 // status messages below fire only once, at exactly the threshold.

@@ -200,11 +200,7 @@ namespace _norvoNo
 
         private int RoundTrackbar(bool up, System.Windows.Forms.TrackBar trackbar, int divisions)
         {
-            int trackbarValue = trackbar.Value;
-            int trackbarMin = trackbar.Minimum;
-            int trackbarMax = trackbar.Maximum;
-
-            return _CppDLL.RoundTrackbarCpp(up, trackbarValue, trackbarMin, trackbarMax, divisions);
+            return _CppDLL.RoundTrackbarCpp(up, trackbar.Value, trackbar.Minimum, trackbar.Maximum, divisions);
         }
 
         private void UpdateKinematicConversion()
