@@ -51,10 +51,6 @@ namespace _norvoNo
                 e2 = matchingHardwareMode.e2_incl;
                 e3 = matchingHardwareMode.e3_incl;
                 e4 = matchingHardwareMode.e4_incl;
-                int pitchPathLeft = matchingHardwareMode.pitchPathLeft;
-                int pitchPathRight = matchingHardwareMode.pitchPathRight;
-                int rollPathLeft = matchingHardwareMode.rollPathLeft;
-                int rollPathRight = matchingHardwareMode.rollPathRight;
             }
 
             // Check electrode enables in hardware mode and override if connected and not admin
