@@ -232,13 +232,13 @@ namespace _norvoNo
             this.lblChnlWeightRoll = new System.Windows.Forms.Label();
             this.trkbarChnlWeightRoll = new System.Windows.Forms.TrackBar();
             this.tbpageTesting = new System.Windows.Forms.TabPage();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnDebugSpare = new System.Windows.Forms.Button();
+            this.btnShowElectrodePaths = new System.Windows.Forms.Button();
             this.ckboxSettingsShowMessages = new System.Windows.Forms.CheckBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.btnRunStimulationOnce = new System.Windows.Forms.Button();
+            this.txtboxDebugOutput = new System.Windows.Forms.TextBox();
             this.tbpageHardwareImpedance = new System.Windows.Forms.TabPage();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblHardwareImpedanceUnitResidual = new System.Windows.Forms.Label();
             this.txtboxHardwareImpedanceResidual = new System.Windows.Forms.TextBox();
             this.txtboxHardwareImpedanceRoll = new System.Windows.Forms.TextBox();
             this.txtboxHardwareImpedancePitch = new System.Windows.Forms.TextBox();
@@ -558,8 +558,8 @@ namespace _norvoNo
             this.pcboxUserSaveProfile.TabStop = false;
             this.tltpUserSaveProfile.SetToolTip(this.pcboxUserSaveProfile, "Save User Profile");
             this.pcboxUserSaveProfile.Click += new System.EventHandler(this.pcboxUserSaveProfile_Click);
-            this.pcboxUserSaveProfile.MouseLeave += new System.EventHandler(this.pcboxUserSaveProfile_MouseLeave_1);
-            this.pcboxUserSaveProfile.MouseHover += new System.EventHandler(this.pcboxUserSaveProfile_MouseHover_1);
+            this.pcboxUserSaveProfile.MouseLeave += new System.EventHandler(this.pcboxUserSaveProfile_MouseLeave);
+            this.pcboxUserSaveProfile.MouseHover += new System.EventHandler(this.pcboxUserSaveProfile_MouseHover);
             // 
             // gpboxStimPeak
             // 

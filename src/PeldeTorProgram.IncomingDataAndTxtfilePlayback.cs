@@ -38,8 +38,8 @@ namespace _norvoNo
                 // reply.
                 byte[] responseData = currentInputProfile.dataPlane.responseType switch
                 {
-                    Input.ResponseType.Timestamp => FloatToBitArray(DateTime.Now.Ticks, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
-                    Input.ResponseType.FrameNumber => FloatToBitArray(Environment.TickCount, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
+                    Input.ResponseType.Timestamp => ValueToBytes(DateTime.Now.Ticks, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
+                    Input.ResponseType.FrameNumber => ValueToBytes(Environment.TickCount, currentInputProfile.dataPlane.responseDataType, currentInputProfile.dataPlane.littleEndian),
                     Input.ResponseType.Message => Encoding.UTF8.GetBytes(currentInputProfile.dataPlane.responseMsg),
                     _ => null
                 };
@@ -294,11 +294,11 @@ namespace _norvoNo
                     // Use actual elapsed time between messages
                     if (e.Time == null || e.Time < 0.0001) //not specified
                     {
-                        float elapsed = CalculateElapsedMillisDateTime(e.Timestamp ?? DateTime.Now);
+                        float elapsed = CalculateElapsedSeconds(e.Timestamp ?? DateTime.Now);
                         elapsedTimeAverage.AddValue(elapsed);
                         return Math.Max(elapsedTimeAverage.Average, 0.001f);
                     }
-                    return (float)CalculateElapsedMillisDouble(e.Time ?? 1);
+                    return CalculateElapsedMillisDouble(e.Time ?? 1);
                 }
                 else
                 {
@@ -320,13 +320,10 @@ namespace _norvoNo
 
             try
             {
-                string valueOuts = BuildMonitorString(e, outs, headOuts);
-                string directionText = e.Source;
-
                 RequestMonitorUpdate(
                     e.GetFormattedTimestamp("HH:mm:ss.fff"),
-                    directionText,
-                    valueOuts,
+                    e.Source,
+                    BuildMonitorString(e, outs, headOuts),
                     GUIMode.Input,
                     MonitorDirection.Receive,
                     false);
@@ -427,7 +424,7 @@ namespace _norvoNo
             {
                 if (txtfileRowCount < txtfileRowTotal)
                 {
-                    ThreeAxis outs = AccessMemArray();
+                    ThreeAxis outs = ReadNextTxtfileRow();
                     string dataString = $"yaw:{outs.yaw}, pitch:{outs.pitch}, roll:{outs.roll}";
                     string source = "TextFile";
                     DateTime receiveTime = DateTime.Now;
@@ -448,7 +445,7 @@ namespace _norvoNo
             }
             else
             {
-                MemAllocCheck();
+                ReleaseTxtfileMemory();
             }
         }
         private void TxtfileGUIUpdates(InputState state)

@@ -24,7 +24,7 @@ namespace _norvoNo
         {
             // Hotkey id 1 with no modifiers, using virtual key 0x20, which is the space bar. The
             // registration is tied to this window's handle.
-            RegisterHotKey(this.Handle, 1, 0x0000, 0x20);
+            RegisterHotKey(this.Handle, MYACTION_HOTKEY_ID, 0x0000, 0x20);
         }
 
         // Enable headset tracking
@@ -486,7 +486,7 @@ namespace _norvoNo
             // The port settings come from index lookups into the arrays, so every stored index
             // must lie inside the bounds of its array or an exception is thrown here, before the
             // try block.
-            serialPortIn.StopBits = (StopBits)(int)stopBitsArray[currentInputProfile.com.stopBitsIndex];
+            serialPortIn.StopBits = stopBitsArray[currentInputProfile.com.stopBitsIndex];
             // The parity entry must be the exact name of a Parity member such as "None" or "Even",
             // otherwise Enum.Parse throws.
             serialPortIn.Parity = (Parity)System.Enum.Parse(typeof(Parity), parityBitsArray[currentInputProfile.com.parityBitsIndex]);
@@ -616,9 +616,9 @@ namespace _norvoNo
         {
             // Text that does not parse as an IP address leaves the stored address unchanged, so
             // partly typed addresses are ignored.
-            if (_publicFunctions.TryConvertToIpAddress(txtboxUdpAddress.Text, out var ipadd))
+            if (_publicFunctions.TryConvertToIpAddress(txtboxUdpAddress.Text, out var ipAddress))
             {
-                currentInputProfile.udp.address = ipadd;
+                currentInputProfile.udp.address = ipAddress;
                 if (settingsGUI.IsOpen)
                 {
                     _guiSettingsForm.UpdateUdpAddress(currentInputProfile.udp.address, false);
@@ -857,7 +857,7 @@ namespace _norvoNo
             // A file is chosen by its display name, so with duplicate names Find returns the first
             // match. If no match is found, currentTxtfile becomes null and the load button still
             // follows whether the text is non-empty.
-            MemAllocCheck();
+            ReleaseTxtfileMemory();
 
             string selectedTxtfileName = cmboxTxtfileSelection.Text;
             bool isValidSelection = !string.IsNullOrEmpty(selectedTxtfileName);

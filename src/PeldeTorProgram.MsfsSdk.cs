@@ -23,7 +23,7 @@ namespace _norvoNo
         private bool ShowError(int errorCode)
         {
             string message = null;
-            bool error = false;
+            bool offerClosePort = false;
             switch (errorCode)
             {
                 case 0: // file is opened and there are the right amount of rows
@@ -44,33 +44,33 @@ namespace _norvoNo
 
                 case 1:
                     message = "Generic error when stripping input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 2:
                     message = "Too few arguments in input data. Check if \"Timecode Addition\" should be \"none\"?";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 3:
                     message =
                         "Too many arguments in input data. Check that the line delimiters and value delimiters match the input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 4:
                     message = "Error with timecodeAddition index in input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 5:
                     message = "Error with axis order index in input data";
-                    error = true;
+                    offerClosePort = true;
                     break;
                 case 6:
                     message = "Error with time code format";
-                    error = true;
+                    offerClosePort = true;
                     break;
             }
 
             string dialogResult;
-            if (error)
+            if (offerClosePort)
             {
                 dialogResult = _publicFunctions.CustomMessageBox(true, "ERROR", message, false,
                     new[] { new Button() { Text = "OK" }, new Button() { Text = "Close Port" } });
@@ -127,11 +127,11 @@ namespace _norvoNo
                 if (simConnectHandler.InitializationSuccessful)
                 {
                     RequestCheckboxUpdate(ckboxInputMsfsEnable, isChecked: true);
-                    // Signals the ready event before the polling thread starts; isRunning must be
-                    // true before GetSDKValues or the thread is never created.
+                    // Signals the ready event before the polling thread starts; isSimConnectPolling must be
+                    // true before StartSimConnectPolling or the thread is never created.
                     msfsReadyEvent.Set();
-                    isRunning = true;
-                    GetSDKValues();
+                    isSimConnectPolling = true;
+                    StartSimConnectPolling();
                     return true;
                 }
                 
@@ -507,19 +507,19 @@ namespace _norvoNo
             }
         }
 
-        private void GetSDKValues()
+        private void StartSimConnectPolling()
         {
-            if (isRunning)
+            if (isSimConnectPolling)
             {
                 // Polls at roughly 50 Hz: it receives messages, requests new data, and checks for
-                // a data timeout about once a second. The loop ends when isRunning is cleared, the
+                // a data timeout about once a second. The loop ends when isSimConnectPolling is cleared, the
                 // handler is nulled, the form is closing, or SimConnect throws.
                 simThread = new Thread(() =>
                 {
                     DateTime lastTimeoutCheck = DateTime.Now;
                     SimConnectInitResult lastStatus = null;
 
-                    while (isRunning)
+                    while (isSimConnectPolling)
                     {
                         try
                         {
@@ -579,14 +579,14 @@ namespace _norvoNo
                                     "Status: Lost connection to MSFS",
                                     false, StatusColor.Red);
                             }
-                            isRunning = false;
+                            isSimConnectPolling = false;
                         }
                         catch (Exception ex)
                         {
                             RequestStatusUpdate(rdbtnInputMsfsStatus,
                                 "Status: Error reading MSFS data",
                                 false, StatusColor.Red);
-                            isRunning = false;
+                            isSimConnectPolling = false;
                         }
                     }
 
@@ -618,9 +618,9 @@ namespace _norvoNo
 
         private void StopMsfsSDK()
         {
-            if (isRunning)
+            if (isSimConnectPolling)
             {
-                isRunning = false;
+                isSimConnectPolling = false;
                 
                 if (!formClosingEvent.IsSet)
                 {
@@ -639,7 +639,7 @@ namespace _norvoNo
         }
         // MSFS SDK
 
-        private unsafe ThreeAxis AccessMemArray() // Returns the value from pArray (represents text file data)
+        private unsafe ThreeAxis ReadNextTxtfileRow() // Returns the value from pArray (represents text file data)
         {
             ThreeAxis inputs = new ThreeAxis();
 
@@ -676,7 +676,7 @@ namespace _norvoNo
         /// Frees the native text-file buffer at most once: pArrayMemoryFree gates the free and is
         /// set afterwards. txtfileState ends as Ended whether or not a free happened.
         /// </summary>
-        private unsafe void MemAllocCheck() // Checks that text file memory allocation was deleted
+        private unsafe void ReleaseTxtfileMemory() // Checks that text file memory allocation was deleted
         {
             if (!pArrayMemoryFree)
             {

@@ -37,7 +37,7 @@ namespace _norvoNo
                 // always written.
                 if (adminUnlock > 1)
                 {
-                    textBox1.Text = $"{hardwareInfo}";
+                    txtboxDebugOutput.Text = $"{hardwareInfo}";
                 }
 
                 LogMessageMonitor("3Waves Hardware", $"{hardwareInfo}", true);
@@ -74,8 +74,7 @@ namespace _norvoNo
         private bool CheckSteamVRStart()
         {
             // The presence of a running vrmonitor process is taken to mean SteamVR is running.
-            Process[] processName = Process.GetProcessesByName("vrmonitor");
-            return processName.Any();
+            return Process.GetProcessesByName("vrmonitor").Any();
         }
 
         private void btnInputsMsfsLaunch_Click(object sender, EventArgs e)

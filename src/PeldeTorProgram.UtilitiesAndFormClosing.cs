@@ -200,11 +200,7 @@ namespace _norvoNo
 
         private int RoundTrackbar(bool up, System.Windows.Forms.TrackBar trackbar, int divisions)
         {
-            int trackbarValue = trackbar.Value;
-            int trackbarMin = trackbar.Minimum;
-            int trackbarMax = trackbar.Maximum;
-
-            return _CppDLL.RoundTrackbarCpp(up, trackbarValue, trackbarMin, trackbarMax, divisions);
+            return _CppDLL.RoundTrackbarCpp(up, trackbar.Value, trackbar.Minimum, trackbar.Maximum, divisions);
         }
 
         private void UpdateKinematicConversion()
@@ -248,7 +244,7 @@ namespace _norvoNo
             return (int)(elapsedPerLoop / (double)TimeSpan.TicksPerMillisecond);
         }
 
-        private float CalculateElapsedMillisDateTime(DateTime timestamp)
+        private float CalculateElapsedSeconds(DateTime timestamp)
         {
             TimeSpan elapsedPerLoop = timestamp - previousTime;
 
@@ -277,7 +273,7 @@ namespace _norvoNo
             if (Registry.CurrentUser.OpenSubKey(registryLocation, true) != null)
             {
                 DeleteAllTxtFiles();
-                MemAllocCheck();
+                ReleaseTxtfileMemory();
                 // Closing saves the session to the registry, so the key is deleted after it and the new instance finds none of it
                 Application.Exit();
                 Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
@@ -305,7 +301,7 @@ namespace _norvoNo
                     if (_publicFunctions.CustomMessageBox(false, "Update", "valtaLin version " + updatedVersion + " is available. Would you like to install it now?", false, new Button[] { new Button() { Text = "Yes" }, new Button() { Text = "No" } }) == "Yes")
                     {
                         ad.Update();
-                        MemAllocCheck();
+                        ReleaseTxtfileMemory();
                         Process.Start(Application.ExecutablePath);
                         Application.Exit();
                     }
@@ -474,7 +470,7 @@ namespace _norvoNo
             // Cancel the communication search if it's still running
             commSearchCancellation?.Cancel();
             showErrors = false;
-            UnregisterHotKey(this.Handle, 1);
+            UnregisterHotKey(this.Handle, MYACTION_HOTKEY_ID);
             uiTimer.Stop();
             graphicsTimer.Stop();
             controller_timer.Stop();
@@ -486,7 +482,7 @@ namespace _norvoNo
             stim_timer.Dispose();
             controller_timer.Dispose();
             txtfile_timer.Dispose();
-            MemAllocCheck();
+            ReleaseTxtfileMemory();
 
             //Save class settings automatically
             foreach (Txtfile updatedTxtfile in txtfilesList) //Update all txtfiles before closing
@@ -556,17 +552,17 @@ namespace _norvoNo
         {
         }
 
-        private async void button1_Click(object sender, EventArgs e)
+        private async void btnRunStimulationOnce_Click(object sender, EventArgs e)
         {
             await Task.Run(() => RunStimulation());
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnShowElectrodePaths_Click(object sender, EventArgs e)
         {
-            textBox1.Text = String.Format("Yaw: {0}, PitchLeft: {1}, PitchRight: {2}, RollLeft: {3}, RollRight: {4}", electrodesPrimary.yaw.incl, electrodesPrimary.pitchLeft.incl, electrodesPrimary.pitchRight.incl, electrodesPrimary.rollLeft.incl, electrodesPrimary.rollRight.incl);
+            txtboxDebugOutput.Text = String.Format("Yaw: {0}, PitchLeft: {1}, PitchRight: {2}, RollLeft: {3}, RollRight: {4}", electrodesPrimary.yaw.incl, electrodesPrimary.pitchLeft.incl, electrodesPrimary.pitchRight.incl, electrodesPrimary.rollLeft.incl, electrodesPrimary.rollRight.incl);
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnDebugSpare_Click(object sender, EventArgs e)
         {
 
         }
