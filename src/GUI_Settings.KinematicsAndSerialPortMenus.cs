@@ -835,7 +835,8 @@ namespace _norvoNo
 
         private void menuSerialAutoConnect_Click(object sender, EventArgs e)
         {
-            PassAutoConnect?.Invoke(menuSerialAutoConnect.Checked);
+            _autoConnectHardware = menuSerialAutoConnect.Checked;
+            PassAutoConnect?.Invoke(_autoConnectHardware);
             OpenMenuSpot(menuSerialAutoConnect);
         }
 

@@ -312,6 +312,13 @@ namespace _norvoNo
 
         public void UpdateChartSeries(float [] yValues, int axis)
         {
+            // The radio buttons and series points may only be touched on the chart's own thread. A
+            // call from another thread is re-posted through Invoke and runs this whole method there.
+            if (chnlSensChart.InvokeRequired)
+            {
+                chnlSensChart.Invoke((Action)(() => UpdateChartSeries(yValues, axis)));
+                return;
+            }
             // Setting a radio button below raises CheckedChanged. Clearing updatedManually first
             // makes SensitivityModelAxisChange return early, so a chart update from outside is not
             // sent back out as a new axis request.
@@ -331,22 +338,13 @@ namespace _norvoNo
                     break;
             }
             updatedManually = true;
-            // Series points may only be touched on the chart's own thread. A call from another
-            // thread is re-posted through Invoke and runs this whole method again there.
-            if (chnlSensChart.InvokeRequired)
-            {
-                chnlSensChart.Invoke((Action)(() => UpdateChartSeries(yValues, axis)));
-            }
-            else
-            {
-		        var series = chnlSensChart.Series[0];
-		        series.Points.Clear();
-		        // Exactly maxQueueSize points are plotted, with x running from 0 to maxQueueSize -
-		        // 1. yValues must hold at least that many entries, or the indexer throws; any
-		        // extra entries are ignored.
-		        for (int i = 0; i < maxQueueSize; i++)
-                    series.Points.AddXY(i, yValues[i]);
-            }
+            var series = chnlSensChart.Series[0];
+            series.Points.Clear();
+            // Exactly maxQueueSize points are plotted, with x running from 0 to maxQueueSize -
+            // 1. yValues must hold at least that many entries, or the indexer throws; any
+            // extra entries are ignored.
+            for (int i = 0; i < maxQueueSize; i++)
+                series.Points.AddXY(i, yValues[i]);
 	    }
 
         void menutxtboxSettingsStimRate_TextChanged(object sender, EventArgs e)

@@ -272,10 +272,6 @@ namespace _norvoNo
             {
                 comSettings = _currentHardwareMode.com;
                 defaultCom = _defaultHardwareMode.com;
-                // Opening the serial menu in hardware mode turns hardware auto-connect off, here
-                // and in the owner, and the auto-connect item below shows this cleared value.
-                _autoConnectHardware = false;
-                PassAutoConnect?.Invoke(false);
             }
             CloseMenuPanel();
             // All port items are cleared first. A port is checked again only when the settings

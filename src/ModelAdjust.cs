@@ -138,14 +138,20 @@ namespace _norvoNo
 
         private void pcboxModelSaveProfile_Click(object sender, EventArgs e)
         {
-            // Requires a selected profile, because SelectedItem.ToString() is called on it. The
-            // list is then rebuilt so a newly saved name appears.
-            _publicFunctions.SaveProfile(_modelViewer, _modelViewersList, cmboxModelSelection.SelectedItem.ToString());
+            // Saved under the name the view holds, which a selection in the list copies in; a view
+            // whose name is not listed has nothing selected. The list is then rebuilt so a newly
+            // saved name appears.
+            _publicFunctions.SaveProfile(_modelViewer, _modelViewersList, _modelViewer.name);
             InitializeComboBox();
         }
 
         private void pcboxModelDeleteProfile_Click(object sender, EventArgs e)
         {
+            // Nothing is selected while the view's model is not listed, and then nothing is deleted.
+            if (cmboxModelSelection.SelectedItem == null)
+            {
+                return;
+            }
             _publicFunctions.DeleteProfile(_modelViewersList, cmboxModelSelection.SelectedItem.ToString(), cmboxModelSelection);
         }
 

@@ -362,27 +362,29 @@ namespace _norvoNo
                         }
                         else if (addLastGCActive || addLastGCActive2)
                         {
-                            // In add mode the raw values are summed and limited to 0..1. For
-                            // example, 0.7 plus 0.6 gives 1.3, which is clamped back into range.
-                            // An axis mapped on only one controller keeps gc1's value.
+                            // In add mode the deflections from the 0.5 centre are summed and
+                            // limited to 0..1. For example, 0.7 and 0.6 give 0.8, and 0.9 and
+                            // 0.8 give 1.2, which is clamped back into range. An axis mapped on
+                            // only one controller keeps gc1's value.
                             if (gc1.yawAxis.incl != 0 && gc2.yawAxis.incl != 0)
                             {
-                                GCinput1.yaw = _CppDLL.CheckRangeFloat((float)(gc1Yaw + gc2Yaw), 0, 1, true);
+                                GCinput1.yaw = _CppDLL.CheckRangeFloat((float)(gc1Yaw + gc2Yaw - 0.5), 0, 1, true);
                             }
                             if (gc1.pitchAxis.incl != 0 && gc2.pitchAxis.incl != 0)
                             {
-                                GCinput1.pitch = _CppDLL.CheckRangeFloat((float)(gc1Pitch + gc2Pitch), 0, 1, true);
+                                GCinput1.pitch = _CppDLL.CheckRangeFloat((float)(gc1Pitch + gc2Pitch - 0.5), 0, 1, true);
                             }
                             if (gc1.rollAxis.incl != 0 && gc2.rollAxis.incl != 0)
                             {
-                                GCinput1.roll = _CppDLL.CheckRangeFloat((float)(gc1Roll + gc2Roll), 0, 1, true);
+                                GCinput1.roll = _CppDLL.CheckRangeFloat((float)(gc1Roll + gc2Roll - 0.5), 0, 1, true);
                             }
                         }
                         else
                         {
                             // Without add mode, axes mapped on both controllers are averaged; for
                             // example, 0.3 and 0.9 give 0.6. An axis mapped only on gc2 takes
-                            // gc2's value, and one mapped on neither is centred.
+                            // gc2's value, one mapped only on gc1 keeps gc1's, and one mapped on
+                            // neither is centred.
                             if (gc1.yawAxis.incl != 0 && gc2.yawAxis.incl != 0)
                             {
                                 GCinput1.yaw = (GCinput1.yaw + GCinput2.yaw) / 2;
@@ -391,7 +393,7 @@ namespace _norvoNo
                             {
                                 GCinput1.yaw = GCinput2.yaw;
                             }
-                            else
+                            else if (gc1.yawAxis.incl == 0)
                             {
                                 GCinput1.yaw = 0.5f;
                             }
@@ -404,7 +406,7 @@ namespace _norvoNo
                             {
                                 GCinput1.pitch = GCinput2.pitch;
                             }
-                            else
+                            else if (gc1.pitchAxis.incl == 0)
                             {
                                 GCinput1.pitch = 0.5f;
                             }
@@ -417,7 +419,7 @@ namespace _norvoNo
                             {
                                 GCinput1.roll = GCinput2.roll;
                             }
-                            else
+                            else if (gc1.rollAxis.incl == 0)
                             {
                                 GCinput1.roll = 0.5f;
                             }

@@ -401,14 +401,15 @@ namespace _norvoNo
                 hardwareConnected = true;
                 newConnection = true;
                 UpdateMultiStimCheckbox(true);
-                UpdateHardwareSettings(2);
+                // The update reads and rewrites the phase and rate boxes, so it runs on the UI thread.
+                BeginInvoke((Action)(() => UpdateHardwareSettings(2)));
             }
             else if (message == "pong dc")
             {
                 hardwareConnected = true;
                 newConnection = true;
                 UpdateMultiStimCheckbox(false);
-                UpdateHardwareSettings(2);
+                BeginInvoke((Action)(() => UpdateHardwareSettings(2)));
             }
             else if (message.StartsWith("pong"))
             {

@@ -631,9 +631,9 @@ namespace _norvoNo
             _publicFunctions.TextBoxKeyDown(txtboxUdpAddress, e, "UDP Address", this);
         }
 
-        private void btnUdpOpenSocket_Click(object sender, EventArgs e)
+        private async void btnUdpOpenSocket_Click(object sender, EventArgs e)
         {
-            OpenUdpPort();
+            await OpenUdpPort();
 
             if (numOfGameControllers == 1)
             {
@@ -645,9 +645,9 @@ namespace _norvoNo
             }
         }
 
-        private void btnUdpCloseSocket_Click(object sender, EventArgs e)
+        private async void btnUdpCloseSocket_Click(object sender, EventArgs e)
         {
-            CloseUdpPort();
+            await CloseUdpPort();
 
             if (numOfGameControllers == 1)
             {
@@ -665,7 +665,7 @@ namespace _norvoNo
         }
 
         // Method to start the UDP Listener thread
-        private async void OpenUdpPort()
+        private async Task OpenUdpPort()
         {
             try
             {
@@ -687,11 +687,9 @@ namespace _norvoNo
         }
 
         // Method to stop the UDP Listener thread
-        private void CloseUdpPort()
+        private async Task CloseUdpPort()
         {
-            // StopUdpListener is started on a pool thread and not awaited. The button update below
-            // can therefore run before the listener has actually stopped.
-            Task.Run(() => StopUdpListener());
+            await StopUdpListener();
 
             if (!formClosingEvent.IsSet)
             {

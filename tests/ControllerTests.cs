@@ -48,6 +48,53 @@ namespace _norvoNo.Tests
             });
         }
 
+        static void PlugInTwo(PeldeTorProgram form, RawGameController padA, RawGameController padB)
+        {
+            RawGameController.Add(padA);
+            TestHost.Pump(() => TestHost.Find<PictureBox>(form, "pcboxGC1").Visible);
+            RawGameController.Add(padB);
+            Assert.True(TestHost.Pump(() => TestHost.Find<PictureBox>(form, "pcboxGC2").Visible), "the second controller did not appear");
+        }
+
+        // Two active controllers feeding the plane: an axis mapped on the first alone follows it, and in add mode (held
+        // on the first, whose axes then rest) an axis mapped on both stays centred while both sticks are at rest
+        [Fact]
+        public void TwoControllersCombineTheirAxes()
+        {
+            var padA = new RawGameController("PadA", 1, 2, 4, 1, 3);
+            var padB = new RawGameController("PadB", 1, 3, 4, 1, 3);
+            TestHost.RunMainWindow(form =>
+            {
+                PlugInTwo(form, padA, padB);
+                TestHost.Get<Input>(form, "currentInputProfile").dataPlane.incl.gc2 = true;
+                var gc1 = TestHost.Get<GameController>(form, "gc1");
+                var gc2 = TestHost.Get<GameController>(form, "gc2");
+                gc1.enabled = gc2.enabled = true;
+                gc1.yawAxis.incl = 1;
+                TestHost.Call(form, "pcboxGC1_Click", form, EventArgs.Empty);
+                Assert.True(TestHost.Pump(() => gc1.use == (int)GameController.gcUse.active));
+                TestHost.Call(form, "pcboxGC2_Click", form, EventArgs.Empty);
+                Assert.True(TestHost.Pump(() => gc2.use == (int)GameController.gcUse.active));
+                var alpha = TestHost.Find<TrackBar>(form, "trkbarAlpha");
+                padB.Axes[0] = 0.5;
+
+                padA.Axes[0] = 1.0;
+                Assert.True(TestHost.Pump(() => alpha.Value == alpha.Maximum), "an axis mapped on the first controller alone did not move the input");
+                padA.Axes[0] = 0.5;
+                int centre = (alpha.Minimum + alpha.Maximum) / 2;
+                Assert.True(TestHost.Pump(() => alpha.Value == centre));
+                gc2.yawAxis.incl = 1;
+                gc1.addInput.incl = 1 << 7;
+                padA.Buttons[0] = true;
+                Assert.False(TestHost.Pump(() => alpha.Value != centre, 1000), "two controllers at rest moved the input in add mode");
+
+                RawGameController.Remove(padB);
+                TestHost.Pump(() => !TestHost.Find<PictureBox>(form, "pcboxGC2").Visible);
+                RawGameController.Remove(padA);
+                TestHost.Pump(() => !TestHost.Find<PictureBox>(form, "pcboxGC1").Visible);
+            });
+        }
+
         // With two controllers the settings window maps the one picked in its list (here a controller without
         // switches, whose menu positions must still match its reading); unplugging it leaves the other running
         [Fact]
@@ -57,10 +104,7 @@ namespace _norvoNo.Tests
             var padB = new RawGameController("PadB", 1, 3, 4, 0, 3);
             TestHost.RunMainWindow(form =>
             {
-                RawGameController.Add(padA);
-                TestHost.Pump(() => TestHost.Find<PictureBox>(form, "pcboxGC1").Visible);
-                RawGameController.Add(padB);
-                Assert.True(TestHost.Pump(() => TestHost.Find<PictureBox>(form, "pcboxGC2").Visible), "the second controller did not appear");
+                PlugInTwo(form, padA, padB);
                 var gc1 = TestHost.Get<GameController>(form, "gc1");
                 gc1.enabled = true;
                 gc1.adjustStimYawNeg.incl = 1 << 7;

@@ -35,6 +35,8 @@ namespace _norvoNo.Tests
             TestHost.Find<TextBox>(form, "txtboxUdpListeningPort").Text = UdpPort.ToString();
             TestHost.Find<Button>(form, "btnUdpOpenSocket").PerformClick();
             Assert.True(TestHost.Pump(() => TestHost.Find<Button>(form, "btnUdpCloseSocket").Enabled));
+            // The open socket takes the input over from a plugged-in controller
+            Assert.NotEqual((int)GameController.gcUse.active, TestHost.Get<GameController>(form, "gc1").use);
             try { test(); }
             finally
             {
@@ -89,6 +91,11 @@ namespace _norvoNo.Tests
                 plane.rollPos = new Input.BytePos(8, Input.DataType.Single);
                 plane.responseType = Input.ResponseType.Message;
                 plane.responseMsg = "got it";
+                var pad = new Windows.Gaming.Input.RawGameController("Stick", 1, 2, 4, 1, 3);
+                Windows.Gaming.Input.RawGameController.Add(pad);
+                Assert.True(TestHost.Pump(() => TestHost.Find<PictureBox>(form, "pcboxGC1").Visible));
+                GameController gc1 = TestHost.Get<GameController>(form, "gc1");
+                gc1.enabled = true;
 
                 WithUdpSocket(form, () =>
                 {
@@ -103,6 +110,10 @@ namespace _norvoNo.Tests
                     Assert.True(TestHost.Pump(() => monitor.Text.Contains("yaw:-0.60, pitch:0.25, roll:0.50")), monitor.Text);
                     Assert.True(TestHost.Pump(() => TestHost.Find<Label>(form, "lblUdpDataBytesIn").Text == "Data Bytes In: 12.0 B"));
                 });
+                // Closing it hands the input back
+                Assert.True(TestHost.Pump(() => gc1.use == (int)GameController.gcUse.active), "the controller did not take the input back");
+                Windows.Gaming.Input.RawGameController.Remove(pad);
+                TestHost.Pump(() => !TestHost.Find<PictureBox>(form, "pcboxGC1").Visible);
             });
         }
 

@@ -142,13 +142,16 @@ namespace _norvoNo.Tests
                     Assert.True(TestHost.Pump(() => File.ReadAllText(sent).Contains("hello")));
                     Click(gui, "menuSerialClose");
 
-                    // The stimulator's port: its own settings, and auto-connect off in the main window too
+                    // The stimulator's port: its own settings; showing it keeps auto-connect as chosen, a click turns it off
                     TestHost.Call(gui, "OpenToOutput");
                     Click(gui, "menuBaudRate13", "menuLineEndingsNew");
                     HardwareMode hardware = Main<HardwareMode>(form, "currentHardwareMode");
                     Assert.Equal(13, hardware.com.baudRateIndex);
                     Assert.True(hardware.com.newLineEnding);
-                    Assert.False(Main<bool>(form, "autoConnectHardware"));
+                    Assert.True(Main<bool>(form, "autoConnectHardware") && Item(gui, "menuSerialAutoConnect").Checked);
+                    Click(gui, "menuSerialAutoConnect");
+                    TestHost.Call(gui, "OpenToOutput");
+                    Assert.False(Main<bool>(form, "autoConnectHardware") || Item(gui, "menuSerialAutoConnect").Checked);
                 });
             }
             finally

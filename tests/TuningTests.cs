@@ -60,6 +60,20 @@ namespace _norvoNo.Tests
             });
         }
 
+        // Answers the next question (the save question: "Update" or "Create New") as the user would
+        static void Answer(string button)
+        {
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                formMessageBox box = Application.OpenForms.OfType<formMessageBox>().FirstOrDefault();
+                if (box == null) return;
+                answer.Stop();
+                box.Controls[0].Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+            };
+            answer.Start();
+        }
+
         [Fact]
         public void ModelAdjustSavesTheViewAndItComesBackAfterARestart()
         {
@@ -71,16 +85,7 @@ namespace _norvoNo.Tests
                 ModelAdjust adjust = Application.OpenForms.OfType<ModelAdjust>().Single();
                 TestHost.Call(TestHost.Find<PictureBox>(adjust, "pcboxOrientZoomPlus"), "OnClick", EventArgs.Empty);
 
-                // Answers the save question ("Update" or "Create New") as the user would
-                var answer = new Timer { Interval = 50 };
-                answer.Tick += (s, e) =>
-                {
-                    formMessageBox box = Application.OpenForms.OfType<formMessageBox>().FirstOrDefault();
-                    if (box == null) return;
-                    answer.Stop();
-                    box.Controls[0].Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Update").PerformClick();
-                };
-                answer.Start();
+                Answer("Update");
                 TestHost.Call(adjust, "pcboxModelSaveProfile_Click", adjust, EventArgs.Empty);
                 adjust.Close();
             });
@@ -89,6 +94,28 @@ namespace _norvoNo.Tests
             TestHost.RunMainWindow(form => plane = TestHost.Get<ModelViewer>(form, "currentModelViewerPlane"), freshRegistry: false);
             Assert.Equal("F35", plane.name);
             Assert.Equal(20f, plane.zoom);
+        }
+
+        // A view whose model is no longer listed (as after deleting it in the other view's window) has nothing selected
+        // when its window opens: Delete does nothing, and Save stores the view under its own name
+        [Fact]
+        public void ModelAdjustWithoutASelectionStillSaves()
+        {
+            TestHost.RunMainWindow(form =>
+            {
+                TestHost.Set(form, "adminUnlock", 2);
+                TestHost.Get<Settings>(form, "currentSettings").graphics.plane3D = true;
+                TestHost.Get<ModelViewer>(form, "currentModelViewerPlane").name = "Deleted";
+                TestHost.Call(form, "lblPerceivedAngAccels_DoubleClick", form, EventArgs.Empty);
+                ModelAdjust adjust = Application.OpenForms.OfType<ModelAdjust>().Single();
+                ComboBox models = TestHost.Find<ComboBox>(adjust, "cmboxModelSelection");
+                Assert.Null(models.SelectedItem);
+                TestHost.Call(adjust, "pcboxModelDeleteProfile_Click", adjust, EventArgs.Empty);
+                Answer("Update");
+                TestHost.Call(adjust, "pcboxModelSaveProfile_Click", adjust, EventArgs.Empty);
+                Assert.NotNull(TestHost.Get<PublicFunctions>(form, "_publicFunctions").ReadFromRegistry<ModelViewer>("Deleted"));
+                adjust.Close();
+            });
         }
     }
 }
